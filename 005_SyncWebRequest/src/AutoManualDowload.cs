@@ -1301,9 +1301,56 @@ namespace Sync_WebRequest
                 WriteEventlog(ex.Message);
             }
         }
-        private void ClearLogData(object Hash)
+        /// <summary>
+        /// Empties the attendance log of the device that Hash describes, through the control of its
+        /// vendor (the CM Interface control of F300PLUS has no call for it).
+        /// </summary>
+        public void ClearLogData(object Hash)
         {
-            
+            HybridDictionary hash = (HybridDictionary)Hash;
+            string vendor = C.Str(hash["hardwareVendor"]).ToUpper();
+            string ip = C.Str(hash["hardwareIpAddress"]);
+            int port = C.Int(hash["hardwarePort"]);
+            int no = C.Int(hash["hardwareNo"]);
+            bool serial = C.Str(hash["hardwareConnectionType"]).ToUpper() == "SERIAL";
+            bool cleared = false;
+            if (vendor == "ZK" || vendor == "ZKSSR" || vendor == "E9")
+            {
+                zkemkeeper.CZKEMClass zk = new zkemkeeper.CZKEMClass();
+                if (serial ? zk.Connect_Com(port, no, C.Int(hash["hardwareBoudRate"])) : zk.Connect_Net(ip, port))
+                {
+                    cleared = zk.ClearGLog(no);
+                    zk.Disconnect();
+                }
+            }
+            else if (vendor == "F300" || vendor == "F300ALL" || vendor == "FS20")
+            {
+                SB100PCLib.SB100PCClass sb = new SB100PCLib.SB100PCClass();
+                sb.CommPort = port;
+                sb.Baudrate = C.Int(hash["hardwareBoudRate"]);
+                if (!serial)
+                {
+                    sb.SetIPAddress(ref ip, port, 0);
+                }
+                if (sb.OpenCommPort(no))
+                {
+                    cleared = sb.EmptyGeneralLogData(no);
+                    sb.CloseCommPort();
+                }
+            }
+            else if (vendor == "REAL" || vendor == "REALALL")
+            {
+                AxSBXPCLib.AxSBXPC sbx = new AxSBXPCLib.AxSBXPC();
+                sbx.CreateControl();
+                sbx.CommPort = port;
+                sbx.Baudrate = C.Int(hash["hardwareBoudRate"]);
+                if (serial ? sbx.OpenCommPort(no) : sbx.ConnectTcpip(no, ref ip, port, 0))
+                {
+                    cleared = sbx.EmptyGeneralLogData(no);
+                    sbx.Disconnect();
+                }
+            }
+            WriteEventlog((cleared ? "Log cleared on Hardware (" : "Failed to clear the log of Hardware (") + ip + ")");
         }
         public DataTable GetTimeLogCurrentData(int Hardwareid)
         {
@@ -2152,6 +2199,17 @@ namespace Sync_WebRequest
             DataTable dtResult = new DataTable();
             dtResult = GetMsAccessRecord(strsql, StrMSADbPath);
             InsertDataForMissingRecord(dtResult, dtEmployeeData, hardwareID);
+        }
+        /// <summary>
+        /// The MS SQL twin of GetMSAccessDataFromSpecificDay: the last 45 days by the server's clock.
+        /// </summary>
+        public void GetMSSqlDataforSpecificDay(object o)
+        {
+            HybridDictionary chatdata = (HybridDictionary)o;
+            dtEmployeeData = (DataTable)chatdata["dtEmployeeData"];
+            string strsql = GetQueryForSpecificDays(C.Str(chatdata["FieldName"]), C.Str(chatdata["TableName"]), C.Str(chatdata["DeviceId"])).Replace(">Date() - 45", ">GETDATE() - 45");
+            string StrMSSqlDbPath = "server=" + C.Str(chatdata["Path"]) + ";database=" + C.Str(chatdata["DbName"]) + ";uid=" + C.Str(chatdata["UserName"]) + "; pwd=" + C.Str(chatdata["Password"]);
+            InsertDataForMissingRecord(GetSqlData(strsql, StrMSSqlDbPath), dtEmployeeData, C.Int(chatdata["hardwareID"]));
         }
         public DataTable GetHardWareDataByID(int Hardwareid)
         {

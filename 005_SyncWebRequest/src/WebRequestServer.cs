@@ -5,7 +5,6 @@ using System.Net;
 using System.Data;
 using System.IO;
 using System.Threading;
-using Sync_WebRequest.Common;
 using System.Collections.Specialized;
 using System.Collections;
 using System.Data.SqlServerCe;

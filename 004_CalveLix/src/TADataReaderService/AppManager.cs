@@ -7,10 +7,9 @@ using System.Web;
 
 using Conversion;
 using TADataReaderBAL;
-using DAL;
 
 
-namespace TADataReaderService
+namespace Sync_WebRequest
 {
     /// <summary>
     /// Static settings for the service; most setters write to Global as well, so the business layer
@@ -19,7 +18,7 @@ namespace TADataReaderService
     public class AppManager
     {
         private static string version = "1.0.0";
-        private static string connectionString = @"Data Source=E:\CalveLixApplication\CalveLix\TADB.sdf;Password=YOUR_DB_PASSWORD";
+        public static string connectionString = @"Data Source=E:\CalveLixApplication\CalveLix\TADB.sdf;Password=YOUR_DB_PASSWORD";
         private static string loginuserrole = "";
         private static string loginuserrolename = "";
         private static string companyname = "";
@@ -50,6 +49,24 @@ namespace TADataReaderService
             set { connectionString = value; }
         }
 
+
+        /// <summary>
+        /// The database that holds tbl_EventLog: the same one the service writes its events to.
+        /// </summary>
+        public static string ConnectionString_Event
+        {
+            get { return connectionString; }
+        }
+
+        public static string ApplicationTitle
+        {
+            get { return "Time & Attendance"; }
+        }
+
+        public static string ServiceTimerVersion
+        {
+            get { return AppManager.version; }
+        }
 
         public static string AppName
         {
@@ -344,7 +361,7 @@ namespace TADataReaderService
                 }
                 else if (node.ChildNodes[i].Attributes[0].Value.Str() == "CS")
                 {
-                    AltConnString = node.ChildNodes[i].Attributes[1].Value.Str();
+                    ConnectionString = AltConnString = node.ChildNodes[i].Attributes[1].Value.Str();
                 }
                 else if (node.ChildNodes[i].Attributes[0].Value.Str() == "Proxy")
                 {
