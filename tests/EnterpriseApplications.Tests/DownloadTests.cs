@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Specialized;
+using System.Data;
+using System.IO;
+using Sync_WebRequest;
+using Xunit;
+
+namespace EnterpriseApplications.Tests
+{
+    /// <summary>AutoManualDowload.download as the programs call it, one vendor family each.</summary>
+    public class DownloadTests : IDisposable
+    {
+        readonly Fixture db = new Fixture();
+
+        public void Dispose()
+        {
+            db.Dispose();
+        }
+
+        /// <summary>A device of the store at 10.0.0.5:4370 with two users' punches.</summary>
+        string Device()
+        {
+            return db.Device("gate", "ip: 10.0.0.5", "port: 4370", "user 101|Asha|", "user 102|Ravi|",
+                "log 101|1|0|" + DateTime.Today.AddHours(8).ToString("yyyy-MM-dd HH:mm:ss"),
+                "log 102|1|0|" + DateTime.Today.AddHours(8.5).ToString("yyyy-MM-dd HH:mm:ss"),
+                "log 101|1|1|" + DateTime.Today.AddHours(17).ToString("yyyy-MM-dd HH:mm:ss"),
+                "log 102|1|1|" + DateTime.Today.AddHours(17.5).ToString("yyyy-MM-dd HH:mm:ss"));
+        }
+
+        string Download(string vendor, string type = "AutoDownload")
+        {
+            db.Execute("delete from tbl_TA_hardware");
+            db.Execute("insert into tbl_TA_hardware (hardware_pid, hardwarename, hardwarenumber, hardwareconnectiontype, hardwareIPaddress, hardwareport, company_fid, hardwarevendor, enabledisable, type) values (7, 'Gate', '1', 'Ethernet', '10.0.0.5', '4370', 1, '" + vendor + "', 1, 'H')");
+            db.Execute("delete from tbl_employee");
+            db.Execute("insert into tbl_employee (company_fid, employee_pid, employeecode, fname, employeedevicecode) values (1, 11, 'E11', 'Asha', '101')");
+            db.Execute("insert into tbl_employee (company_fid, employee_pid, employeecode, fname, employeedevicecode) values (1, 12, 'E12', 'Ravi', '102')");
+            HybridDictionary hash = new HybridDictionary();
+            hash["Type"] = type;
+            hash["hardwareIpAddress"] = "10.0.0.5";
+            hash["hardwarePort"] = 4370;
+            hash["hardwareVendor"] = vendor;
+            hash["hardwareConnectionType"] = "Ethernet";
+            hash["hardwareNo"] = 1;
+            hash["hardwareID"] = 7;
+            hash["company_fid"] = 1;
+            hash["hardwareName"] = "Gate";
+            hash["dtOutData"] = OutData();
+            hash["dtEmployeeData"] = db.Query("select employee_pid, fname as employeename, employeecode as EmployeeCode, employeedevicecode, punchstatus as PunchStatus, '' as departmentname, company_fid from tbl_employee");
+            hash["dtTimeLogConfig"] = db.Query("select * from tbl_TA_TimeLogConfig");
+            string result;
+            new AutoManualDowload().download(hash, out result);
+            return result;
+        }
+
+        /// <summary>The punch table that the service hands to the download (CreateHardwareTable).</summary>
+        static DataTable OutData()
+        {
+            DataTable table = new DataTable();
+            foreach (string name in new[] { "MachineNo", "EnrollNo", "employeeid", "EnrollMachineNo", "verifyMode", "inOutMode", "hardwareid", "companyid" })
+            {
+                table.Columns.Add(name, typeof(int));
+            }
+            foreach (string name in new[] { "EmployeeName", "EmployeeCode", "departmentname", "employeedevicecode", "IP", "recordtype" })
+            {
+                table.Columns.Add(name, typeof(string));
+            }
+            table.Columns.Add("downloadtime", typeof(DateTime));
+            table.Columns.Add("PunchTime", typeof(DateTime));
+            return table;
+        }
+
+        DataTable Logs()
+        {
+            return db.Query("select employee_fid, employeedevicecode, logtime, log_hardware_fid from tbl_TA_TimeLog order by logtime");
+        }
+
+        [Theory]
+        [InlineData("E9")]
+        [InlineData("F300ALL")]
+        [InlineData("F300PLUSALL")]
+        [InlineData("REALALL")]
+        public void A_second_download_adds_only_the_new_punches(string vendor)
+        {
+            string device = Device();
+            Assert.StartsWith(",Gate", "," + Download(vendor).Split(',')[1]);
+            DataTable logs = Logs();
+            Assert.Equal(4, logs.Rows.Count);
+            Assert.Equal(11, logs.Rows[0]["employee_fid"]);
+            Assert.Equal("102", logs.Rows[1]["employeedevicecode"]);
+            Assert.Equal(DateTime.Today.AddHours(17.5), logs.Rows[3]["logtime"]);
+            Assert.Equal(7, logs.Rows[3]["log_hardware_fid"]);
+
+            File.AppendAllText(device, "log 102|1|0|" + DateTime.Today.AddHours(18).ToString("yyyy-MM-dd HH:mm:ss") + "\n");
+            Download(vendor);
+            logs = Logs();
+            Assert.Equal(5, logs.Rows.Count);
+            Assert.Equal(DateTime.Today.AddHours(18), logs.Rows[4]["logtime"]);
+        }
+
+        [Theory]
+        [InlineData("ZK")]
+        [InlineData("F300")]
+        [InlineData("REAL")]
+        public void A_manual_download_clears_the_device_log(string vendor)
+        {
+            string device = Device();
+            Download(vendor, "ManualDownload");
+            Assert.Equal(4, Logs().Rows.Count);
+            Assert.DoesNotContain(File.ReadAllLines(device), line => line.StartsWith("log "));
+        }
+
+        [Fact]
+        public void A_device_that_does_not_answer_adds_nothing()
+        {
+            Assert.Equal("", Download("ZKSSR"));
+            Assert.Equal(0, Logs().Rows.Count);
+            Assert.Contains("Failed to connect Hardware(10.0.0.5)", LogMsg.Message);
+        }
+    }
+}
