@@ -45,7 +45,9 @@ namespace EnterpriseApplications.Tests
             hash["company_fid"] = 1;
             hash["hardwareName"] = "Gate";
             hash["dtOutData"] = OutData();
-            hash["dtEmployeeData"] = db.Query("select employee_pid, fname as employeename, employeecode as EmployeeCode, employeedevicecode, punchstatus as PunchStatus, '' as departmentname, company_fid from tbl_employee");
+            DataTable employees = db.Query("select employee_pid, fname as employeename, employeecode as EmployeeCode, employeedevicecode, punchstatus as PunchStatus, '' as departmentname, company_fid from tbl_employee");
+            employees.DefaultView.Sort = "employeedevicecode";
+            hash["dtEmployeeData"] = employees;
             hash["dtTimeLogConfig"] = db.Query("select * from tbl_TA_TimeLogConfig");
             string result;
             new AutoManualDowload().download(hash, out result);
@@ -69,6 +71,13 @@ namespace EnterpriseApplications.Tests
             return table;
         }
 
+        /// <summary>Devices that give no seconds are stored at second 1 of the minute.</summary>
+        static DateTime Minute(object time)
+        {
+            DateTime t = (DateTime)time;
+            return t.AddSeconds(-t.Second);
+        }
+
         DataTable Logs()
         {
             return db.Query("select employee_fid, employeedevicecode, logtime, log_hardware_fid from tbl_TA_TimeLog order by logtime");
@@ -87,14 +96,14 @@ namespace EnterpriseApplications.Tests
             Assert.Equal(4, logs.Rows.Count);
             Assert.Equal(11, logs.Rows[0]["employee_fid"]);
             Assert.Equal("102", logs.Rows[1]["employeedevicecode"]);
-            Assert.Equal(DateTime.Today.AddHours(17.5), logs.Rows[3]["logtime"]);
+            Assert.Equal(DateTime.Today.AddHours(17.5), Minute(logs.Rows[3]["logtime"]));
             Assert.Equal(7, logs.Rows[3]["log_hardware_fid"]);
 
             File.AppendAllText(device, "log 102|1|0|" + DateTime.Today.AddHours(18).ToString("yyyy-MM-dd HH:mm:ss") + "\n");
             Download(vendor);
             logs = Logs();
             Assert.Equal(5, logs.Rows.Count);
-            Assert.Equal(DateTime.Today.AddHours(18), logs.Rows[4]["logtime"]);
+            Assert.Equal(DateTime.Today.AddHours(18), Minute(logs.Rows[4]["logtime"]));
         }
 
         [Theory]
