@@ -119,6 +119,27 @@ namespace EnterpriseApplications.Tests
         }
 
         [Fact]
+        public void Punches_older_than_90_days_or_ahead_of_the_clock_are_not_stored()
+        {
+            string device = Device();
+            File.AppendAllText(device, "log 101|1|0|" + DateTime.Today.AddDays(-91).ToString("yyyy-MM-dd HH:mm:ss") + "\n"
+                + "log 101|1|0|" + DateTime.Today.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss") + "\n");
+            Download("REALALL");
+            Assert.Equal(4, Logs().Rows.Count);
+        }
+
+        [Fact]
+        public void The_event_log_keeps_sixty_days()
+        {
+            db.Execute("insert into tbl_EventLog (Event_DateTime, Event_LogData) values ('" + DateTime.Now.AddDays(-61).ToString("yyyy-MM-dd hh:mm:ss tt") + "', 'old')");
+            db.Execute("insert into tbl_EventLog (Event_DateTime, Event_LogData) values ('" + DateTime.Now.AddDays(-59).ToString("yyyy-MM-dd hh:mm:ss tt") + "', 'recent')");
+            new AutoManualDowload().WriteEventlog("it's new");
+            DataTable events = db.Query("select Event_LogData from tbl_EventLog order by Event_DateTime");
+            Assert.Equal(new[] { "recent", "it's new" }, new[] { events.Rows[0][0], events.Rows[1][0] });
+            Assert.Equal(2, events.Rows.Count);
+        }
+
+        [Fact]
         public void A_device_that_does_not_answer_adds_nothing()
         {
             Assert.Equal("", Download("ZKSSR"));
