@@ -223,7 +223,7 @@ left join tbl_department on department_fid=department_pid where tbl_employee.com
             {
                 sql = "select hardware_pid,hardwarename,hardwarecode,hardwarenumber,hardwareconnectiontype,hardwareIPaddress,hardwareboundrate,hardwaretype,hardwarefacilityno,hardwarefacilityname,location_fid,tbl_TA_hardware.company_fid,hardwareport,hardwarevendor,enabledisable,locationname,branchname,type,dbPath,dbUsername,dbPassword,dbTablename,dbFieldnames,primaryKey,dbName " +
                       "from tbl_TA_hardware left join tbl_TA_location on tbl_TA_location.location_pid = tbl_TA_hardware.location_fid left join tbl_ta_branch on tbl_ta_branch.branch_pid =  tbl_TA_location.branch_fid " +
-                       " where tbl_TA_hardware.company_fid =" + AppManager.CompanyID + "and hardware_pid=" + C.Int(hd["Harwareid"]) + "";
+                       " where tbl_TA_hardware.company_fid =" + AppManager.CompanyID + " and hardware_pid=" + C.Int(hd["Harwareid"]) + "";
             }
             else if (C.Str(hd["Type"]) == "EmployeeDetails")
             {
