@@ -1208,34 +1208,11 @@ namespace RenbeBex
                                             }
                                             if (mydata1)
                                             {
-                                                if (buffer == "")
+                                                axCM.SetEnrollDataStrX(hardwarenumber2, _dwenrollnumber, _dwbackupnumber, _dwPrivilage, ref _dwenrolldata);
+                                                _errorcode = axCM.GetErrorCode();
+                                                if (_errorcode != 0)
                                                 {
-                                                    HrdInterface.SetEnrollDataStr(hardwarenumber2, _dwenrollnumber, _dweMachinenumber, _dwbackupnumber, _dwPrivilage, ref _dwenrolldata, ref _dwpassword);
-                                                    HrdInterface.GetLastError(ref _errorcode);
-
-                                                    if (_errorcode != 0)
-                                                    {
-                                                        return;
-                                                    }
-                                                }
-                                                else
-                                                {
-                                                    if (HrdInterface.SetEnrollCard(hardwarenumber2, _dwenrollnumber, _dwPrivilage, ref cardnumber))
-                                                    {
-                                                        HrdInterface.SetEnrollDataStr(hardwarenumber2, _dwenrollnumber, _dweMachinenumber, _dwbackupnumber, _dwPrivilage, ref _dwenrolldata, ref _dwpassword);
-                                                        HrdInterface.GetLastError(ref _errorcode);
-
-                                                        if (_errorcode != 0)
-                                                        {
-                                                            return;
-                                                        }
-
-                                                    }
-                                                    else
-                                                    {
-                                                        HrdInterface.GetLastError(ref _errorcode);
-                                                        return;
-                                                    }
+                                                    return;
                                                 }
                                             }
                                         }

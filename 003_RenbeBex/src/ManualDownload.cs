@@ -749,14 +749,14 @@ namespace RenbeBex
             // Cells are read by position here, not by name, so adding, removing or reordering
             // columns in InitializeComponent changes which value lands in each field.
             hardwareID = C.Int(grdhardware.Rows[rowindex].Cells[0].Value);
-            hardwareNo = C.Int(grdhardware.Rows[rowindex].Cells[1].Value);
-            hardwareIpAddress = C.Str(grdhardware.Rows[rowindex].Cells[4].Value);
-            hardwarePort = C.Int(grdhardware.Rows[rowindex].Cells[5].Value);
-            hardwareBoudRate = C.Int(grdhardware.Rows[rowindex].Cells[6].Value);
-            hardwareConnectionType = C.Str(grdhardware.Rows[rowindex].Cells[7].Value);
-            hardwareVendor = C.Str(grdhardware.Rows[rowindex].Cells[9].Value);
-            Companyid = C.Str(grdhardware.Rows[rowindex].Cells[12].Value);
-            hardwareName = C.Str(grdhardware.Rows[rowindex].Cells[3].Value);
+            hardwareNo = C.Int(grdhardware.Rows[rowindex].Cells[2].Value);
+            hardwareIpAddress = C.Str(grdhardware.Rows[rowindex].Cells[5].Value);
+            hardwarePort = C.Int(grdhardware.Rows[rowindex].Cells[6].Value);
+            hardwareBoudRate = C.Int(grdhardware.Rows[rowindex].Cells[7].Value);
+            hardwareConnectionType = C.Str(grdhardware.Rows[rowindex].Cells[8].Value);
+            hardwareVendor = C.Str(grdhardware.Rows[rowindex].Cells[10].Value);
+            Companyid = C.Str(grdhardware.Rows[rowindex].Cells[13].Value);
+            hardwareName = C.Str(grdhardware.Rows[rowindex].Cells[4].Value);
 
             ClearLog();
         }
@@ -817,7 +817,7 @@ namespace RenbeBex
         {
             if (e.CellElement.ColumnInfo.FieldName.ToString().ToUpper() == "CLEARLOG")
             {
-                int stutus = C.Int(e.Row.Cells[14].Value);
+                int stutus = C.Int(e.Row.Cells[15].Value);
                 if (stutus == 0)
                 {
                     e.CellElement.Enabled = false;
@@ -836,8 +836,8 @@ namespace RenbeBex
             if (grdhardware.SelectedRows.Count > 0)
             {
                 String vendorConnectiontype = C.Str(grdhardware.SelectedRows[0].Cells["type"].Value);
-                SqlCeEngine en = new SqlCeEngine(@"Data Source = C:\del\ClientSite\10062016\tadb\tadb.sdf;Password=<password>");
-                en.Compact(@"Data Source = C:\del\ClientSite\10062016\tadb\tadb.sdf;Password=<password>");
+                SqlCeEngine en = new SqlCeEngine(AppManager.ConnectionString);
+                en.Compact(null);
                 if (vendorConnectiontype == "MS Access" || vendorConnectiontype == "MS SQL")
                 {
                     HybridDictionary hashdownload = new HybridDictionary();

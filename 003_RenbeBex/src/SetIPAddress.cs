@@ -231,6 +231,7 @@ namespace RenbeBex
                         hybrid["IP"] = C.Str(this.ipaddress);
                         hybrid["Hardware_pid"] = C.Int(this.hardware_pid);
                         this.obj.SetDeviceIP(this.hardwarenumber, this.ipaddress);
+                        Sqlce.UpdateData(hybrid, false, out this.z);
                         // The new address takes effect only after the device is restarted.
                         RadMessageBox.Show("IP Set successfully. Please restart the device manually...", "Success");
                     }
@@ -264,6 +265,7 @@ namespace RenbeBex
                         hybrid["Hardware_pid"] = C.Int(this.hardware_pid);
                         if (sB100PC.SetIPAddressJS(this.ipaddress, this.hardwareport, 0))
                         {
+                            Sqlce.UpdateData(hybrid, false, out this.z);
                             RadMessageBox.Show("Successfully set IP address! IP=" + this.ipaddress, "Success");
                         }
                         else
