@@ -145,9 +145,9 @@ namespace Sync_WebRequest
                         string ss = newdata.Substring(newdata.IndexOf("<NewDataSet>"), (index + 13) - newdata.IndexOf("<NewDataSet>"));
                         _aRE = new AutoResetEvent(false);
                         DataSet NewServerDataSet = new DataSet();
+                        NewServerDataSet.ReadXml(new StringReader(ss), XmlReadMode.ReadSchema);
                         if (!C.IsEmpty(NewServerDataSet))
                         {
-                            NewServerDataSet.ReadXml(new StringReader(ss), XmlReadMode.ReadSchema);
 
                             for (int i = 0; i < NewServerDataSet.Tables.Count; i++)
                             {
