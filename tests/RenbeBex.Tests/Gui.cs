@@ -120,6 +120,13 @@ namespace RenbeBex.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        /// <summary>Clicks the tool strip button or menu item of the given name on the form.</summary>
+        public static void Menu(Form form, string name)
+        {
+            ToolStripItem item = form.Controls.OfType<ToolStrip>().Select(s => s.Items.Find(name, true).FirstOrDefault()).Single(i => i != null);
+            item.PerformClick();
+        }
+
         void AnswerBoxes()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
