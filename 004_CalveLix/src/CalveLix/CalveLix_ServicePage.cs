@@ -309,7 +309,23 @@ namespace CalveLix
 
         public void ClearLogData(int hardwareID)
         {
-
+            using (SqlCeConnection cn1 = new SqlCeConnection(AppManager.ConnectionString))
+            {
+                cn1.Open();
+                SqlCeCommand cmd = new SqlCeCommand("select hardwarevendor, hardwareIPaddress, hardwareport, hardwarenumber, hardwareconnectiontype, hardwareboundrate from tbl_TA_hardware where hardware_pid = @hardwareid", cn1);
+                cmd.Parameters.AddWithValue("@hardwareid", hardwareID);
+                SqlCeDataReader reader = cmd.ExecuteReader();
+                if (reader.Read())
+                {
+                    HybridDictionary hd = new HybridDictionary();
+                    string[] keys = { "hardwareVendor", "hardwareIpAddress", "hardwarePort", "hardwareNo", "hardwareConnectionType", "hardwareBoudRate" };
+                    for (int i = 0; i < keys.Length; i++)
+                    {
+                        hd[keys[i]] = reader[i];
+                    }
+                    automanual.ClearLogData(hd);
+                }
+            }
         }
 
         #region CreateHardwareTable
