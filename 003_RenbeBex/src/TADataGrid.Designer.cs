@@ -122,7 +122,6 @@ namespace RenbeBex
             gridViewTextBoxColumn3.ReadOnly = true;
             gridViewTextBoxColumn3.Width = 90;
             gridViewTextBoxColumn4.FieldName = "punchtime";
-            gridViewTextBoxColumn4.FormatString = "{0:dd-MM-yyyy hh:mm tt}";
             gridViewTextBoxColumn4.HeaderText = "Punch Time";
             gridViewTextBoxColumn4.Name = "punchtime";
             gridViewTextBoxColumn4.ReadOnly = true;
