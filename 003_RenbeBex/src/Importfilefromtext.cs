@@ -9,6 +9,7 @@ using Telerik.WinControls;
 using Sync_WebRequest;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.Data;
+using System.Windows.Forms;
 
 #endregion
 
@@ -348,6 +349,7 @@ namespace RenbeBex
                         // The path comes from the field set by the file dialog. The text box is
                         // only checked for being non-empty.
                         string[] lines = System.IO.File.ReadAllLines(@file);
+                        dttemptilelog.Rows.Clear();
 
                         hshIN["Type"] = "getlogtime";
                         // The stored latest punch times are looked up by the selected device's IP

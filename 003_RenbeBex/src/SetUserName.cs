@@ -426,11 +426,11 @@ namespace RenbeBex
 
         private void grduser_CreateCell(object sender, GridViewCreateCellEventArgs e)
         {
-            // Only the header cell of the "Select" column is replaced with CheckBoxHeaderCell1;
+            // Only the header cell of the "Select" column is replaced with CheckBoxHeaderCell2;
             // every other cell keeps its default element.
             if ((e.Row is GridTableHeaderRowElement) && (e.Column.Name == "Select"))
             {
-                e.CellElement = new CheckBoxHeaderCell1(e.Column, e.Row);
+                e.CellElement = new CheckBoxHeaderCell2(e.Column, e.Row);
             }
         }
 
@@ -446,7 +446,7 @@ namespace RenbeBex
         {
             if ((e.Row is GridTableHeaderRowElement) && (e.Column.Name == "Select"))
             {
-                e.CellElement = new CheckBoxHeaderCell1(e.Column, e.Row);
+                e.CellElement = new CheckBoxHeaderCell2(e.Column, e.Row);
             }
         }
 
