@@ -128,13 +128,13 @@ namespace RenbeBex
 
         private void btnEnableDisable_Click(object sender, EventArgs e)
         {
-            // One row per grid row: slot 0 takes the text of cell 2 and slot 1 the tick of cell 0 as
-            // 1 or 0, so reordering the grid columns changes what is saved.
+            // One row per grid row: slot 0 takes the text of cell 2 and slot 1 the text of cell 0,
+            // so reordering the grid columns changes what is saved.
             string[,] hardware_idEnableDisableList = new string[dgHardwareList.Rows.Count, 2];
             for (int i = 0; i < dgHardwareList.Rows.Count; i++)
             {
                 hardware_idEnableDisableList[i, 0] = dgHardwareList.Rows[i].Cells[2].Value.Str();
-                hardware_idEnableDisableList[i, 1] = dgHardwareList.Rows[i].Cells[0].Value.Int().Str();
+                hardware_idEnableDisableList[i, 1] = dgHardwareList.Rows[i].Cells[0].Value.Str();
             }
             hash["Type"] = "TimeLogConfig";
 

@@ -22,10 +22,15 @@ namespace Sync_WebRequest
             }
             int number;
             double real;
+            bool flag;
             string text = Str(value).Trim();
             if (int.TryParse(text, out number))
             {
                 return number;
+            }
+            if (bool.TryParse(text, out flag))
+            {
+                return flag ? 1 : 0;
             }
             return double.TryParse(text, out real) ? (int)real : 0;
         }
