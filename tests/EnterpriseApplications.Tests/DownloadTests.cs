@@ -30,7 +30,7 @@ namespace EnterpriseApplications.Tests
         string Download(string vendor, string type = "AutoDownload")
         {
             db.Execute("delete from tbl_TA_hardware");
-            db.Execute("insert into tbl_TA_hardware (hardware_pid, hardwarename, hardwarenumber, hardwareconnectiontype, hardwareIPaddress, hardwareport, company_fid, hardwarevendor, enabledisable, type) values (7, 'Gate', '1', 'Ethernet', '10.0.0.5', '4370', 1, '" + vendor + "', 1, 'H')");
+            db.Hardware(7, vendor, "10.0.0.5", 0, 1);
             db.Execute("delete from tbl_employee");
             db.Execute("insert into tbl_employee (company_fid, employee_pid, employeecode, fname, employeedevicecode) values (1, 11, 'E11', 'Asha', '101')");
             db.Execute("insert into tbl_employee (company_fid, employee_pid, employeecode, fname, employeedevicecode) values (1, 12, 'E12', 'Ravi', '102')");

@@ -32,6 +32,13 @@ namespace EnterpriseApplications.Tests
             return file;
         }
 
+        /// <summary>A device of company 1 in tbl_TA_hardware, on the network at ip:4370.</summary>
+        public void Hardware(int id, string vendor, string ip, int location = 0, int enabled = 0)
+        {
+            Execute("insert into tbl_TA_hardware (hardware_pid, hardwarename, hardwarecode, hardwarenumber, hardwareconnectiontype, hardwareIPaddress, hardwareport, location_fid, company_fid, hardwarevendor, enabledisable, type) values ("
+                + id + ", 'Gate " + id + "', 'G" + id + "', '1', 'Ethernet', '" + ip + "', '4370', " + location + ", 1, '" + vendor + "', " + enabled + ", 'H')");
+        }
+
         public int Execute(string sql)
         {
             using (SqlCeConnection connection = new SqlCeConnection(AppManager.ConnectionString))

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
+using Telerik.WinControls.UI;
 using Timer = System.Windows.Forms.Timer;
 
 namespace RenbeBex.Tests
@@ -120,11 +121,27 @@ namespace RenbeBex.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        /// <summary>Clicks the tool strip button or menu item of the given name on the form.</summary>
-        public static void Menu(Form form, string name)
+        /// <summary>
+        /// Shows Main, as the program does after a login, clicks its toolbar button or Utilities
+        /// item of the given name and drives the screen T that it opens.
+        /// </summary>
+        public void FromMain<T>(string item, Action<T> drive) where T : Form
         {
-            ToolStripItem item = form.Controls.OfType<ToolStrip>().Select(s => s.Items.Find(name, true).FirstOrDefault()).Single(i => i != null);
-            item.PerformClick();
+            using (Main main = new Main())
+            {
+                main.Show();
+                ToolStrip menu = (ToolStrip)main.Controls["menu"];
+                ToolStripItem found = menu.Items[item] ?? menu.Items.OfType<ToolStripDropDownButton>().Select(b => b.DropDownItems[item]).Single(i => i != null);
+                Modal<T>(() => found.PerformClick(), drive);
+            }
+        }
+
+        /// <summary>Clicks a cell of the grid as the person does (the cell's row is chosen first).</summary>
+        public static void Click(RadGridView grid, int column, int row)
+        {
+            DataGridView view = grid.Controls.OfType<DataGridView>().First();
+            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(view, new object[] { new DataGridViewCellEventArgs(column, row) });
         }
 
         void AnswerBoxes()

@@ -22,15 +22,6 @@ namespace RenbeBex.Tests
             db.Dispose();
         }
 
-        /// <summary>Shows Main, as the program does after a login, and clicks one of its buttons.</summary>
-        static void FromMain<T>(Gui gui, string button, Action<T> drive) where T : Form
-        {
-            Main main = new Main();
-            main.Show();
-            gui.Modal<T>(() => Gui.Menu(main, button), drive);
-            main.Close();
-        }
-
         string Rows(string sql)
         {
             return string.Join(";", db.Query(sql).Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
@@ -69,7 +60,7 @@ namespace RenbeBex.Tests
                 db.Execute("insert into tbl_TA_TimeLog (company_fid, employee_fid, employeedevicecode, logtime, uploded) values (1, 11, '101', '" + day.AddHours(hours).ToString("yyyy-MM-dd HH:mm:ss") + "', 0)");
             }
             string shown = "";
-            Gui.Run(gui => FromMain<TADataGrid>(gui, "menuCurrentData", f =>
+            Gui.Run(gui => gui.FromMain<TADataGrid>("menuCurrentData", f =>
             {
                 Gui.Find<DateTimePicker>(f, "dtFrom").Value = day.AddDays(1);
                 Gui.Find<DateTimePicker>(f, "dtTo").Value = day.AddDays(1);
@@ -85,14 +76,14 @@ namespace RenbeBex.Tests
             string read = "";
             Gui.Run(gui =>
             {
-                FromMain<Config>(gui, "menuConfig", f =>
+                gui.FromMain<Config>("menuConfig", f =>
                 {
                     Gui.Find<RadCheckBox>(f, "chkAutoDownload").Checked = true;
                     Gui.Find<RadTextBox>(f, "txtMinute").Text = "15";
                     Gui.Find<RadCheckBox>(f, "chkAutoClear").Checked = true;
                     Gui.Find<RadButton>(f, "btnSave").PerformClick();
                 });
-                FromMain<Config>(gui, "menuConfig", f =>
+                gui.FromMain<Config>("menuConfig", f =>
                 {
                     read = string.Join(",", new[] { "chkAutoDownload", "chkAutoSave", "chkAutoClear" }.Select(n => Gui.Find<RadCheckBox>(f, n).Checked)) + "," + Gui.Find<RadTextBox>(f, "txtMinute").Text;
                     Gui.Find<RadTextBox>(f, "txtMinute").Text = "30";
@@ -114,7 +105,7 @@ namespace RenbeBex.Tests
             AppManager.LoginUserName = "admin";
             Gui.Run(gui =>
             {
-                FromMain<ChangePassword>(gui, "menuPassword", f =>
+                gui.FromMain<ChangePassword>("menuPassword", f =>
                 {
                     Gui.Find<RadTextBox>(f, "txtOld").Text = old;
                     Gui.Find<RadTextBox>(f, "txtNew").Text = "456";
@@ -148,7 +139,7 @@ namespace RenbeBex.Tests
             string[] logs = new string[2];
             using (SyncServer.Server.Start(port, folder))
             {
-                Gui.Run(gui => FromMain<WebRequestMaster>(gui, "menuWebRequest", f =>
+                Gui.Run(gui => gui.FromMain<WebRequestMaster>("menuWebRequest", f =>
                 {
                     foreach (int menu in new[] { 1, 2 })
                     {

@@ -20,33 +20,9 @@ namespace RenbeBex.Tests
             db.Dispose();
         }
 
-        /// <summary>Clicks the main window's toolbar or Utilities item and drives the screen T it opens.</summary>
-        static void Open<T>(Gui gui, string item, Action<T> drive) where T : Form
-        {
-            using (Main main = new Main())
-            {
-                ToolStrip menu = (ToolStrip)main.Controls["menu"];
-                ToolStripItem found = menu.Items[item] ?? menu.Items.OfType<ToolStripDropDownButton>().Single().DropDownItems[item];
-                gui.Modal<T>(() => found.PerformClick(), drive);
-            }
-        }
-
-        void Hardware(int id, string vendor, string ip, int location = 0, int enabled = 0)
-        {
-            db.Execute("insert into tbl_TA_hardware (hardware_pid, hardwarename, hardwarecode, hardwarenumber, hardwareconnectiontype, hardwareIPaddress, hardwareport, location_fid, company_fid, hardwarevendor, enabledisable, type) values ("
-                + id + ", 'Gate " + id + "', 'G" + id + "', '1', 'Ethernet', '" + ip + "', '4370', " + location + ", 1, '" + vendor + "', " + enabled + ", 'H')");
-        }
-
         string[] Users(string device)
         {
             return File.ReadAllLines(Path.Combine(db.Folder, "devices", device + ".txt")).Where(l => l.StartsWith("user ")).ToArray();
-        }
-
-        static void Click(RadGridView grid, int column, int row)
-        {
-            DataGridView view = grid.Controls.OfType<DataGridView>().First();
-            typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(view, new object[] { new DataGridViewCellEventArgs(column, row) });
         }
 
         [Theory]
@@ -55,8 +31,8 @@ namespace RenbeBex.Tests
         public void SetHardwareTimeSetsTheDeviceClock(string vendor)
         {
             string file = db.Device("gate", "ip: 10.0.0.5", "port: 4370", "clock: 2000-01-01 00:00:00");
-            Hardware(7, vendor, "10.0.0.5");
-            Gui.Run(gui => Open<Settime>(gui, "setHardwareTimeToolStripMenuItem", f =>
+            db.Hardware(7, vendor, "10.0.0.5");
+            Gui.Run(gui => gui.FromMain<Settime>("setHardwareTimeToolStripMenuItem", f =>
             {
                 Gui.Find<RadDropDownList>(f, "ddlhardware").SelectedIndex = 1;
                 Gui.Find<RadButton>(f, "btnSetTime").PerformClick();
@@ -71,7 +47,7 @@ namespace RenbeBex.Tests
         {
             db.Execute("insert into tbl_EventLog (Event_DateTime, Event_LogData) values ('2024-01-05 08:00:00', 'Download started')");
             db.Execute("insert into tbl_EventLog (Event_DateTime, Event_LogData) values ('2024-01-05 09:00:00', 'Download done')");
-            Gui.Run(gui => Open<EventLogData>(gui, "eventLogToolStripMenuItem", f =>
+            Gui.Run(gui => gui.FromMain<EventLogData>("eventLogToolStripMenuItem", f =>
             {
                 RadGridView grid = Gui.Find<RadGridView>(f, "grdEventLog");
                 Assert.Equal(new[] { "Download done", "Download started" }, grid.Rows.Select(r => (string)r.Cells[1].Value));
@@ -82,11 +58,11 @@ namespace RenbeBex.Tests
         public void AnEventIsAddedEditedAndEnabledOnTheDevice()
         {
             db.Device("hall", "ip: 10.0.0.5", "port: 4370", "user 1001|Asha|1|0|0|", "user 1002|Ben|2|0|1|");
-            Hardware(7, "ZKSSR", "10.0.0.5");
+            db.Hardware(7, "ZKSSR", "10.0.0.5");
             Gui.Run(gui =>
             {
                 gui.Answer = DialogResult.Yes;
-                Open<EventManagement>(gui, "eventManagementToolStripMenuItem", f =>
+                gui.FromMain<EventManagement>("eventManagementToolStripMenuItem", f =>
                 {
                     Gui.Find<RadDropDownList>(f, "ddlHardware").SelectedIndex = 1;
                     gui.Modal<EventManagementAdd>(() => Gui.Find<RadButton>(f, "btnAdd").PerformClick(), add =>
@@ -122,12 +98,12 @@ namespace RenbeBex.Tests
             db.Execute("insert into tbl_ta_branch (company_fid, branch_pid, branchcode, branchname) values (1, 2, 'S', 'South')");
             db.Execute("insert into tbl_TA_location (location_pid, locationcode, locationname, branch_fid, company_fid) values (1, 'L1', 'Gate', 1, 1)");
             db.Execute("insert into tbl_TA_location (location_pid, locationcode, locationname, branch_fid, company_fid) values (2, 'L2', 'Yard', 2, 1)");
-            Hardware(7, "ZK", "10.0.0.5", 1, 0);
-            Hardware(8, "ZK", "10.0.0.6", 2, 1);
-            Gui.Run(gui => Open<TimeAttendanceLogData>(gui, "menuHardware", f =>
+            db.Hardware(7, "ZK", "10.0.0.5", 1, 0);
+            db.Hardware(8, "ZK", "10.0.0.6", 2, 1);
+            Gui.Run(gui => gui.FromMain<TimeAttendanceLogData>("menuHardware", f =>
             {
                 RadGridView grid = Gui.Find<RadGridView>(f, "dgHardwareList");
-                Click(grid, 0, 0);
+                Gui.Click(grid, 0, 0);
                 Gui.Find<RadButton>(f, "btnEnableDisable").PerformClick();
                 Assert.Equal("Successful Update.", gui.Messages.Single());
                 Gui.Find<RadDropDownList>(f, "ddlbranch").SelectedIndex = 1;
@@ -141,8 +117,8 @@ namespace RenbeBex.Tests
         {
             db.Device("a", "ip: 10.0.0.1", "port: 4370", "user 1001|Asha|11|0|1|", "user 1002|Ben|22|0|1|", "finger 1002|0|1|TVNTUzIx");
             db.Device("b", "ip: 10.0.0.2", "port: 4370", "user 1001|Old|99|0|1|");
-            Hardware(1, "ZKSSR", "10.0.0.1");
-            Hardware(2, "ZKSSR", "10.0.0.2");
+            db.Hardware(1, "ZKSSR", "10.0.0.1");
+            db.Hardware(2, "ZKSSR", "10.0.0.2");
             string shown = null;
             // Main hides the Get Register User Details item; its handler opens the screen so.
             Gui.Run(gui => gui.Modal<BackUpData>(() => new BackUpData().ShowDialog(), f =>
