@@ -95,26 +95,12 @@ namespace AxCM_INTERFACELib
 
         public bool GetUserName(int machineNumber, int enrollNumber, ref string name)
         {
-            Device d;
-            User u = s.Find(enrollNumber, false, out d);
-            if (u == null)
-            {
-                return false;
-            }
-            name = u.Name;
-            return true;
+            return s.GetName(enrollNumber, ref name);
         }
 
         public bool SetUserNameEx(int machineNumber, int enrollNumber, ref string name)
         {
-            Device d;
-            User u = s.Find(enrollNumber, false, out d);
-            if (u == null)
-            {
-                return false;
-            }
-            u.Name = name;
-            return s.Save(d);
+            return s.SetName(enrollNumber, name);
         }
 
         // status 6: the number of records not read before; 7: the number of all records.

@@ -54,13 +54,7 @@ namespace zkemkeeper
         // status 6: the number of attendance records on the device.
         public bool GetDeviceStatus(int machineNumber, int status, ref int value)
         {
-            Device d = s.Dev();
-            if (d == null || !s.Done(status == 6))
-            {
-                return false;
-            }
-            value = d.Logs.Count;
-            return true;
+            return s.LogCount(status, ref value);
         }
 
         public bool SetDeviceIP(int machineNumber, string ipAddress)

@@ -297,6 +297,40 @@ namespace DeviceStandIns
             return true;
         }
 
+        // status 6: the number of attendance records on the device.
+        public bool LogCount(int status, ref int value)
+        {
+            Device d = Dev();
+            if (d == null || !Done(status == 6))
+            {
+                return false;
+            }
+            value = d.Logs.Count;
+            return true;
+        }
+
+        public bool GetName(int enrollNumber, ref string name)
+        {
+            Device d;
+            User u = Find(enrollNumber, false, out d);
+            if (u != null)
+            {
+                name = u.Name;
+            }
+            return u != null;
+        }
+
+        public bool SetName(int enrollNumber, string name)
+        {
+            Device d;
+            User u = Find(enrollNumber, false, out d);
+            if (u != null)
+            {
+                u.Name = name;
+            }
+            return u != null && Save(d);
+        }
+
         public bool ClearLogs()
         {
             return With(d =>

@@ -96,13 +96,7 @@ namespace SB100PCLib
         // status 6: the number of attendance records on the device.
         public bool GetDeviceStatus(int machineNumber, int status, ref int value)
         {
-            Device d = s.Dev();
-            if (d == null || !s.Done(status == 6))
-            {
-                return false;
-            }
-            value = d.Logs.Count;
-            return true;
+            return s.LogCount(status, ref value);
         }
 
         // Gives the connected device a new address.
@@ -209,26 +203,12 @@ namespace SB100PCLib
 
         public bool GetUserNameStr850(int machineNumber, int enrollNumber, ref string name)
         {
-            Device d;
-            User u = s.Find(enrollNumber, false, out d);
-            if (u == null)
-            {
-                return false;
-            }
-            name = u.Name;
-            return true;
+            return s.GetName(enrollNumber, ref name);
         }
 
         public bool SetUserNameStr850(int machineNumber, int enrollNumber, ref string name)
         {
-            Device d;
-            User u = s.Find(enrollNumber, false, out d);
-            if (u == null)
-            {
-                return false;
-            }
-            u.Name = name;
-            return s.Save(d);
+            return s.SetName(enrollNumber, name);
         }
 
         // The records not read before, which this marks read.
