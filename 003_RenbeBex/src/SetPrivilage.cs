@@ -291,6 +291,10 @@ namespace RenbeBex
                     UpdatePrivilage();
 
                 }
+                else
+                {
+                    RadMessageBox.Show("Error in connecting with device ", AppDetails.MessageBoxTitle);
+                }
                
             }
             else
