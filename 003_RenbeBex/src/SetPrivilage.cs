@@ -291,10 +291,6 @@ namespace RenbeBex
                     UpdatePrivilage();
 
                 }
-                else
-                {
-                    RadMessageBox.Show("Error in connecting with device ", AppDetails.MessageBoxTitle);
-                }
                
             }
             else

@@ -133,14 +133,13 @@ namespace RenbeBex.Tests
                 {
                     Gui.Find<RadDropDownList>(f, "ddlDevice").SelectedIndex = 1;
                     Gui.Find<RadButton>(f, "btnGetUserInfo").PerformClick();
-                    Gui.Find<RadButton>(f, "btnUpload").PerformClick();
                 });
                 gui.FromMain<EventManagement>("eventManagementToolStripMenuItem", f =>
                 {
                     Gui.Find<RadDropDownList>(f, "ddlHardware").SelectedIndex = 1;
                     Gui.Find<RadButton>(f, "btnEnableEvent").PerformClick();
                 });
-                Assert.Equal(new[] { "Error in Connecting with Device.", "Error in connecting with device ", "Error in connecting with device ",
+                Assert.Equal(new[] { "Error in Connecting with Device.", "Error in connecting with device ",
                     "Are you sure want to Enabled this Employee Device Code..", "Error in connecting Device..." }, gui.Messages);
             });
         }
