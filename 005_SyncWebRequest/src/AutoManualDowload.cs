@@ -1291,7 +1291,7 @@ namespace Sync_WebRequest
                 SqlCeDataReader myReader = mysqlcommand.ExecuteReader();
                 if (myReader.Read())
                 {
-                    id = C.Str(myReader[0]);
+                    id = C.Str(C.Int(myReader[0]));
                 }
                 myReader.Close();
                 myConnection.Close();               
