@@ -494,6 +494,7 @@ namespace RenbeBex
                     {
                         // ReadAllUserIDEx loads the user list, and GetOneUserID then returns one
                         // entry per call until it reports false.
+                        dtuser2.Rows.Clear();
                         axCM.ReadAllUserIDEx(hardwarenumber1);
                         while (axCM.GetOneUserID(hardwarenumber1, ref _dwenrollnumber, ref _dwbackupnumber, ref _dwPrivilage))
                         {

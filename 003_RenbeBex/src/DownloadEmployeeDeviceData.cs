@@ -100,6 +100,7 @@ namespace RenbeBex
             for (int i = 0; i < grdUserInfo.Rows.Count; i++)
             {
                 var row = grdUserInfo.Rows[i];
+                dtuser.Rows[i]["Applicable"] = 0;
                 if (row.Cells[0].Value != null)
                 {
                     if ((bool)row.Cells[0].Value)
@@ -120,6 +121,8 @@ namespace RenbeBex
                 CreateDownloadFile(dtuser.DefaultView.ToTable());
                 RadMessageBox.Show("Data Downloaded Successfully... ", AppDetails.MessageBoxTitle);
             }
+            dtuser.DefaultView.RowFilter = "";
+            dtuser.DefaultView.Sort = "";
 
         }
 

@@ -919,7 +919,14 @@ namespace RenbeBex
                     else
                     {
                         this.lblstatus.Visible = false;
-                        this.HrdInterface.GetLastError(ref this._errorcode);
+                        if (this.hardwarevendor.ToUpper() == "F300PLUS")
+                        {
+                            this._errorcode = this.axCM.GetErrorCode();
+                        }
+                        else
+                        {
+                            this.HrdInterface.GetLastError(ref this._errorcode);
+                        }
                         RadMessageBox.Show("Error in connecting with device.", AppDetails.MessageBoxTitle);
                         return;
                     }

@@ -345,7 +345,7 @@ namespace RenbeBex
 
             // The first line of the export is a header and is skipped; every later line becomes
             // one row, and a line that fails to parse stops the whole load.
-            string[] filelines = System.IO.File.ReadAllLines(@file);
+            string[] filelines = System.IO.File.ReadAllLines(txtFilePath.Text);
             dtuser.Rows.Clear();
             foreach (string line in filelines)
             {
