@@ -120,7 +120,7 @@ namespace RenbeBex
             this.Name = "Login";
             this.RootElement.ApplyShapeToControl = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Evnolix Time Attendance : Login";
+            this.Text = "Login";
             this.ThemeName = "ControlDefault";
             ((System.ComponentModel.ISupportInitialize)(this.lblCompany)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ddlCompany)).EndInit();
