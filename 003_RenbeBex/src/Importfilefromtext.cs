@@ -346,9 +346,8 @@ namespace RenbeBex
                     if (txtfilepath.Text != "")
                     {
 
-                        // The path comes from the field set by the file dialog. The text box is
-                        // only checked for being non-empty.
-                        string[] lines = System.IO.File.ReadAllLines(@file);
+                        // The path is the one in the file box, which Select File fills.
+                        string[] lines = System.IO.File.ReadAllLines(txtfilepath.Text);
                         dttemptilelog.Rows.Clear();
 
                         hshIN["Type"] = "getlogtime";

@@ -117,8 +117,7 @@ namespace RenbeBex.Tests
             Gui.Run(gui => gui.FromMain<Importfilefromtext>("importFileFromTextToolStripMenuItem", f =>
             {
                 Gui.Find<RadDropDownList>(f, "radddlhardware").SelectedIndex = 1;
-                PickFile(file);
-                Gui.Find<RadButton>(f, "btnselectfile").PerformClick();
+                Gui.Find<RadTextBox>(f, "txtfilepath").Text = file;
                 Gui.Find<RadButton>(f, "btnimport").PerformClick();
                 Gui.Find<RadButton>(f, "btnimport").PerformClick();
                 File.AppendAllLines(file, new[] { "101\t2024/05/03 08:00:00" });
