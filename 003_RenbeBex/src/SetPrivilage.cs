@@ -85,7 +85,7 @@ namespace RenbeBex
             dt.Columns.Add(new DataColumn("name", typeof(string)));
             dt.Columns.Add(new DataColumn("password", typeof(string)));
             dt.Columns.Add(new DataColumn("privilage", typeof(int)));
-            dt.Columns.Add(new DataColumn("cardNo", typeof(int)));
+            dt.Columns.Add(new DataColumn("cardNo", typeof(string)));
             dt.Columns.Add(new DataColumn("Enabled", typeof(int)));
             
 
@@ -366,6 +366,9 @@ namespace RenbeBex
                         }
                         else
                         {
+                            // "0" stages no card, so the card staged for an earlier row is not
+                            // written with this one.
+                            obj.SetStrCardNumber("0");
                             if (hardwarevendor1.ToUpper() == "ZKSSR")
                             {
                             if (obj.SSR_SetUserInfo(hardwarenumber1, _enrollnumber, _name, _password, _privilage, _enabled))
@@ -450,11 +453,16 @@ namespace RenbeBex
         }
 
         /// <summary>
-        /// Adds the privilege and enabled combo columns after the data is bound. They bind to the
-        /// privilage and Enabled fields and display the Data text while storing the int value.
+        /// Adds the privilege and enabled combo columns after the first binding; a later download
+        /// rebinds to the same columns. They bind to the privilage and Enabled fields and display
+        /// the Data text while storing the int value.
         /// </summary>
         private void grdUserInfo_DataBindingComplete(object sender, GridViewBindingCompleteEventArgs e)
         {
+            if (this.grdUserInfo.Columns.FindByFieldName("Privilage") != null)
+            {
+                return;
+            }
             GridViewComboBoxColumn comboColumn = new GridViewComboBoxColumn("Privilage");
             comboColumn.Width = 80;
             comboColumn.DropDownStyle = RadDropDownStyle.DropDownList;

@@ -65,24 +65,25 @@ namespace RenbeBex.Tests
         [InlineData("ZKSSR")]
         public void SetPrivilegeWritesTheChosenPrivilegeOfTheTickedUsers(string vendor)
         {
-            db.Device("gate", "ip: 10.0.0.5", "port: 4370", "user 1001|Asha|1|0|1|55", "user 1002|Ben||0|1|");
+            db.Device("gate", "ip: 10.0.0.5", "port: 4370", "user 1001|Asha|1|0|1|3000000001", "user 1002|Ben||0|1|");
             db.Hardware(7, vendor, "10.0.0.5");
             Gui.Run(gui => gui.FromMain<SetPrivilage>("setPrivilageToolStripMenuItem", f =>
             {
                 Gui.Find<RadDropDownList>(f, "ddlDevice").SelectedIndex = 1;
                 RadGridView grid = Gui.Find<RadGridView>(f, "grdUserInfo");
-                // Each read adds another Privilage and Enabled column; the person may choose in either pair.
+                // A second read shows the same columns again.
                 Gui.Find<RadButton>(f, "btnGetUserInfo").PerformClick();
                 Gui.Find<RadButton>(f, "btnGetUserInfo").PerformClick();
+                Assert.Equal(7, grid.Columns.Count);
                 Assert.Equal(new object[] { "1001", "1002" }, grid.Rows.Select(r => r.Cells[1].Value));
                 Gui.Click(grid, 0, 0);
                 Gui.Click(grid, 0, 1);
-                grid.Rows[0].Cells[7].Value = 3;
-                grid.Rows[1].Cells[8].Value = 0;
+                grid.Rows[0].Cells[5].Value = 3;
+                grid.Rows[1].Cells[6].Value = 0;
                 Gui.Find<RadButton>(f, "btnUpload").PerformClick();
                 Assert.Equal("Privilage set successfully.", gui.Messages.Single());
             }));
-            Assert.Equal(new[] { "user 1001|Asha|1|3|1|55", "user 1002|Ben||0|0|" }, Lines("gate", "user "));
+            Assert.Equal(new[] { "user 1001|Asha|1|3|1|3000000001", "user 1002|Ben||0|0|" }, Lines("gate", "user "));
         }
 
         [Fact]
