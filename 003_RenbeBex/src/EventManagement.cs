@@ -328,6 +328,9 @@ namespace RenbeBex
             }
             else
             {
+                // "0" stages no card, so the card staged for the user before is not written with
+                // this one.
+                obj.SetStrCardNumber("0");
                 if (hardwarevendor1.ToUpper() == "ZKSSR")
                 {
                     obj.SSR_SetUserInfo(hardwarenumber1, _enrollnumber, _name, _password, _privilage, setEnableDisabled);
