@@ -205,6 +205,7 @@ namespace RenbeBex
             int num1 = C.Int(this.ddlhardware.SelectedValue);
             if (num1 != 0)
             {
+                this.isconnected = false;
                 // Vendor names compare case-insensitively. Any other vendor value shows no message
                 // at all.
                 if (this.hardwarevendor.ToUpper() == "ZKSSR" || this.hardwarevendor.ToUpper() == "ZK")
@@ -230,10 +231,17 @@ namespace RenbeBex
                         hybrid["Type"] = "HARDWAREIP";
                         hybrid["IP"] = C.Str(this.ipaddress);
                         hybrid["Hardware_pid"] = C.Int(this.hardware_pid);
-                        this.obj.SetDeviceIP(this.hardwarenumber, this.ipaddress);
-                        Sqlce.UpdateData(hybrid, false, out this.z);
-                        // The new address takes effect only after the device is restarted.
-                        RadMessageBox.Show("IP Set successfully. Please restart the device manually...", "Success");
+                        if (this.obj.SetDeviceIP(this.hardwarenumber, this.ipaddress))
+                        {
+                            Sqlce.UpdateData(hybrid, false, out this.z);
+                            // The new address takes effect only after the device is restarted.
+                            RadMessageBox.Show("IP Set successfully. Please restart the device manually...", "Success");
+                        }
+                        else
+                        {
+                            RadMessageBox.Show("Operation failed due to some error", "Error");
+                        }
+                        this.obj.Disconnect();
                     }
                     else
                     {
@@ -272,6 +280,7 @@ namespace RenbeBex
                         {
                             RadMessageBox.Show("Operation failed due to some error", "Error");
                         }
+                        sB100PC.CloseCommPort();
                     }
                     else
                     {
