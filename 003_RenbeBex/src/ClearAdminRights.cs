@@ -82,6 +82,7 @@ namespace RenbeBex {
                 // Only ZK and ZKSSR terminals are handled; other vendors fall through with no
                 // message.
                 if (hardwarevendor.ToUpper() == "ZKSSR" || hardwarevendor.ToUpper() == "ZK") {
+                    isconnected = false;
                     if (hardwareconnectiontype.ToUpper() == "ETHERNET") {
                         isconnected = obj.Connect_Net(ipaddress, hardwareport);
                     } else if (hardwareconnectiontype.ToUpper() == "SERIAL") {
