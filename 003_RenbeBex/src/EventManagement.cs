@@ -212,6 +212,14 @@ namespace RenbeBex
                             EnableEvent(Eventid);
                             BindGrid(ddlhardwarevalue);
                         }
+                        else
+                        {
+                            obj.Disconnect();
+                        }
+                    }
+                    else
+                    {
+                        obj.Disconnect();
                     }
                 }
                 else

@@ -175,6 +175,7 @@ namespace RenbeBex
                 Application.DoEvents();
                 if (hardwarevendor1.ToUpper() == "ZKSSR" || hardwarevendor1.ToUpper() == "ZK")
                 {
+                    isconnected = false;
                     if (hardwareconnectiontype1.ToUpper() == "ETHERNET")
                     {
                         isconnected = obj.Connect_Net(ipaddress1, hardwareport1);
@@ -264,6 +265,7 @@ namespace RenbeBex
                     }
                     else
                     {
+                        obj.Disconnect();
                         RadMessageBox.Show("The device has no data.", AppDetails.MessageBoxTitle);
                         return;
                     }
@@ -289,7 +291,7 @@ namespace RenbeBex
                 if (ConnectDevice())
                 {
                     UpdatePrivilage();
-
+                    obj.Disconnect();
                 }
                
             }
