@@ -28,10 +28,10 @@ namespace EnterpriseApplications.Tests
             db.Dispose();
         }
 
-        void Start()
+        void Start(string settings = "")
         {
             Directory.CreateDirectory(Path.Combine(db.Folder, "settings"));
-            File.WriteAllText(Path.Combine(db.Folder, "settings", "app.config"), "<configuration><appSettings><add key=\"CS\" value=\"" + AppManager.ConnectionString + "\" /></appSettings></configuration>");
+            File.WriteAllText(Path.Combine(db.Folder, "settings", "app.config"), "<configuration><appSettings>" + settings + "<add key=\"CS\" value=\"" + AppManager.ConnectionString + "\" /></appSettings></configuration>");
             string directory = Environment.CurrentDirectory;
             Environment.CurrentDirectory = db.Folder;
             service = new CalveLix_ServicePage();
@@ -84,6 +84,16 @@ namespace EnterpriseApplications.Tests
             Assert.Equal("11,101,7;0,102,7", string.Join(";", logs.Rows.Cast<DataRow>().Select(r => r[0] + "," + r[1] + "," + r[2])));
             Assert.Equal(autoclear, !File.ReadAllLines(gate).Any(line => line.StartsWith("log ")));
             Assert.Contains("log 101|1|0|" + punch + ":00", File.ReadAllLines(store));
+        }
+
+        [Fact]
+        public void The_service_reads_the_login_of_its_config_file()
+        {
+            Start("<!-- database login --><add key=\"uid\" value=\"ta\" /><add key=\"pwd\" value=\"secret\" />");
+            Call(typeof(ServiceBase), "OnStop", new object[0]);
+
+            Assert.Equal("ta", AppManager.DbUser);
+            Assert.Equal("secret", AppManager.DbPass);
         }
 
         [Fact]

@@ -329,11 +329,18 @@ namespace Sync_WebRequest
         {
             XmlDocument doc = loadConfigDocument();
             XmlNode node = doc.SelectSingleNode("//appSettings");
+            // Defaults for uid and pwd; entries in the file replace them.
+            DbUser = "sa";
+            DbPass = "YOUR_DB_PASSWORD";
 
             // Each child must have the key first and the value second; a child with no attributes,
-            // such as an XML comment, throws here.
+            // such as an XML comment, is skipped.
             for (int i = 0; i < node.ChildNodes.Count; i++)
             {
+                if (node.ChildNodes[i].Attributes == null || node.ChildNodes[i].Attributes.Count == 0)
+                {
+                    continue;
+                }
                 // Keys are matched by exact, case-sensitive text, and unknown keys are skipped; if
                 // a key appears twice, the later entry wins.
                 if (node.ChildNodes[i].Attributes[0].Value.Str() == "server")
@@ -375,9 +382,6 @@ namespace Sync_WebRequest
                 }
 
             }
-            // Runs after the loop, so it replaces any uid and pwd read from the file.
-            DbUser = "sa";
-            DbPass = "YOUR_DB_PASSWORD";
             // Set in code, not from the file, and passed on to Global through the setter.
             DbDateTimeFormat = "yyyy-MM-dd hh:mm:ss tt";
 
