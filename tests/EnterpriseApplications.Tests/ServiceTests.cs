@@ -97,6 +97,17 @@ namespace EnterpriseApplications.Tests
         }
 
         [Fact]
+        public void A_config_row_without_a_schedule_leaves_the_timers_of_the_others()
+        {
+            db.Execute("insert into tbl_TA_TimeLogConfig (autodownload, schedulebyminute, autosave, autoclear, company_fid) values (1, 0, 1, 0, 1)");
+            db.Execute("insert into tbl_TA_TimeLogConfig (autodownload, schedulebyminute, autosave, autoclear, company_fid) values (1, 60, 1, 0, 2)");
+            Start();
+            Call(typeof(ServiceBase), "OnStop", new object[0]);
+
+            Assert.Equal(1, db.Query("select * from tbl_EventLog where Event_LogData like 'tmrCallBgWorker 1 start%'").Rows.Count);
+        }
+
+        [Fact]
         public void The_sync_ticks_upload_the_logs_and_mirror_the_masters()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);

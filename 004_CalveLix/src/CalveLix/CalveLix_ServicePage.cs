@@ -356,16 +356,14 @@ namespace CalveLix
         #region Timer Load
         public void TimerLoad()
         {
-            // The config must be loaded first because it sets Schedulebyminute, which the check
-            // below reads. dtSync must be loaded before tmrCallBgWorker_Tick starts the thread
-            // that walks it.
+            // The config must be loaded first because the check below reads its rows. dtSync
+            // must be loaded before tmrCallBgWorker_Tick starts the thread that walks it.
             dtTimeLogConfig = this.GetTimeLogConfig();
             this.dtSync = GetSyncData();
 
-            // Schedulebyminute holds the first config row's value, set by GetTimeLogConfig. When
-            // it is below 1, neither the download timers nor the sync thread are started, whatever
-            // the other rows hold.
-            if (C.Int(Schedulebyminute) >= 1)
+            // When no config row has a schedule of 1 or more, neither the download timers nor the
+            // sync thread are started.
+            if (dtTimeLogConfig.Select("schedulebyminute >= 1").Length > 0)
             {
                 automanual.WriteEventlog("Timer start at: " + DateTime.Now.TimeOfDay);
                 this.tmrCallBgWorker_Tick();
@@ -390,16 +388,19 @@ namespace CalveLix
 
                         Schedulebyminute = dtTimeLogConfig.Rows[j]["schedulebyminute"].ToString();
                         automanual.WriteEventlog("tmrCallBgWorker " + j + " start at: " + DateTime.Now.TimeOfDay + " schedule by minute : " + Schedulebyminute);
+                        // A row with no schedule gets no timer; the other rows still do.
+                        if (C.Int(Schedulebyminute) < 1)
+                        {
+                            continue;
+                        }
 
                         // _Counter is the row index into dtTimeLogConfig. The handler reads the
                         // row back by this index, so the table must keep its rows and order for as
                         // long as the timers run. j itself is shared and keeps changing, so the
                         // copy is what identifies the row.
                         timer._Counter = j;
-                        // Minutes become milliseconds, so 15 minutes gives 900000. An interval of
-                        // zero or less makes the timer throw. That lands in the catch below, which
-                        // skips the remaining config rows and never starts the sync thread. Above
-                        // 35791 minutes the int product overflows.
+                        // Minutes become milliseconds, so 15 minutes gives 900000. Rows of zero or
+                        // less were skipped above. Above 35791 minutes the int product overflows.
                         timer.Interval = 60000 * C.Int(Schedulebyminute);
                         timer.Elapsed += new ElapsedEventHandler(commonBGWorker_OnTick);
                         timer.Enabled = true;
@@ -678,8 +679,8 @@ namespace CalveLix
                 TestWorking(TestPath, DateTime.Now + " E2 " + Environment.NewLine);
                 try
                 {
-                     // Overwrites the shared companyid field, which the query parameter below
-                     // reads.
+                     // Overwrites the shared companyid field. The query parameter below reads
+                     // HDData itself, since a tick may overwrite the field meanwhile.
                      companyid = C.Str(csvProcessData1["companyid"]);
                      TestWorking(TestPath, DateTime.Now + " CompanyId " + companyid + Environment.NewLine);
                  
@@ -697,8 +698,8 @@ namespace CalveLix
 
                 SqlCeCommand cmd = new SqlCeCommand(sql, cn);
                 cmd.CommandType = CommandType.Text;
-                // The company id is passed as a parameter. C.Int converts the string set above.
-                cmd.Parameters.AddWithValue("@companyid", C.Int(companyid));
+                // The company id is passed as a parameter, taken from this run's HDData.
+                cmd.Parameters.AddWithValue("@companyid", C.Int(csvProcessData1["companyid"]));
                 SqlCeResultSet resReader = cmd.ExecuteResultSet(ResultSetOptions.Scrollable);
                 if (resReader.HasRows)
                 {
@@ -1005,7 +1006,7 @@ namespace CalveLix
         #region GetTimeLogConfig
         /// <summary>
         /// Reads only configs with auto download enabled. A "NULL" placeholder in a bool or int
-        /// column throws on assignment. The exception is swallowed, so the table comes back with
+        /// column throws on assignment. The exception is logged, and the table comes back with
         /// the rows added so far and the shared fields stay unset.
         /// </summary>
         public DataTable GetTimeLogConfig()
@@ -1090,9 +1091,9 @@ namespace CalveLix
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                automanual.WriteEventlog(ex.Message);
             }
             finally
             {
