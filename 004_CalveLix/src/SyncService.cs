@@ -21,6 +21,7 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
     public DataTable employeeTable;
     public DataTable scheduleTable;
     private object lockObject = new object();
+    private object runLock = new object();
     private SqlCeConnection activeCon = new SqlCeConnection(AppManager.connectionString);
     private System.Timers.Timer aTimer = new System.Timers.Timer();
     private AutoResetEvent waitHandle = new AutoResetEvent(false);
@@ -159,9 +160,8 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
     {
         try
         {
-            // A fresh log table on every run means punches from an earlier device or run are never
-            // saved twice from memory. logTable is still shared by all devices in this run, so
-            // later devices also carry the rows of earlier ones.
+            // A fresh log table on every run, cleared for each device, means punches from an
+            // earlier device or run are never saved twice from memory.
             logTable = BuildLogTable();
             deviceTable = LoadDeviceTable(state);
             employeeTable = LoadEmployeeTable(state);
@@ -170,6 +170,7 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
 
                 for (int ind = 0; ind < deviceTable.Rows.Count; ind++)
                 {
+                    logTable.Clear();
                     string IpAddress = ValueConverter.Str(deviceTable.Rows[ind][ResourceStrings.sf(-584492679)]);
                     int Port = ValueConverter.Int(deviceTable.Rows[ind][ResourceStrings.sf(-584492735)]);
                     string DeviceType = ValueConverter.Str(deviceTable.Rows[ind][ResourceStrings.sf(-584492756)]);
@@ -322,6 +323,7 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                             if (!b)
                             {
                                 System.Diagnostics.EventLog.WriteEntry("Smile_EvnolixTimeAttend", ResourceStrings.sf(-584491425) + IpAddress + "-" + idwErrorCode);
+                                axCZKEM1.CloseCommPort();
                                 continue;
                             }
                             axCZKEM1.GetDeviceStatus(MachineNo, 6, ref deviceLogCount);
@@ -402,6 +404,7 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                             if (!b)
                             {
                                 System.Diagnostics.EventLog.WriteEntry("Smile_EvnolixTimeAttend", ResourceStrings.sf(-584491425) + IpAddress + "-" + idwErrorCode);
+                                axCZKEM1.CloseCommPort();
                                 continue;
                             }
                             axCZKEM1.GetDeviceStatus(MachineNo, 6, ref deviceLogCount);
@@ -479,6 +482,7 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                             if (!b)
                             {
                                 System.Diagnostics.EventLog.WriteEntry("Smile_EvnolixTimeAttend", ResourceStrings.sf(-584491425) + IpAddress + "-" + idwErrorCode);
+                                axCZKEM1.CloseCommPort();
                                 continue;
                             }
                             axCZKEM1.GetDeviceStatus(MachineNo, 6, ref deviceLogCount);
@@ -696,27 +700,31 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
     /// </summary>
     private void RunSchedule(int row)
     {
-        HybridDictionary dict = new HybridDictionary();
-        downloadEnabled = scheduleTable.Rows[row][ResourceStrings.sf(-584494126)].ToString();
-        alertEnabled = scheduleTable.Rows[row][ResourceStrings.sf(-584491892)].ToString();
-        scheduleId = scheduleTable.Rows[row][ResourceStrings.sf(-584494171)].ToString();
-        scheduleEnabled = scheduleTable.Rows[row][ResourceStrings.sf(-584494195)].ToString();
-        groupId = scheduleTable.Rows[row][ResourceStrings.sf(-584492849)].ToString();
-        dict[ResourceStrings.sf(-584494184)] = downloadEnabled;
-        dict[ResourceStrings.sf(-584494229)] = alertEnabled;
-        dict[ResourceStrings.sf(-584494213)] = scheduleId;
-        dict[ResourceStrings.sf(-584494269)] = scheduleEnabled;
-        dict[ResourceStrings.sf(-584491823)] = groupId;
-        // Devices are processed only when the schedule and its download flag both match the flag
-        // value.
-        if (scheduleEnabled == ResourceStrings.sf(-584494290) && downloadEnabled == ResourceStrings.sf(-584494290))
+        // One run at a time: the runs share these fields, the tables and activeCon.
+        lock (runLock)
         {
-            Thread worker = new Thread(new ParameterizedThreadStart(ProcessDevice));
-            worker.Start(dict);
-            // Join keeps this timer thread waiting until processing finishes. A slow download
-            // therefore holds a thread-pool thread, and the next tick can still start another run
-            // in parallel.
-            worker.Join();
+            HybridDictionary dict = new HybridDictionary();
+            downloadEnabled = scheduleTable.Rows[row][ResourceStrings.sf(-584494126)].ToString();
+            alertEnabled = scheduleTable.Rows[row][ResourceStrings.sf(-584491892)].ToString();
+            scheduleId = scheduleTable.Rows[row][ResourceStrings.sf(-584494171)].ToString();
+            scheduleEnabled = scheduleTable.Rows[row][ResourceStrings.sf(-584494195)].ToString();
+            groupId = scheduleTable.Rows[row][ResourceStrings.sf(-584492849)].ToString();
+            dict[ResourceStrings.sf(-584494184)] = downloadEnabled;
+            dict[ResourceStrings.sf(-584494229)] = alertEnabled;
+            dict[ResourceStrings.sf(-584494213)] = scheduleId;
+            dict[ResourceStrings.sf(-584494269)] = scheduleEnabled;
+            dict[ResourceStrings.sf(-584491823)] = groupId;
+            // Devices are processed only when the schedule and its download flag both match the
+            // flag value.
+            if (scheduleEnabled == ResourceStrings.sf(-584494290) && downloadEnabled == ResourceStrings.sf(-584494290))
+            {
+                Thread worker = new Thread(new ParameterizedThreadStart(ProcessDevice));
+                worker.Start(dict);
+                // Join keeps this timer thread, and the lock, until processing finishes. A slow
+                // download therefore holds a thread-pool thread, and the next tick waits for it
+                // instead of starting another run in parallel.
+                worker.Join();
+            }
         }
     }
 
@@ -945,7 +953,7 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
 
     /// <summary>
     /// Loads every schedule. The first row's values are also copied into the class fields, which
-    /// StartSchedules uses to decide whether to start any timers. Errors are swallowed, and an
+    /// StartSchedules uses to decide whether to start any timers. Errors are logged, and an
     /// empty table is returned.
     /// </summary>
     public DataTable LoadSchedules()
@@ -999,8 +1007,9 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                 }
             }
         }
-        catch (Exception)
+        catch (Exception excep)
         {
+            System.Diagnostics.EventLog.WriteEntry("Smile_EvnolixTimeAttend", excep.Message);
         }
         finally
         {
