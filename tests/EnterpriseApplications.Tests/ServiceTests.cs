@@ -108,6 +108,19 @@ namespace EnterpriseApplications.Tests
         }
 
         [Fact]
+        public void A_sync_interval_of_zero_starts_no_timer_and_stops_no_other()
+        {
+            db.Execute("insert into tbl_Sync (autosync, syncpath, syncintervalminutes, syncintervalminutesformaster, company_fid, databasecode) values (1, 'http://127.0.0.1:1/TA_Sync_Server.aspx', 0, 60, 1, 'KWA')");
+            db.Execute("insert into tbl_Sync (autosync, syncpath, syncintervalminutes, syncintervalminutesformaster, company_fid, databasecode) values (1, 'http://127.0.0.1:1/TA_Sync_Server.aspx', 60, 60, 2, 'KWB')");
+            Start();
+            int events = db.Query("select * from tbl_EventLog").Rows.Count;
+            Call(typeof(CalveLix_ServicePage), "tmrSync_Tick", new object[0]);
+
+            Assert.Equal(events, db.Query("select * from tbl_EventLog").Rows.Count);
+            Call(typeof(ServiceBase), "OnStop", new object[0]);
+        }
+
+        [Fact]
         public void The_sync_ticks_upload_the_logs_and_mirror_the_masters()
         {
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);

@@ -514,18 +514,23 @@ namespace CalveLix
 
                         timer._Counter = j;
                         // Same minutes-to-milliseconds rule as the download timers. 5 gives
-                        // 300000, and zero or less throws into the catch below, which skips the
-                        // remaining rows.
-                        timer.Interval = 60000 * C.Int(Syncintervalminutes);
-                        timer.Elapsed += new ElapsedEventHandler(Timelog_Sync);
-                        timer.Enabled = true;
-                        timer.Start();
+                        // 300000, and an interval of zero or less starts no timer.
+                        if (C.Int(Syncintervalminutes) >= 1)
+                        {
+                            timer.Interval = 60000 * C.Int(Syncintervalminutes);
+                            timer.Elapsed += new ElapsedEventHandler(Timelog_Sync);
+                            timer.Enabled = true;
+                            timer.Start();
+                        }
 
                         timerMaster._Counter = j;
-                        timerMaster.Interval = 60000 * C.Int(Syncintervalminutesformaster);
-                        timerMaster.Elapsed += new ElapsedEventHandler(Timelog_MasterSync);
-                        timerMaster.Enabled = true;
-                        timerMaster.Start();
+                        if (C.Int(Syncintervalminutesformaster) >= 1)
+                        {
+                            timerMaster.Interval = 60000 * C.Int(Syncintervalminutesformaster);
+                            timerMaster.Elapsed += new ElapsedEventHandler(Timelog_MasterSync);
+                            timerMaster.Enabled = true;
+                            timerMaster.Start();
+                        }
                     }
                 }
                 catch (Exception wer)
