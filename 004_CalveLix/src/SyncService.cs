@@ -629,14 +629,14 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
     }
 
     /// <summary>
-    /// LoadSchedules leaves the first schedule's interval in scheduleInterval. If that interval is
-    /// below 1 minute, or is missing, no timers are started and only the log entry is written.
+    /// If no schedule has an interval of 1 minute or more, no timers are started and only the log
+    /// entry is written.
     /// </summary>
     public void StartSchedules()
     {
         scheduleTable = LoadSchedules();
         configTable = LoadConfig();
-        if (ValueConverter.Int(scheduleInterval) >= 1)
+        if (scheduleTable.Select(ResourceStrings.sf(-584491983) + " >= 1").Length > 0)
         {
             eventlog.WriteEntry(ResourceStrings.sf(-584491960) + System.DateTime.Now.TimeOfDay);
             Thread otrd = new Thread(new ThreadStart(StartScheduleTimers));
@@ -667,15 +667,14 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                     // On the first pass, row 0 gets a timer. Rows 1 to 4 get one on every pass, so
                     // at most five schedules are ever timed and rows after index 4 are ignored.
                     bool firstRun = scheduleRuns == 0 && scheduleIndex == 0;
-                    if (firstRun || (scheduleIndex >= 1 && scheduleIndex <= 4))
+                    if ((firstRun || (scheduleIndex >= 1 && scheduleIndex <= 4)) && ValueConverter.Int(scheduleInterval) >= 1)
                     {
                         // The row number is copied into a local variable so each timer's lambda
                         // keeps its own row. Capturing scheduleIndex itself would let every
                         // handler see the final value.
                         int row = scheduleIndex;
                         // Converts the interval from minutes to milliseconds, so 5 becomes 300000.
-                        // Timer.Interval must be greater than 0; an interval of 0 throws, and the
-                        // catch below ends setup for the remaining rows.
+                        // Timer.Interval must be greater than 0, so a row of 0 gets no timer.
                         scheduleTimer.Interval = 60000 * ValueConverter.Int(scheduleInterval);
                         scheduleTimer.Elapsed += (sender, e) => RunSchedule(row);
                         scheduleTimer.Enabled = true;
@@ -767,12 +766,16 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                     // requestPath is overwritten on every row, so all timers end up posting to the
                     // last row's path.
                     requestPath = ValueConverter.Str(configTable.Rows[scheduleIndex][ResourceStrings.sf(-584494338)]);
-                    if (scheduleIndex <= 4)
+                    // An interval of 0 starts no timer.
+                    if (scheduleIndex <= 4 && ValueConverter.Int(timeLogInterval) >= 1)
                     {
                         timeLogTimer.Interval = 60000 * ValueConverter.Int(timeLogInterval);
                         timeLogTimer.Elapsed += new ElapsedEventHandler(OnTimeLogElapsed);
                         timeLogTimer.Enabled = true;
                         timeLogTimer.Start();
+                    }
+                    if (scheduleIndex <= 4 && ValueConverter.Int(postInterval) >= 1)
+                    {
                         postTimer.Interval = 60000 * ValueConverter.Int(postInterval);
                         postTimer.Elapsed += new ElapsedEventHandler(OnPostElapsed);
                         postTimer.Enabled = true;
@@ -952,9 +955,8 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
     }
 
     /// <summary>
-    /// Loads every schedule. The first row's values are also copied into the class fields, which
-    /// StartSchedules uses to decide whether to start any timers. Errors are logged, and an
-    /// empty table is returned.
+    /// Loads every schedule. The first row's values are also copied into the class fields. Errors
+    /// are logged, and an empty table is returned.
     /// </summary>
     public DataTable LoadSchedules()
     {
