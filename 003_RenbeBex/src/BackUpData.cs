@@ -487,7 +487,7 @@ namespace RenbeBex
                     else if (hardwareconnectiontype1.ToUpper() == "SERIAL")
                     {
                       
-                        axCM.SetSerialPar(hardwarenumber1,1, hardwareboundrate1,10);
+                        axCM.SetSerialPar(hardwarenumber1,hardwareport1, hardwareboundrate1,10);
                         isconnected = axCM.Connect();// open the communication parameters in installed device. true success and false is fail
                     }
                     if (isconnected)
@@ -598,9 +598,9 @@ namespace RenbeBex
                                 string strresponse = "";
                                 Boolean mydata1 = false;
                                 dtexistuser.Rows.Clear();
-                                obj.ReadAllUserID(hardwarenumber1);//read all the user information to the memory
-                                obj.ReadAllTemplate(hardwarenumber1);
-                                while (obj.SSR_GetAllUserInfo(hardwarenumber1, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))//get all the users' information from the memory
+                                obj.ReadAllUserID(hardwarenumber2);//read all the user information to the memory
+                                obj.ReadAllTemplate(hardwarenumber2);
+                                while (obj.SSR_GetAllUserInfo(hardwarenumber2, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))//get all the users' information from the memory
                                 {
                                     DataRow dr = dtexistuser.NewRow();
                                     // The column is Int32, so the string enroll number is
@@ -679,9 +679,9 @@ namespace RenbeBex
                                             // accepted the user record.
                                             if (_fingerdata != "")
                                             {
-                                                if (obj.SSR_SetUserInfo(1, _enrollnumber, _name, _password, _privilage, _enabled))//upload user information to the memory
+                                                if (obj.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled))//upload user information to the memory
                                                 {
-                                                    obj.SetUserTmpExStr(1, _enrollnumber, _fingerindex, _flag, _fingerdata);
+                                                    obj.SetUserTmpExStr(hardwarenumber2, _enrollnumber, _fingerindex, _flag, _fingerdata);
                                                     obj.GetLastError(ref _errorcode);
                                                 }
                                                 else
@@ -700,7 +700,7 @@ namespace RenbeBex
                                                 // user. That is why the card is set first.
                                                 if (obj.SetStrCardNumber(_cardnumber))
                                                 {
-                                                    obj.SSR_SetUserInfo(1, _enrollnumber, _name, _password, _privilage, _enabled);//upload user information to the memory
+                                                    obj.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled);//upload user information to the memory
                                                     obj.GetLastError(ref _errorcode);
 
                                                 }
@@ -772,9 +772,9 @@ namespace RenbeBex
                                             {
                                                 if (_fingerdata != "")
                                                 {
-                                                    if (obj.SSR_SetUserInfo(1, _enrollnumber, _name, _password, _privilage, _enabled))//upload user information to the memory
+                                                    if (obj.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled))//upload user information to the memory
                                                     {
-                                                        obj.SetUserTmpExStr(1, _enrollnumber, _fingerindex, _flag, _fingerdata);
+                                                        obj.SetUserTmpExStr(hardwarenumber2, _enrollnumber, _fingerindex, _flag, _fingerdata);
                                                         obj.GetLastError(ref _errorcode);
                                                     }
                                                     else
@@ -787,7 +787,7 @@ namespace RenbeBex
                                                 {
                                                     if (obj.SetStrCardNumber(_cardnumber))
                                                     {
-                                                        obj.SSR_SetUserInfo(1, _enrollnumber, _name, _password, _privilage, _enabled);//upload user information to the memory
+                                                        obj.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled);//upload user information to the memory
                                                         obj.GetLastError(ref _errorcode);
 
                                                     }
@@ -1093,7 +1093,7 @@ namespace RenbeBex
                             }
                             else if (hardwareconnectiontype2.ToUpper() == "SERIAL")
                             {
-                                axCM.SetSerialPar(hardwarenumber2,1, hardwareboundrate2,10);
+                                axCM.SetSerialPar(hardwarenumber2,hardwareport2, hardwareboundrate2,10);
                                 isconnected = axCM.Connect();// open the communication parameters in installed device. true success and false is fail
                             }
                             if (isconnected)

@@ -284,7 +284,7 @@ namespace RenbeBex
                 }
                 else if (this.hardwareconnectiontype.ToUpper() == "SERIAL")
                 {
-                    this.axCM.SetSerialPar(this.hardwarenumber, 1, this.hardwareboundrate, 10);
+                    this.axCM.SetSerialPar(this.hardwarenumber, this.hardwareport, this.hardwareboundrate, 10);
                     this.isconnected = this.axCM.Connect();
                 }
                 if (this.isconnected)
@@ -866,7 +866,7 @@ namespace RenbeBex
                         }
                         else if (this.hardwareconnectiontype.ToUpper() == "SERIAL")
                         {
-                            this.axCM.SetSerialPar(this.hardwarenumber, 1, this.hardwareboundrate, 10);
+                            this.axCM.SetSerialPar(this.hardwarenumber, this.hardwareport, this.hardwareboundrate, 10);
                             this.isconnected = this.axCM.Connect();
                         }
                     }

@@ -12,14 +12,18 @@ namespace zkemkeeper
         readonly Session s = new Session(1, 0, -307, -1);
         User current;
         string card;
+        // The machine number of a serial link, whose device answers no other number; 0 on the network.
+        int machine;
 
         public bool Connect_Net(string ipAddress, int port)
         {
+            machine = 0;
             return s.Connect(d => d.Get("ip") == ipAddress.Trim() && d.Int("port") == port);
         }
 
         public bool Connect_Com(int comPort, int machineNumber, int baudRate)
         {
+            machine = machineNumber;
             return s.Connect(d => d.Int("com") == comPort && d.Machine == machineNumber);
         }
 
@@ -70,7 +74,7 @@ namespace zkemkeeper
 
         public bool ReadAllUserID(int machineNumber)
         {
-            return s.ReadUsers();
+            return On(machineNumber) && s.ReadUsers();
         }
 
         public bool ReadAllTemplate(int machineNumber)
@@ -118,7 +122,7 @@ namespace zkemkeeper
         public bool SSR_SetUserInfo(int machineNumber, string enrollNumber, string name, string password, int privilege, bool enabled)
         {
             Device d = s.Dev();
-            if (d == null)
+            if (d == null || !On(machineNumber))
             {
                 return false;
             }
@@ -163,7 +167,7 @@ namespace zkemkeeper
 
         public bool SetUserTmpExStr(int machineNumber, string enrollNumber, int fingerIndex, int flag, string template)
         {
-            return s.With(d =>
+            return On(machineNumber) && s.With(d =>
             {
                 d.User(enrollNumber, true).Fingers[fingerIndex] = new Finger { Flag = flag, Data = template };
                 return s.Save(d);
@@ -173,6 +177,11 @@ namespace zkemkeeper
         public bool SetUserTmpStr(int machineNumber, int enrollNumber, int fingerIndex, string template)
         {
             return SetUserTmpExStr(machineNumber, enrollNumber.ToString(), fingerIndex, 0, template);
+        }
+
+        bool On(int machineNumber)
+        {
+            return machine == 0 || machine == machineNumber;
         }
 
         public bool ClearAdministrators(int machineNumber)

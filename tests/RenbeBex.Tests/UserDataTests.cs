@@ -161,6 +161,32 @@ namespace RenbeBex.Tests
             Assert.Equal(expected, Lines("b", "user ", "finger "));
         }
 
+        [Fact]
+        public void CmDevicesOnASerialPortOtherThanOne()
+        {
+            db.Device("a", "com: 2", "user 1001|Asha|11|0|1|", "finger 1001|0|1|AAAA");
+            db.Device("b", "com: 3");
+            db.Hardware(1, "F300PLUS", "");
+            db.Hardware(2, "F300PLUS", "");
+            db.Execute("update tbl_TA_hardware set hardwareconnectiontype = 'Serial', hardwareport = hardware_pid + 1");
+            Gui.Run(gui => gui.Modal<BackUpData>(() => new BackUpData().ShowDialog(), f =>
+            {
+                Gui.Find<RadDropDownList>(f, "ddlhardware1").SelectedIndex = 1;
+                Gui.Find<RadDropDownList>(f, "ddlhardware2").SelectedIndex = 2;
+                TickAll(Gui.Find<RadGridView>(f, "grduser2"));
+                gui.Modal<ExistUserDetails>(() => Gui.Find<RadButton>(f, "radbtnupload").PerformClick(), exist => Gui.Find<RadButton>(exist, "btnYes").PerformClick());
+                Assert.Equal("Data uploded to device.", gui.Messages.Single());
+            }));
+            Gui.Run(gui => gui.FromMain<SetUserName>("setUsernameToolStripMenuItem", f =>
+            {
+                Gui.Find<RadDropDownList>(f, "ddlhardware").SelectedIndex = 2;
+                TickAll(Gui.Find<RadGridView>(f, "grduser2"));
+                Gui.Find<RadButton>(f, "btnSetUsername").PerformClick();
+                Assert.Equal("Username set successfully.", gui.Messages.Single());
+            }));
+            Assert.Equal(new[] { "user 1001||11|0|1|", "finger 1001|0|0|AAAA" }, Lines("b", "user ", "finger "));
+        }
+
         [Theory]
         [InlineData("ZKSSR", "Ann B Lee", "Benjamin K Odetola")]
         [InlineData("ZK", "Ann B Lee", "Benjamin K Odetola")]

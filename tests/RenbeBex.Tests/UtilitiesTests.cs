@@ -116,9 +116,10 @@ namespace RenbeBex.Tests
         public void UploadBetweenDevicesSkipsTheUsersTheTargetHolds()
         {
             db.Device("a", "ip: 10.0.0.1", "port: 4370", "user 1001|Asha|11|0|1|", "user 1002|Ben|22|0|1|", "finger 1002|0|1|TVNTUzIx");
-            db.Device("b", "ip: 10.0.0.2", "port: 4370", "user 1001|Old|99|0|1|");
+            db.Device("b", "com: 1", "machine: 2", "user 1001|Old|99|0|1|");
             db.Hardware(1, "ZKSSR", "10.0.0.1");
-            db.Hardware(2, "ZKSSR", "10.0.0.2");
+            db.Hardware(2, "ZKSSR", "");
+            db.Execute("update tbl_TA_hardware set hardwareconnectiontype = 'Serial', hardwareport = '1', hardwarenumber = '2' where hardware_pid = 2");
             string shown = null;
             // Main hides the Get Register User Details item; its handler opens the screen so.
             Gui.Run(gui => gui.Modal<BackUpData>(() => new BackUpData().ShowDialog(), f =>
