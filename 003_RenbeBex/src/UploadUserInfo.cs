@@ -124,12 +124,19 @@ namespace RenbeBex
                        {
                            lblstatus.Text = "Uploading Data..";
                            Application.DoEvents();
-                           UploadUserData(dr);
+                           bool uploaded = UploadUserData(dr);
                            pnlStatus.Visible = false;
-                           RadMessageBox.Show("Data Uploaded Successfully.. ", AppDetails.MessageBoxTitle);
+                           if (uploaded)
+                           {
+                               RadMessageBox.Show("Data Uploaded Successfully.. ", AppDetails.MessageBoxTitle);
+                           }
+                           else
+                           {
+                               RadMessageBox.Show("Error in uploading data to device ", AppDetails.MessageBoxTitle);
+                           }
                            dtuser.DefaultView.RowFilter = "";
-                           // The device is disconnected only after a successful upload. The flag
-                           // is reset so the next upload starts from a fresh connect.
+                           // The device is disconnected once the upload has run. The flag is reset
+                           // so the next upload starts from a fresh connect.
                            obj.Disconnect();
                            isconnected = false;
                        }
@@ -181,8 +188,10 @@ namespace RenbeBex
             }
             return isconnected;
         }
-        private void  UploadUserData(DataRow[] druserinfo)
+        // Returns false when a row did not reach the device.
+        private bool  UploadUserData(DataRow[] druserinfo)
         {
+            bool uploaded = true;
             for (int i = 0; i < druserinfo.Length;i++)
             {
                 string userid = C.Str(druserinfo[i]["userid"]);
@@ -195,7 +204,7 @@ namespace RenbeBex
                 string sysether = "~ZKFPVersion";
             
                 // The device's fingerprint algorithm version is read again for every row. If the
-                // read fails, that row is skipped without a message.
+                // read fails, that row is skipped and the upload is reported as failed.
                 if (obj.GetSysOption(hardwarenumber, sysether, out templateverystr))
                 {
                     
@@ -223,7 +232,7 @@ namespace RenbeBex
                                 // Privilege 0 and enabled are always sent, with an empty name.
                                 if (obj.SSR_SetUserInfo(hardwarenumber, userid, "", password, 0, true))
                                 {
-                                    obj.SetUserTmpExStr(hardwarenumber, userid,fingerindex, 1, fingerdata);
+                                    uploaded &= obj.SetUserTmpExStr(hardwarenumber, userid,fingerindex, 1, fingerdata);
                                 }
 
                                 else
@@ -231,7 +240,7 @@ namespace RenbeBex
                                     obj.GetLastError(ref _errorcode);
                                     // A failed user write ends the upload at this row, and the SDK
                                     // error code is kept in _errorcode.
-                                    return;
+                                    return false;
                                 }
                             }
 
@@ -242,13 +251,13 @@ namespace RenbeBex
                                 if (obj.SetUserInfo(hardwarenumber, C.Int(userid), "", password, 0, true))
                                 {
 
-                                    obj.SetUserTmpStr(hardwarenumber, C.Int(userid), fingerindex, fingerdata);
+                                    uploaded &= obj.SetUserTmpStr(hardwarenumber, C.Int(userid), fingerindex, fingerdata);
                                 }
 
                                 else
                                 {
                                     obj.GetLastError(ref _errorcode);
-                                    return;
+                                    return false;
                                 }
                             }
 
@@ -262,13 +271,13 @@ namespace RenbeBex
                             {
                                 if (hardwarevendor.ToUpper() == "ZKSSR")
                                 {
-                                    obj.SSR_SetUserInfo(hardwarenumber, userid, "", password, 0, true);
+                                    uploaded &= obj.SSR_SetUserInfo(hardwarenumber, userid, "", password, 0, true);
 
                                 }
                                 else if (hardwarevendor.ToUpper() == "ZK")
                                 {
 
-                                    obj.SetUserInfo(hardwarenumber, C.Int(userid), "", password, 0, true);
+                                    uploaded &= obj.SetUserInfo(hardwarenumber, C.Int(userid), "", password, 0, true);
 
                                 }
 
@@ -281,12 +290,15 @@ namespace RenbeBex
                     else
                     {
                         RadMessageBox.Show("TemplateVersion higher then the device data cannot be uploded... ", AppDetails.MessageBoxTitle);
-                        return;
+                        return false;
                     }
                 }
-                
+                else
+                {
+                    uploaded = false;
+                }
             }
-
+            return uploaded;
 
 
         }

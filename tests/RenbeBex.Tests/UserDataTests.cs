@@ -118,10 +118,12 @@ namespace RenbeBex.Tests
             Assert.Equal(new[] { "user 1001||1234|0|1|8834512", "finger 1001|0|" + flag + "|TVNTUzIx", "user 1002|||0|1|", "finger 1002|1|" + flag + "|QUJD", "user 1003||77|0|1|" }, Lines("b", "user ", "finger "));
         }
 
-        [Fact]
-        public void UploadRefusesTemplatesNewerThanTheDevice()
+        [Theory]
+        [InlineData("fpversion: 9", new[] { "TemplateVersion higher then the device data cannot be uploded... ", "Error in uploading data to device " })]
+        [InlineData("# no template version", new[] { "Error in uploading data to device " })]
+        public void UploadReportsTemplatesTheDeviceDoesNotTake(string version, string[] messages)
         {
-            db.Device("b", "ip: 10.0.0.2", "port: 4370", "fpversion: 9");
+            db.Device("b", "ip: 10.0.0.2", "port: 4370", version);
             db.Hardware(2, "ZKSSR", "10.0.0.2");
             string file = Path.Combine(db.Folder, "users.txt");
             File.WriteAllLines(file, new[] { Header, "05-01-2024 08:00 AM||1001||TVNTUzIx||10||Finger 1||Finger||" });
@@ -132,7 +134,7 @@ namespace RenbeBex.Tests
                 Gui.Find<RadDropDownList>(f, "ddlHardware").SelectedIndex = 1;
                 TickAll(Gui.Find<RadGridView>(f, "grdUserInfo"));
                 Gui.Find<RadButton>(f, "btnUpload").PerformClick();
-                Assert.StartsWith("TemplateVersion higher then the device data", gui.Messages.First());
+                Assert.Equal(messages, gui.Messages);
             }));
             Assert.Empty(Lines("b", "user ", "finger "));
         }
