@@ -271,6 +271,8 @@ namespace RenbeBex
                     }
                     else
                     {
+                        obj.Disconnect();
+                        isconnected = false;
                         RadMessageBox.Show("The device has no data.", AppDetails.MessageBoxTitle);
                     }
 
@@ -355,6 +357,8 @@ namespace RenbeBex
                     }
                     else
                     {
+                        obj.Disconnect();
+                        isconnected = false;
                         RadMessageBox.Show("The device has no data.", AppDetails.MessageBoxTitle);
                     }
 

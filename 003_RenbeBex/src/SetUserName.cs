@@ -670,7 +670,7 @@ namespace RenbeBex
             HybridDictionary hash = new HybridDictionary();
             hash["Type"] = "EmployeeDetails";
             table = Sqlce.SelectData(hash, out this.z);
-            if (this.hardwarevendor.Substring(0, 2).ToUpper() == "ZK")
+            if (this.hardwarevendor.ToUpper().StartsWith("ZK"))
             {
                 // The guard needs at least one highlighted row, but the loop acts on rows whose
                 // Select box is ticked, which is a separate state.
@@ -702,7 +702,7 @@ namespace RenbeBex
                     return;
                 }
             }
-            else if (this.hardwarevendor.Substring(0, 4).ToUpper() == "F300")
+            else if (this.hardwarevendor.ToUpper().StartsWith("F300"))
             {
                 if (C.Int(this.grduser2.SelectedRows.Count) != 0)
                 {
@@ -738,7 +738,7 @@ namespace RenbeBex
         /// </summary>
         private void btnSetUsername_Click(object sender, EventArgs e)
         {
-            if (this.hardwarevendor.Substring(0, 2).ToUpper() == "ZK")
+            if (this.hardwarevendor.ToUpper().StartsWith("ZK"))
             {
                 this.lblstatus.Text = "Please wait connecting with device....";
                 this.lblstatus.Visible = true;
@@ -830,7 +830,7 @@ namespace RenbeBex
                 }
                 this.lblstatus.Visible = false;
             }
-            else if (this.hardwarevendor.Substring(0, 4).ToUpper() == "F300")
+            else if (this.hardwarevendor.ToUpper().StartsWith("F300"))
             {
                 // The control is re-created before reuse, for the same reason as in
                 // GetRegisterUser.
