@@ -768,7 +768,9 @@ namespace RenbeBex
                                 this._enabled = C.Bool(CurRow.Cells[6].Value);
                                 // A card number is staged with SetStrCardNumber so the following
                                 // user write stores it with the user. If staging fails, that user
-                                // is not written at all.
+                                // is not written at all. "0" is staged first, so a card-less
+                                // user is not written with the card of an earlier row.
+                                this.obj.SetStrCardNumber("0");
                                 if (this._cardnumber != "")
                                 {
                                     if (this.obj.SetStrCardNumber(this._cardnumber))
