@@ -384,8 +384,10 @@ namespace RenbeBex
 
                             data = line.Split('\t');
 
-                            // A line with fewer fields than the chosen column throws
-                            // IndexOutOfRangeException, and nothing here catches it.
+                            // A line without the chosen columns (a blank line, say) is skipped;
+                            // a six-field F300PLUS line has its punch time one column to the left.
+                            if (data.Length <= enrollcolumn || data.Length <= punchtimecolumn - (data.Length == 6 && hardwarevendor.ToUpper() == "F300PLUS" ? 1 : 0))
+                                continue;
                             enroll = C.Int(data[C.Int(enrollcolumn)]);
 
                             // Rows whose enrolment value is not above zero are skipped but still
@@ -496,9 +498,9 @@ namespace RenbeBex
                                     drtemplogtable["templogtime"] = C.Date(strpunchdate);
                                     drtemplogtable["templogip"] = C.Str(ipaddress);
                                     drtemplogtable["temploghardware_fid"] = C.Int(radddlhardware.SelectedValue);
-                                    // Round-trips through a string to whole seconds. The tt marker
-                                    // keeps AM/PM with the 12-hour hh.
-                                    drtemplogtable["tempdownloadtime"] = C.Date(DateTime.Now.ToString("yyyy/MM/dd hh:mm:ss tt"));
+                                    // Round-trips through a string to whole seconds, in 24-hour
+                                    // form, so no AM/PM marker is needed.
+                                    drtemplogtable["tempdownloadtime"] = C.Date(DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"));
                                     drtemplogtable["temprecordtype"] = C.Str("HD");
                                     drtemplogtable["tempuploaded"] = C.Int(0);
                                     drtemplogtable["templastime"] = C.Int(0);

@@ -5,6 +5,7 @@ using System.Data;
 using System.Collections.Specialized;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using System.Globalization;
 using Sync_WebRequest;
 namespace RenbeBex
 {
@@ -177,7 +178,7 @@ left join tbl_department on department_fid=department_pid where tbl_employee.com
                 if (C.Bool(hd["ChkTo"]))
                 {
                     sql = @"SELECT tbl_TA_TimeLog.employee_fid, tbl_TA_TimeLog.employeedevicecode, tbl_TA_TimeLog.downloadtime, tbl_TA_TimeLog.logIP,COALESCE (tbl_employee.fname, '') + ' ' + COALESCE (tbl_employee.mname, '') + ' ' + COALESCE (tbl_employee.lname, '') AS employeename,tbl_employee.employeecode,tbl_TA_TimeLog.logtime as punchtime,tbl_TA_TimeLog.logIP as ip
-                    FROM  tbl_TA_TimeLog LEFT  JOIN tbl_employee ON tbl_TA_TimeLog.employee_fid = tbl_employee.employee_pid where tbl_TA_TimeLog.company_fid =" + AppManager.CompanyID + " and tbl_TA_TimeLog.logtime between '" + C.Date(hd["dtFrom"]).ToString("yyyy-MM-dd hh:mm:ss tt") + "' and '" + C.Date(hd["dtTo"]).ToString("yyyy-MM-dd hh:mm:ss tt") + "';";
+                    FROM  tbl_TA_TimeLog LEFT  JOIN tbl_employee ON tbl_TA_TimeLog.employee_fid = tbl_employee.employee_pid where tbl_TA_TimeLog.company_fid =" + AppManager.CompanyID + " and tbl_TA_TimeLog.logtime between '" + C.Date(hd["dtFrom"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "' and '" + C.Date(hd["dtTo"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "';";
                 }
                 else
                 {
@@ -194,7 +195,7 @@ left join tbl_department on department_fid=department_pid where tbl_employee.com
 
                       tbl_TA_hardware ON tbl_TA_hardware.hardware_pid = tbl_TA_timelog.log_hardware_fid left join 
                       tbl_TA_location ON tbl_TA_location.location_pid = tbl_TA_hardware.location_fid
-                      WHERE     (tbl_TA_TimeLog.company_fid = " + AppManager.CompanyID + ") AND (tbl_TA_TimeLog.logtime BETWEEN '" + C.Date(hd["dtFrom"]).ToString("yyyy-MM-dd hh:mm:ss tt") + "' and '" + C.Date(hd["dtTo"]).ToString("yyyy-MM-dd hh:mm:ss tt") + "')" + "ORDER BY punchtime DESC;";
+                      WHERE     (tbl_TA_TimeLog.company_fid = " + AppManager.CompanyID + ") AND (tbl_TA_TimeLog.logtime BETWEEN '" + C.Date(hd["dtFrom"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "' and '" + C.Date(hd["dtTo"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "')" + "ORDER BY punchtime DESC;";
                 }
             }
             else if (C.Str(hd["Type"]) == "SyncService")
@@ -362,6 +363,10 @@ $select * from tbl_employee
                     }
                     catch (SqlCeException)
                     {
+                    }
+                    finally
+                    {
+                        myConnection.Dispose();
                     }
                 }
                 catch (Exception)
@@ -575,7 +580,7 @@ $select * from tbl_employee
                         cnn.Open();
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
-                            sql = "INSERT into tbl_TA_timelog (company_fid,employee_fid,employeedevicecode,logtime,logIP,log_hardware_fid,downloadtime,recordtype,uploded) Values (" + (C.Int(dt.Rows[i]["tempCompanyfid"])) + "," + (C.Int(dt.Rows[i]["tempemployeefid"])) + ",'" + C.Str(dt.Rows[i]["tempemployeedevcode"]).Replace("'", "''") + "','" + C.Date(dt.Rows[i]["templogtime"]).ToString("yyyy/MM/dd hh:mm:ss tt") + "','" + C.Str(dt.Rows[i]["templogip"]).Replace("'", "''") + "'," + (C.Int(dt.Rows[i]["temploghardware_fid"])) + ",'" + C.Date(dt.Rows[i]["tempdownloadtime"]).ToString("yyyy/MM/dd hh:mm:ss tt") + "','" + C.Str(dt.Rows[i]["temprecordtype"]).Replace("'", "''") + "'," + (C.Int(dt.Rows[i]["tempuploaded"])) + ")";
+                            sql = "INSERT into tbl_TA_timelog (company_fid,employee_fid,employeedevicecode,logtime,logIP,log_hardware_fid,downloadtime,recordtype,uploded) Values (" + (C.Int(dt.Rows[i]["tempCompanyfid"])) + "," + (C.Int(dt.Rows[i]["tempemployeefid"])) + ",'" + C.Str(dt.Rows[i]["tempemployeedevcode"]).Replace("'", "''") + "','" + C.Date(dt.Rows[i]["templogtime"]).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture) + "','" + C.Str(dt.Rows[i]["templogip"]).Replace("'", "''") + "'," + (C.Int(dt.Rows[i]["temploghardware_fid"])) + ",'" + C.Date(dt.Rows[i]["tempdownloadtime"]).ToString("yyyy/MM/dd HH:mm:ss", CultureInfo.InvariantCulture) + "','" + C.Str(dt.Rows[i]["temprecordtype"]).Replace("'", "''") + "'," + (C.Int(dt.Rows[i]["tempuploaded"])) + ")";
 
                             SqlCeCommand Cmd = new SqlCeCommand(sql, cnn);
                             Cmd.CommandType = CommandType.Text;

@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using EnterpriseApplications.Tests;
 using Telerik.WinControls.UI;
@@ -107,15 +109,19 @@ namespace RenbeBex.Tests
             }));
         }
 
-        [Fact]
-        public void Punches_are_imported_from_a_text_file_once()
+        [Theory]
+        [InlineData("")]
+        [InlineData("de-DE")]
+        public void Punches_are_imported_from_a_text_file_once(string culture)
         {
             db.Hardware(7, "ZKSSR", "10.0.0.5");
             db.Execute("insert into tbl_employee (company_fid, employee_pid, employeecode, fname, employeedevicecode) values (1, 11, 'E11', 'Asha', '101')");
             string file = Path.Combine(db.Folder, "punches.txt");
-            File.WriteAllLines(file, new[] { "101\t2024/05/02 08:00:00", "102\t2024/05/02 17:00:00" });
+            // A line without its punch time is passed over.
+            File.WriteAllLines(file, new[] { "101\t2024/05/02 08:00:00", "103", "102\t2024/05/02 17:00:00" });
             Gui.Run(gui => gui.FromMain<Importfilefromtext>("importFileFromTextToolStripMenuItem", f =>
             {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
                 Gui.Find<RadDropDownList>(f, "radddlhardware").SelectedIndex = 1;
                 Gui.Find<RadTextBox>(f, "txtfilepath").Text = file;
                 Gui.Find<RadButton>(f, "btnimport").PerformClick();
@@ -137,7 +143,8 @@ namespace RenbeBex.Tests
         {
             db.Hardware(7, vendor, "10.0.0.5");
             string file = Path.Combine(db.Folder, "punches.txt");
-            File.WriteAllLines(file, new[] { line });
+            // The file ends in a blank line.
+            File.WriteAllLines(file, new[] { line, "" });
             Gui.Run(gui => gui.FromMain<Importfilefromtext>("importFileFromTextToolStripMenuItem", f =>
             {
                 Gui.Find<RadDropDownList>(f, "radddlhardware").SelectedIndex = 1;

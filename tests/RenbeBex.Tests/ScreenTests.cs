@@ -1,9 +1,11 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using EnterpriseApplications.Tests;
 using Sync_WebRequest;
@@ -50,8 +52,10 @@ namespace RenbeBex.Tests
             Assert.Equal(user, AppManager.LoginUserName);
         }
 
-        [Fact]
-        public void Attendance_records_show_between_two_dates()
+        [Theory]
+        [InlineData("")]
+        [InlineData("de-DE")]
+        public void Attendance_records_show_between_two_dates(string culture)
         {
             db.Execute("insert into tbl_employee (company_fid, employee_pid, employeecode, fname, employeedevicecode) values (1, 11, 'E11', 'Asha', '101')");
             DateTime day = DateTime.Today.AddDays(-3);
@@ -62,6 +66,7 @@ namespace RenbeBex.Tests
             string shown = "";
             Gui.Run(gui => gui.FromMain<TADataGrid>("menuCurrentData", f =>
             {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
                 Gui.Find<DateTimePicker>(f, "dtFrom").Value = day.AddDays(1);
                 Gui.Find<DateTimePicker>(f, "dtTo").Value = day.AddDays(1);
                 Gui.Find<RadButton>(f, "btnShow").PerformClick();
