@@ -434,106 +434,113 @@ namespace RenbeBex
                         AutoManualDowload.TestWorking("service running test2");
                         //--------- end code for service amange--------------
 
-                        hardwareNo = C.Int(grdhardware.SelectedRows[0].Cells["hardwarenumber"].Value);
-                        hardwareIpAddress = C.Str(grdhardware.SelectedRows[0].Cells["hardwareIPaddress"].Value);
-                        hardwarePort = C.Int(grdhardware.SelectedRows[0].Cells["hardwareport"].Value);
-                        hardwareBoudRate = C.Int(grdhardware.SelectedRows[0].Cells["hardwareboundrate"].Value);
-                        hardwareConnectionType = C.Str(grdhardware.SelectedRows[0].Cells["hardwareconnectiontype"].Value);
-                        hardwareVendor = C.Str(grdhardware.SelectedRows[0].Cells["hardwarevendor"].Value);
-                        hardwareName = C.Str(grdhardware.SelectedRows[0].Cells["hardwarename"].Value);
+                        try
+                        {
+                            hardwareNo = C.Int(grdhardware.SelectedRows[0].Cells["hardwarenumber"].Value);
+                            hardwareIpAddress = C.Str(grdhardware.SelectedRows[0].Cells["hardwareIPaddress"].Value);
+                            hardwarePort = C.Int(grdhardware.SelectedRows[0].Cells["hardwareport"].Value);
+                            hardwareBoudRate = C.Int(grdhardware.SelectedRows[0].Cells["hardwareboundrate"].Value);
+                            hardwareConnectionType = C.Str(grdhardware.SelectedRows[0].Cells["hardwareconnectiontype"].Value);
+                            hardwareVendor = C.Str(grdhardware.SelectedRows[0].Cells["hardwarevendor"].Value);
+                            hardwareName = C.Str(grdhardware.SelectedRows[0].Cells["hardwarename"].Value);
 
-                        Hash["companyid"] = C.Str(Companyid);
+                            Hash["companyid"] = C.Str(Companyid);
 
                        
-                        hashdownload["Type"] = "ManualDownload";
-                        hashdownload["hardwareIpAddress"] = hardwareIpAddress;
-                        hashdownload["hardwarePort"] = hardwarePort;
-                        hashdownload["hardwareVendor"] = hardwareVendor;
-                        hashdownload["hardwareConnectionType"] = hardwareConnectionType;
-                        hashdownload["hardwareBoudRate"] = hardwareBoudRate;
-                        hashdownload["hardwareNo"] = hardwareNo;
-                        hashdownload["hardwareID"] = hardwareID;
-                        hashdownload["company_fid"] = Companyid;
-                        hashdownload["hardwareName"] = hardwareName;
-                        hashdownload["dtOutData"] = dtOutData;
-                        hashdownload["dtEmployeeData"] = dtEmployeeData;
-                        AutoManualDowload.TestWorking("Before download");
-                        myclass.download(hashdownload, out result);
-                        AutoManualDowload.TestWorking("Result " + result);
-                        AutoManualDowload.TestWorking("After download");
-                        AutoManualDowload.TestWorking("test3.1");
+                            hashdownload["Type"] = "ManualDownload";
+                            hashdownload["hardwareIpAddress"] = hardwareIpAddress;
+                            hashdownload["hardwarePort"] = hardwarePort;
+                            hashdownload["hardwareVendor"] = hardwareVendor;
+                            hashdownload["hardwareConnectionType"] = hardwareConnectionType;
+                            hashdownload["hardwareBoudRate"] = hardwareBoudRate;
+                            hashdownload["hardwareNo"] = hardwareNo;
+                            hashdownload["hardwareID"] = hardwareID;
+                            hashdownload["company_fid"] = Companyid;
+                            hashdownload["hardwareName"] = hardwareName;
+                            hashdownload["dtOutData"] = dtOutData;
+                            hashdownload["dtEmployeeData"] = dtEmployeeData;
+                            AutoManualDowload.TestWorking("Before download");
+                            myclass.download(hashdownload, out result);
+                            AutoManualDowload.TestWorking("Result " + result);
+                            AutoManualDowload.TestWorking("After download");
+                            AutoManualDowload.TestWorking("test3.1");
 
 
 
-                        // Starts as None so that if the message box throws, the record viewer is
-                        // not opened.
-                        DialogResult resullt = System.Windows.Forms.DialogResult.None;
-                        // A non-empty result leads to the record viewer. It is expected to hold
-                        // two comma-separated parts: the first goes to TADataGrid and the second
-                        // is used as the device name in the window title.
-                        if (result != "")
-                        {
-                            AutoManualDowload.TestWorking("test4.1");
-                            try
+                            // Starts as None so that if the message box throws, the record viewer is
+                            // not opened.
+                            DialogResult resullt = System.Windows.Forms.DialogResult.None;
+                            // A non-empty result leads to the record viewer. It is expected to hold
+                            // two comma-separated parts: the first goes to TADataGrid and the second
+                            // is used as the device name in the window title.
+                            if (result != "")
                             {
-                                resullt = Telerik.WinControls.RadMessageBox.Show(LogMsg.Message, AppDetails.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK);
-                                AutoManualDowload.TestWorking("radmessagebox");
-                            }
-                            catch (Exception f)
-                            {
-                                AutoManualDowload.TestWorking(f.Message);
-                            }
-                            AutoManualDowload.TestWorking("Test4.3");
-                            if (resullt == System.Windows.Forms.DialogResult.OK)
-                            {
-                                AutoManualDowload.TestWorking("dialog");
-                                var titleDevicename = C.Str(result);
-                                String[] arr = titleDevicename.Split(',');
-                                AutoManualDowload.TestWorking("Title 1" + arr[0]);
-                                AutoManualDowload.TestWorking("Title 2" + arr[1]);
+                                AutoManualDowload.TestWorking("test4.1");
+                                try
+                                {
+                                    resullt = Telerik.WinControls.RadMessageBox.Show(LogMsg.Message, AppDetails.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK);
+                                    AutoManualDowload.TestWorking("radmessagebox");
+                                }
+                                catch (Exception f)
+                                {
+                                    AutoManualDowload.TestWorking(f.Message);
+                                }
+                                AutoManualDowload.TestWorking("Test4.3");
+                                if (resullt == System.Windows.Forms.DialogResult.OK)
+                                {
+                                    AutoManualDowload.TestWorking("dialog");
+                                    var titleDevicename = C.Str(result);
+                                    String[] arr = titleDevicename.Split(',');
+                                    AutoManualDowload.TestWorking("Title 1" + arr[0]);
+                                    AutoManualDowload.TestWorking("Title 2" + arr[1]);
 
                                
-                                TADataGrid ta = new TADataGrid(arr[0]);
-                                ta.Text = "Manual Data download from " + arr[1] + " device.";
-                                ta.Show();
+                                    TADataGrid ta = new TADataGrid(arr[0]);
+                                    ta.Text = "Manual Data download from " + arr[1] + " device.";
+                                    ta.Show();
 
-                                // Setting Isclearlog to 1 enables this row's Clear log button;
-                                // BindGrid is called so the grid picks up the change.
-                                var hardware = dthardware.Select("hardware_pid=" + hardwareID);
-                                hardware[0]["Isclearlog"] = 1;
-                                AutoManualDowload.TestWorking("bindgrid before");
+                                    // Setting Isclearlog to 1 enables this row's Clear log button;
+                                    // BindGrid is called so the grid picks up the change.
+                                    var hardware = dthardware.Select("hardware_pid=" + hardwareID);
+                                    hardware[0]["Isclearlog"] = 1;
+                                    AutoManualDowload.TestWorking("bindgrid before");
 
-                                BindGrid();
-                                AutoManualDowload.TestWorking("bindgrid after");
+                                    BindGrid();
+                                    AutoManualDowload.TestWorking("bindgrid after");
 
                                
+                                }
+                                 lblstatus.Text = LogMsg.Message;
+                                 LogMsg.Message = "";
+                                 AutoManualDowload.TestWorking("Test5");
                             }
-                             lblstatus.Text = LogMsg.Message;
-                             LogMsg.Message = "";
-                             AutoManualDowload.TestWorking("Test5");
-                        }
-                        else
-                        {
-                            AutoManualDowload.TestWorking("Test else part.");
-                            Telerik.WinControls.RadMessageBox.Show(LogMsg.Message, AppDetails.MessageBoxTitle);
-                            lblstatus.Text = LogMsg.Message;
-                            LogMsg.Message = "";
+                            else
+                            {
+                                AutoManualDowload.TestWorking("Test else part.");
+                                Telerik.WinControls.RadMessageBox.Show(LogMsg.Message, AppDetails.MessageBoxTitle);
+                                lblstatus.Text = LogMsg.Message;
+                                LogMsg.Message = "";
                            
-                            AutoManualDowload.TestWorking("Test6");
-                        }
-                        AutoManualDowload.TestWorking("Test7");
-                        // Restart failures are swallowed, so they do not replace the download
-                        // message already shown.
-                        if (wasServiceRunning == true)
-                        {
-                            try
-                            {
-                                //----------Restarting stop service-------------
-                                AutoManualDowload.TestWorking("Test8");
-                                ServiceStatus.StartService(serviceName, 10000);
-                                AutoManualDowload.TestWorking("Test9");
+                                AutoManualDowload.TestWorking("Test6");
                             }
-                            catch (Exception e1) { }
+                            AutoManualDowload.TestWorking("Test7");
+                        }
+                        finally
+                        {
+                            // Restart failures are swallowed, so they do not replace the download's
+                            // message. The restart runs even when the download or its result
+                            // handling throws.
+                            if (wasServiceRunning == true)
+                            {
+                                try
+                                {
+                                    //----------Restarting stop service-------------
+                                    AutoManualDowload.TestWorking("Test8");
+                                    ServiceStatus.StartService(serviceName, 10000);
+                                    AutoManualDowload.TestWorking("Test9");
+                                }
+                                catch (Exception e1) { }
+                            }
                         }
                         AutoManualDowload.TestWorking("Service " + wasServiceRunning);
                     }
@@ -575,6 +582,8 @@ namespace RenbeBex
             catch (Exception ex)
             {
                 AutoManualDowload.TestWorking("Error " + ex.Message);
+                lblstatus.Text = ex.Message;
+                Telerik.WinControls.RadMessageBox.Show(ex.Message, AppDetails.MessageBoxTitle);
             }
             AutoManualDowload.TestWorking("Service end");
         }
@@ -655,7 +664,8 @@ namespace RenbeBex
                         // changing both places.
                         sb.Append(resultset.GetSqlInt32(colemployee_pid).ToString().Replace("~", "||") + "~");
                         // A null column is written as the text NULL rather than skipped. That
-                        // keeps seven fields on every line, so the indices stay aligned.
+                        // keeps seven fields on every line, so the indices stay aligned; a NULL
+                        // company id is read back as a null.
                         if (!resultset.IsDBNull(colemployeename))
                             sb.Append(resultset.GetString(colemployeename) + "~");
                         else
@@ -711,7 +721,7 @@ namespace RenbeBex
                             dr["employeedevicecode"] = employeedevicecode;
                             dr["PunchStatus"] = PunchStatus;
                             dr["departmentname"] = departmentname;
-                            dr["company_fid"] = company_fid;
+                            dr["company_fid"] = company_fid == "NULL" ? (object)DBNull.Value : company_fid;
 
                             dtEmployee.Rows.Add(dr);
                         }
@@ -1003,7 +1013,7 @@ namespace RenbeBex
         {
             // Decides whether the specific-day Download button appears; it is shown only for MS
             // Access and MS SQL rows.
-            String vendorConnectiontype = C.Str(grdhardware.SelectedRows[0].Cells["type"].Value);
+            String vendorConnectiontype = grdhardware.SelectedRows.Count > 0 ? C.Str(grdhardware.SelectedRows[0].Cells["type"].Value) : "";
             if (vendorConnectiontype == "MS Access" || vendorConnectiontype == "MS SQL")
             {
                 btnMsAcessDownload.Visible = true;

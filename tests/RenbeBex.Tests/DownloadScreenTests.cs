@@ -55,6 +55,7 @@ namespace RenbeBex.Tests
         {
             db.Device("gate", "ip: 10.0.0.5", "port: 4370", "log 101|1|0|" + yesterday + " 08:01:30", "log 101|1|1|" + yesterday + " 17:02:10");
             db.Hardware(7, "ZK", "10.0.0.5");
+            db.Execute("insert into tbl_employee (employee_pid, employeecode, fname, employeedevicecode) values (10, 'E10', 'Ben', '100')");
             db.Execute("insert into tbl_employee (company_fid, employee_pid, employeecode, fname, employeedevicecode) values (1, 11, 'E11', 'Asha', '101')");
             string shown = "";
             Gui.Run(gui => gui.FromMain<ManualDownload>("manualDownloadToolStripMenuItem", f =>
@@ -94,12 +95,13 @@ namespace RenbeBex.Tests
         }
 
         [Theory]
-        [InlineData("btndownload", "No data Found..")]
-        [InlineData("btnMsAcessDownload", "No data to Found..")]
-        public void An_MS_SQL_row_that_cannot_be_reached_reports_it(string button, string message)
+        [InlineData("MSS", "btndownload", "No data Found..")]
+        [InlineData("MSS", "btnMsAcessDownload", "No data to Found..")]
+        [InlineData("MSA", "btndownload", "OleDb is not implemented.")]
+        public void An_MS_SQL_or_MS_Access_row_that_cannot_be_read_reports_it(string type, string button, string message)
         {
             db.Hardware(7, "", "");
-            db.Execute("update tbl_TA_hardware set type = 'MSS', dbPath = '127.0.0.1,1;Connect Timeout=1', dbName = 'punch', dbUsername = 'sa', dbPassword = 'x', dbTablename = 'punches', dbFieldnames = 'code|employeedevicecode,ptime|logtime'");
+            db.Execute("update tbl_TA_hardware set type = '" + type + "', dbPath = '127.0.0.1,1;Connect Timeout=1', dbName = 'punch', dbUsername = 'sa', dbPassword = 'x', dbTablename = 'punches', dbFieldnames = 'code|employeedevicecode,ptime|logtime'");
             Gui.Run(gui => gui.FromMain<ManualDownload>("manualDownloadToolStripMenuItem", f =>
             {
                 Gui.Click(Gui.Find<RadGridView>(f, "grdhardware"), 1, 0);
