@@ -745,13 +745,13 @@ namespace RenbeBex
             menuCurrentData.Image = imgList.Images[7];
             menuHardware.Image = imgList.Images[3];
             menuLocation.Image = imgList.Images[4];
-            menuBranch.Image = imgList.Images[10];
-            menuWebRequest.Image = imgList.Images[2];
+            menuBranch.Image = imgList.Images[1];
+            menuWebRequest.Image = imgList.Images[10];
             menuSync.Image = imgList.Images[9];
             menuPassword.Image = imgList.Images[6];
             menuExit.Image = imgList.Images[0];
             menuServicestatus.Image = imgList.Images[8];
-            menuConfig.Image = imgList.Images[1];
+            menuConfig.Image = imgList.Images[2];
             menuEmployee.Image = imgList.Images[1];
 
             // Height 60 replaces the designer's 56. The buttons stay 53 high, which leaves room

@@ -462,7 +462,8 @@ namespace RenbeBex
             XMLformat = "";
             StringBuilder sw = new StringBuilder();
             StringWriter tw = new StringWriter(sw);
-            // dsBuildSQL is static, so each call merges into what earlier calls left behind.
+            // A new data set for each call, so only this call's rows are written.
+            DataSet dsBuildSQL = new DataSet();
             dsBuildSQL.Merge(dtBuildSQL, true, MissingSchemaAction.AddWithKey);
             for (int i = 0; i < dsBuildSQL.Tables.Count; i++)
             {
@@ -497,8 +498,7 @@ namespace RenbeBex
                 syncminutem = C.Int(dtLocal.Rows[0]["syncintervalminutesformaster"]);
                 System.Timers.Timer trackIt = new System.Timers.Timer();
                 // Pass 0 handles the time log and pass 1 the master data; pass 2 does nothing.
-                // Both handlers are attached to the one timer, so when both intervals are set,
-                // each tick runs both at the later, master interval.
+                // The master data gets a timer of its own, so each runs at its own interval.
                 for (int i = 0; i <= 2; i++)
                 {
                     if (syncminutetl > 0 && i == 0)
@@ -511,6 +511,7 @@ namespace RenbeBex
                     }
                     if (syncminutem > 0 && i == 1)
                     {
+                        trackIt = new System.Timers.Timer();
                         trackIt.Interval = 60000 * C.Int(syncminutem);
                         trackIt.Elapsed += new System.Timers.ElapsedEventHandler(this.PostMe);
                         trackIt.Enabled = true;

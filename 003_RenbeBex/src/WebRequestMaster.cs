@@ -129,6 +129,7 @@ namespace RenbeBex
             HTTPWebRequest objHTTPWebRequest = new HTTPWebRequest(MenuID);
             objHTTPWebRequest.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             objHTTPWebRequest.ShowDialog();
+            objHTTPWebRequest.Dispose();
         }
 
         private void btnTimeLog_Click(object sender, EventArgs e)
@@ -137,6 +138,7 @@ namespace RenbeBex
             HTTPWebRequest objHTTPWebRequest = new HTTPWebRequest(MenuID);
             objHTTPWebRequest.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             objHTTPWebRequest.ShowDialog();
+            objHTTPWebRequest.Dispose();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
