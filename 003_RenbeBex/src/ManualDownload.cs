@@ -436,111 +436,111 @@ namespace RenbeBex
 
                         try
                         {
-                            hardwareNo = C.Int(grdhardware.SelectedRows[0].Cells["hardwarenumber"].Value);
-                            hardwareIpAddress = C.Str(grdhardware.SelectedRows[0].Cells["hardwareIPaddress"].Value);
-                            hardwarePort = C.Int(grdhardware.SelectedRows[0].Cells["hardwareport"].Value);
-                            hardwareBoudRate = C.Int(grdhardware.SelectedRows[0].Cells["hardwareboundrate"].Value);
-                            hardwareConnectionType = C.Str(grdhardware.SelectedRows[0].Cells["hardwareconnectiontype"].Value);
-                            hardwareVendor = C.Str(grdhardware.SelectedRows[0].Cells["hardwarevendor"].Value);
-                            hardwareName = C.Str(grdhardware.SelectedRows[0].Cells["hardwarename"].Value);
+                        hardwareNo = C.Int(grdhardware.SelectedRows[0].Cells["hardwarenumber"].Value);
+                        hardwareIpAddress = C.Str(grdhardware.SelectedRows[0].Cells["hardwareIPaddress"].Value);
+                        hardwarePort = C.Int(grdhardware.SelectedRows[0].Cells["hardwareport"].Value);
+                        hardwareBoudRate = C.Int(grdhardware.SelectedRows[0].Cells["hardwareboundrate"].Value);
+                        hardwareConnectionType = C.Str(grdhardware.SelectedRows[0].Cells["hardwareconnectiontype"].Value);
+                        hardwareVendor = C.Str(grdhardware.SelectedRows[0].Cells["hardwarevendor"].Value);
+                        hardwareName = C.Str(grdhardware.SelectedRows[0].Cells["hardwarename"].Value);
 
-                            Hash["companyid"] = C.Str(Companyid);
+                        Hash["companyid"] = C.Str(Companyid);
 
                        
-                            hashdownload["Type"] = "ManualDownload";
-                            hashdownload["hardwareIpAddress"] = hardwareIpAddress;
-                            hashdownload["hardwarePort"] = hardwarePort;
-                            hashdownload["hardwareVendor"] = hardwareVendor;
-                            hashdownload["hardwareConnectionType"] = hardwareConnectionType;
-                            hashdownload["hardwareBoudRate"] = hardwareBoudRate;
-                            hashdownload["hardwareNo"] = hardwareNo;
-                            hashdownload["hardwareID"] = hardwareID;
-                            hashdownload["company_fid"] = Companyid;
-                            hashdownload["hardwareName"] = hardwareName;
-                            hashdownload["dtOutData"] = dtOutData;
-                            hashdownload["dtEmployeeData"] = dtEmployeeData;
-                            AutoManualDowload.TestWorking("Before download");
-                            myclass.download(hashdownload, out result);
-                            AutoManualDowload.TestWorking("Result " + result);
-                            AutoManualDowload.TestWorking("After download");
-                            AutoManualDowload.TestWorking("test3.1");
+                        hashdownload["Type"] = "ManualDownload";
+                        hashdownload["hardwareIpAddress"] = hardwareIpAddress;
+                        hashdownload["hardwarePort"] = hardwarePort;
+                        hashdownload["hardwareVendor"] = hardwareVendor;
+                        hashdownload["hardwareConnectionType"] = hardwareConnectionType;
+                        hashdownload["hardwareBoudRate"] = hardwareBoudRate;
+                        hashdownload["hardwareNo"] = hardwareNo;
+                        hashdownload["hardwareID"] = hardwareID;
+                        hashdownload["company_fid"] = Companyid;
+                        hashdownload["hardwareName"] = hardwareName;
+                        hashdownload["dtOutData"] = dtOutData;
+                        hashdownload["dtEmployeeData"] = dtEmployeeData;
+                        AutoManualDowload.TestWorking("Before download");
+                        myclass.download(hashdownload, out result);
+                        AutoManualDowload.TestWorking("Result " + result);
+                        AutoManualDowload.TestWorking("After download");
+                        AutoManualDowload.TestWorking("test3.1");
 
 
 
-                            // Starts as None so that if the message box throws, the record viewer is
-                            // not opened.
-                            DialogResult resullt = System.Windows.Forms.DialogResult.None;
-                            // A non-empty result leads to the record viewer. It is expected to hold
-                            // two comma-separated parts: the first goes to TADataGrid and the second
-                            // is used as the device name in the window title.
-                            if (result != "")
+                        // Starts as None so that if the message box throws, the record viewer is
+                        // not opened.
+                        DialogResult resullt = System.Windows.Forms.DialogResult.None;
+                        // A non-empty result leads to the record viewer. It is expected to hold
+                        // two comma-separated parts: the first goes to TADataGrid and the second
+                        // is used as the device name in the window title.
+                        if (result != "")
+                        {
+                            AutoManualDowload.TestWorking("test4.1");
+                            try
                             {
-                                AutoManualDowload.TestWorking("test4.1");
-                                try
-                                {
-                                    resullt = Telerik.WinControls.RadMessageBox.Show(LogMsg.Message, AppDetails.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK);
-                                    AutoManualDowload.TestWorking("radmessagebox");
-                                }
-                                catch (Exception f)
-                                {
-                                    AutoManualDowload.TestWorking(f.Message);
-                                }
-                                AutoManualDowload.TestWorking("Test4.3");
-                                if (resullt == System.Windows.Forms.DialogResult.OK)
-                                {
-                                    AutoManualDowload.TestWorking("dialog");
-                                    var titleDevicename = C.Str(result);
-                                    String[] arr = titleDevicename.Split(',');
-                                    AutoManualDowload.TestWorking("Title 1" + arr[0]);
-                                    AutoManualDowload.TestWorking("Title 2" + arr[1]);
-
-                               
-                                    TADataGrid ta = new TADataGrid(arr[0]);
-                                    ta.Text = "Manual Data download from " + arr[1] + " device.";
-                                    ta.Show();
-
-                                    // Setting Isclearlog to 1 enables this row's Clear log button;
-                                    // BindGrid is called so the grid picks up the change.
-                                    var hardware = dthardware.Select("hardware_pid=" + hardwareID);
-                                    hardware[0]["Isclearlog"] = 1;
-                                    AutoManualDowload.TestWorking("bindgrid before");
-
-                                    BindGrid();
-                                    AutoManualDowload.TestWorking("bindgrid after");
-
-                               
-                                }
-                                 lblstatus.Text = LogMsg.Message;
-                                 LogMsg.Message = "";
-                                 AutoManualDowload.TestWorking("Test5");
+                                resullt = Telerik.WinControls.RadMessageBox.Show(LogMsg.Message, AppDetails.MessageBoxTitle, System.Windows.Forms.MessageBoxButtons.OK);
+                                AutoManualDowload.TestWorking("radmessagebox");
                             }
-                            else
+                            catch (Exception f)
                             {
-                                AutoManualDowload.TestWorking("Test else part.");
-                                Telerik.WinControls.RadMessageBox.Show(LogMsg.Message, AppDetails.MessageBoxTitle);
-                                lblstatus.Text = LogMsg.Message;
-                                LogMsg.Message = "";
+                                AutoManualDowload.TestWorking(f.Message);
+                            }
+                            AutoManualDowload.TestWorking("Test4.3");
+                            if (resullt == System.Windows.Forms.DialogResult.OK)
+                            {
+                                AutoManualDowload.TestWorking("dialog");
+                                var titleDevicename = C.Str(result);
+                                String[] arr = titleDevicename.Split(',');
+                                AutoManualDowload.TestWorking("Title 1" + arr[0]);
+                                AutoManualDowload.TestWorking("Title 2" + arr[1]);
+
+                               
+                                TADataGrid ta = new TADataGrid(arr[0]);
+                                ta.Text = "Manual Data download from " + arr[1] + " device.";
+                                ta.Show();
+
+                                // Setting Isclearlog to 1 enables this row's Clear log button;
+                                // BindGrid is called so the grid picks up the change.
+                                var hardware = dthardware.Select("hardware_pid=" + hardwareID);
+                                hardware[0]["Isclearlog"] = 1;
+                                AutoManualDowload.TestWorking("bindgrid before");
+
+                                BindGrid();
+                                AutoManualDowload.TestWorking("bindgrid after");
+
+                               
+                            }
+                             lblstatus.Text = LogMsg.Message;
+                             LogMsg.Message = "";
+                             AutoManualDowload.TestWorking("Test5");
+                        }
+                        else
+                        {
+                            AutoManualDowload.TestWorking("Test else part.");
+                            Telerik.WinControls.RadMessageBox.Show(LogMsg.Message, AppDetails.MessageBoxTitle);
+                            lblstatus.Text = LogMsg.Message;
+                            LogMsg.Message = "";
                            
-                                AutoManualDowload.TestWorking("Test6");
-                            }
-                            AutoManualDowload.TestWorking("Test7");
+                            AutoManualDowload.TestWorking("Test6");
+                        }
+                        AutoManualDowload.TestWorking("Test7");
                         }
                         finally
                         {
-                            // Restart failures are swallowed, so they do not replace the download's
-                            // message. The restart runs even when the download or its result
-                            // handling throws.
-                            if (wasServiceRunning == true)
+                        // Restart failures are swallowed, so they do not replace the download's
+                        // message. The restart runs even when the download or its result
+                        // handling throws.
+                        if (wasServiceRunning == true)
+                        {
+                            try
                             {
-                                try
-                                {
-                                    //----------Restarting stop service-------------
-                                    AutoManualDowload.TestWorking("Test8");
-                                    ServiceStatus.StartService(serviceName, 10000);
-                                    AutoManualDowload.TestWorking("Test9");
-                                }
-                                catch (Exception e1) { }
+                                //----------Restarting stop service-------------
+                                AutoManualDowload.TestWorking("Test8");
+                                ServiceStatus.StartService(serviceName, 10000);
+                                AutoManualDowload.TestWorking("Test9");
                             }
+                            catch (Exception e1) { }
+                        }
                         }
                         AutoManualDowload.TestWorking("Service " + wasServiceRunning);
                     }
