@@ -325,11 +325,14 @@ namespace Sync_WebRequest
                 {
                     myAccessConnection.Open();
                     myAccessAdapter.Fill(dt);
-                    myAccessConnection.Close();
                 }
                 catch (SqlCeException myException)
                 {
                     MessageBox.Show("______" + myException);
+                }
+                finally
+                {
+                    myAccessConnection.Close();
                 }
             }
             catch (Exception)
@@ -367,18 +370,22 @@ namespace Sync_WebRequest
                          myAccessConnection.Open();
                          myAccessAdapter.Fill(dt1);
                         ds.Tables.Add(dt1);
-                        no++;
 
                     }
                     catch (SqlCeException myException)
                     {
                         myException.Message.ToString();
                     }
+                    finally
+                    {
+                        myAccessConnection.Close();
+                    }
                 }
                 catch (Exception)
                 {
                     MessageBox.Show("Error reading data file.\nContact Helpdesk", "Combobox  Error");
                 }
+                no++;
             }
 
             return ds;

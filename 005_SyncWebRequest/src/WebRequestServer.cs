@@ -131,6 +131,8 @@ namespace Sync_WebRequest
 
                     StreamReader r = new StreamReader(s.GetResponseStream());
                     string newdata = r.ReadToEnd();
+                    r.Close();
+                    s.Close();
                     index = newdata.IndexOf("</NewDataSet>");
 
                     if (index > 0)
@@ -804,7 +806,7 @@ namespace Sync_WebRequest
                             hash["dtLocalTL"] = dt;
                             zresult = "-1";
                             int attempt = 0;
-                            while (zresult == "-1")
+                            while (zresult == "-1" && attempt < 3)
                             {
                                 attempt += 1;
                                 Sqlce.TimeLogInsertData(hash, out zresult);

@@ -1,10 +1,13 @@
 using System;
+using System.Collections.Specialized;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Text;
 using Sync_WebRequest;
 using Xunit;
 
@@ -93,6 +96,44 @@ namespace EnterpriseApplications.Tests
             Assert.Equal("11,Asha K;13,Mina", Rows("select employee_pid, fname from tbl_employee order by employee_pid"));
             Assert.Equal("2,13", Rows("select company_fid, employee_fid from tbl_TA_TimeLog"));
             Assert.Equal("True", Rows("select updated from tbl_EmployeeDeviceData"));
+        }
+
+        [Fact]
+        public void A_refused_master_sync_can_be_tried_again()
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                new WebRequestServer().PostMe(path + "|NOPE|1", EventArgs.Empty);
+                Assert.Contains("Please make sure the Database code are correct.", LogMsg.Message);
+            }
+        }
+
+        [DllImport("libc")]
+        static extern int readlink(string path, byte[] buffer, int size);
+
+        /// <summary>The process's open files that are the database file.</summary>
+        int OpenDatabaseFiles()
+        {
+            string file = Path.Combine(db.Folder, "TADB.sdf");
+            byte[] buffer = new byte[4096];
+            return Directory.GetFiles("/proc/self/fd").Count(fd =>
+            {
+                int length = readlink(fd, buffer, buffer.Length);
+                return length > 0 && Encoding.UTF8.GetString(buffer, 0, length) == file;
+            });
+        }
+
+        /// <summary>A database from before the login added the hardware's import columns.</summary>
+        [Fact]
+        public void The_local_tables_are_read_past_a_failing_one_and_released()
+        {
+            db.Execute("alter table tbl_TA_hardware drop column fetchdatafordevice");
+            HybridDictionary hash = new HybridDictionary();
+            hash["Type"] = "DataSet";
+            string result;
+            DataSet tables = Sqlce.SelectDataSet(hash, out result);
+            Assert.Equal("tbl_company,tbl_ta_branch,tbl_department,tbl_TA_location,tbl_employee", string.Join(",", tables.Tables.Cast<DataTable>().Select(t => t.TableName)));
+            Assert.Equal(0, OpenDatabaseFiles());
         }
 
         [Fact]
