@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Text;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SqlServerCe;
 using System.IO;
@@ -1510,7 +1511,6 @@ namespace Sync_WebRequest
                                         }
                                         else
                                         {
-                                            hardwareid = companyid;
                                             TestWorking(DateTime.Now + "FFFFFFFound hardwareIPAddress='" + C.Str(dr1["IP"]) + "' and company_fid=" + C.DBInt(dr1["companyid"]) + "");
                                             TestWorking(DateTime.Now + "FFFFFFFound Enroll='" + dr1["EnrollNo"] + "'");
                                         }
@@ -1614,8 +1614,14 @@ namespace Sync_WebRequest
                             {
                                 myConnection.Open();
                             }
+                            string[] hardwareList = C.Str(chatdata["hardwareList"]).Split(',');
+                            string hardwareParameters = "";
+                            for (int h = 0; h < hardwareList.Length; h++)
+                            {
+                                hardwareParameters += (h == 0 ? "" : ",") + "@_loghardwarefid" + h;
+                            }
                             using (SqlCeCommand myCommand = new SqlCeCommand("DELETE FROM tbl_TA_TimeLog " +
-                                                                    "WHERE employeedevicecode =(@_employeedevicecode) and logtime between (@_logtimestart) and (@_logtimeend) and log_hardware_fid in (@_loghardwarefid)",                                                                     
+                                                                    "WHERE employeedevicecode =(@_employeedevicecode) and logtime between (@_logtimestart) and (@_logtimeend) and log_hardware_fid in (" + hardwareParameters + ")",                                                                     
                                                                      myConnection))
                             {
 
@@ -1624,7 +1630,11 @@ namespace Sync_WebRequest
                                 myCommand.Parameters.Add(new SqlCeParameter("@_employeedevicecode", SqlDbType.NVarChar));
                                 myCommand.Parameters.Add(new SqlCeParameter("@_logtimestart", SqlDbType.DateTime));
                                 myCommand.Parameters.Add(new SqlCeParameter("@_logtimeend", SqlDbType.DateTime));
-                                myCommand.Parameters.Add(new SqlCeParameter("@_loghardwarefid", SqlDbType.NVarChar)); 
+                                for (int h = 0; h < hardwareList.Length; h++)
+                                {
+                                    myCommand.Parameters.Add(new SqlCeParameter("@_loghardwarefid" + h, SqlDbType.Int));
+                                    myCommand.Parameters["@_loghardwarefid" + h].Value = C.Int(hardwareList[h]);
+                                }
                                 myCommand.Prepare();                               
                                 ArrayList arrlist = (ArrayList)chatdata["arrlist"];
                                 // Each arrlist entry has the form "devicecode|start|end". The
@@ -1641,7 +1651,6 @@ namespace Sync_WebRequest
                                     // bound to the DateTime parameters.
                                     myCommand.Parameters["@_logtimestart"].Value = array[1].Replace("'", "");
                                     myCommand.Parameters["@_logtimeend"].Value = array[2].Replace("'", "");
-                                    myCommand.Parameters["@_loghardwarefid"].Value = C.Str(chatdata["hardwareList"]);
                                     int mycheck = myCommand.ExecuteNonQuery();
                                     result = C.Str(mycheck);
                                 }
@@ -1817,7 +1826,7 @@ namespace Sync_WebRequest
                                             // the import ends with the exception logged.
                                             company_fid = C.Int(dtML.Rows[0]["company_fid"]);
                                             employeedbid = 0;
-                                            employeedevicecode = C.Str(dr["employeedevicecode"]);
+                                            employeedevicecode = isEmployeeDeviceCode ? C.Str(dr["employeedevicecode"]) : "";
                                         }                                       
                                     }
                                     else
@@ -1836,12 +1845,11 @@ namespace Sync_WebRequest
                                         }
                                         employeedevicecode = C.Str(dr["employeedevicecode"]);
                                     }
-                                    // Times are formatted on a 12-hour clock with an AM/PM marker.
-                                    // For example, 14:05:09 on a given day becomes "…-… 02:05:09
-                                    // PM" in year-month-day order, and the store must parse that
-                                    // form back.
-                                    string logtime = C.Date(dr["logtime"]).ToString("yyyy-MM-dd hh:mm:ss tt");
-                                    string downloadtime = C.Date(dr["downloadtime"]).ToString("yyyy-MM-dd hh:mm:ss tt");
+                                    // Times are formatted on a 24-hour clock in year-month-day
+                                    // order. For example, 14:05:09 on a given day becomes "…-…
+                                    // 14:05:09", whatever the machine's culture.
+                                    string logtime = C.Date(dr["logtime"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                                    string downloadtime = C.Date(dr["downloadtime"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
 
                                     // Fallback lower bound for devices with no stored maximum: any
                                     // source time after it qualifies.
@@ -1851,7 +1859,7 @@ namespace Sync_WebRequest
                                         // Re-filters the stored maxima by this row's code and
                                         // hardware. A row is inserted only when strictly newer
                                         // than that maximum.
-                                        dtme.DefaultView.RowFilter = "employeedevicecode='" + C.Str(dr["employeedevicecode"]) + "' and log_hardware_fid=" + hardwareID;
+                                        dtme.DefaultView.RowFilter = "employeedevicecode='" + employeedevicecode + "' and log_hardware_fid=" + hardwareID;
                                         if (dtme.DefaultView.Count > 0)
                                         {
                                             dtime1 = C.Date(dtme.DefaultView[0]["Maxlogtime"]);
@@ -2351,8 +2359,8 @@ namespace Sync_WebRequest
                                     company_fid = C.Int(dtML.Rows[0]["company_fid"]);
                                     employeedevicecode = C.Str(dr["employeedevicecode"]);
                                 }
-                                string logtime = C.Date(dr["logtime"]).ToString("yyyy-MM-dd hh:mm:ss tt");
-                                string downloadtime = C.Date(dr["downloadtime"]).ToString("yyyy-MM-dd hh:mm:ss tt");
+                                string logtime = C.Date(dr["logtime"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                                string downloadtime = C.Date(dr["downloadtime"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                               
 
                                 i = 0;

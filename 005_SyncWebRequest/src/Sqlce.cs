@@ -4,6 +4,7 @@ using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using System.Collections.Specialized;
 using System.Text;
+using System.Globalization;
 using System.Data.SqlClient;
 
 namespace Sync_WebRequest
@@ -140,12 +141,12 @@ namespace Sync_WebRequest
 
                       tbl_TA_hardware ON tbl_TA_hardware.hardware_pid = tbl_TA_timelog.log_hardware_fid left join 
                       tbl_TA_location ON tbl_TA_location.location_pid = tbl_TA_hardware.location_fid
-                      WHERE     (tbl_TA_TimeLog.company_fid = " + AppManager.CompanyID + ") AND (tbl_TA_TimeLog.logtime BETWEEN '" + C.Date(ht["dtFrom"]).ToString("yyyy-MM-dd hh:mm:ss tt") + "' and '" + C.Date(ht["dtTo"]).ToString("yyyy-MM-dd hh:mm:ss tt") + "') ";
+                      WHERE     (tbl_TA_TimeLog.logtime BETWEEN '" + C.Date(ht["dtFrom"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "' and '" + C.Date(ht["dtTo"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "') AND ((tbl_TA_TimeLog.company_fid = " + AppManager.CompanyID + ") ";
                 if (C.Bool(ht["isCompanyblank"]))
                 {
                     mySelectQuery = mySelectQuery + " or COALESCE (tbl_TA_TimeLog.company_fid, 0) = 0 ";
                 }
-                mySelectQuery = mySelectQuery + " ORDER BY punchtime DESC;";
+                mySelectQuery = mySelectQuery + ") ORDER BY punchtime DESC;";
             }
             else if (C.Str(ht["Type"]) == "TA_Maxid")
             {
@@ -162,13 +163,13 @@ namespace Sync_WebRequest
 
                       tbl_TA_hardware ON tbl_TA_hardware.hardware_pid = tbl_TA_timelog.log_hardware_fid left join 
                       tbl_TA_location ON tbl_TA_location.location_pid = tbl_TA_hardware.location_fid
-                      WHERE (tbl_TA_TimeLog.company_fid = " + AppManager.CompanyID + ") AND tbl_TA_Timelog.timelog_pid >" + C.Int(ht["Maxid"]);
+                      WHERE tbl_TA_Timelog.timelog_pid >" + C.Int(ht["Maxid"]) + " AND ((tbl_TA_TimeLog.company_fid = " + AppManager.CompanyID + ") ";
 
                 if (C.Bool(ht["isCompanyblank"]))
                 {
                     mySelectQuery = mySelectQuery + " or COALESCE (tbl_TA_TimeLog.company_fid, 0) = 0 ";
                 }
-                mySelectQuery = mySelectQuery + " ORDER BY punchtime DESC;";
+                mySelectQuery = mySelectQuery + ") ORDER BY punchtime DESC;";
             }
             else if (C.Str(ht["Type"]) == "SyncService")
             {

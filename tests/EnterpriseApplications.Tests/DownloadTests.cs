@@ -1,7 +1,11 @@
 using System;
+using System.Collections;
 using System.Collections.Specialized;
 using System.Data;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using Sync_WebRequest;
 using Xunit;
 
@@ -27,13 +31,14 @@ namespace EnterpriseApplications.Tests
                 "log 102|1|1|" + DateTime.Today.AddHours(17.5).ToString("yyyy-MM-dd HH:mm:ss"));
         }
 
-        string Download(string vendor, string type = "AutoDownload")
+        /// <summary>Downloads device 7 of company 1; Ravi (102) is an employee of the given company.</summary>
+        string Download(string vendor, string type = "AutoDownload", int company = 1)
         {
             db.Execute("delete from tbl_TA_hardware");
             db.Hardware(7, vendor, "10.0.0.5", 0, 1);
             db.Execute("delete from tbl_employee");
             db.Execute("insert into tbl_employee (company_fid, employee_pid, employeecode, fname, employeedevicecode) values (1, 11, 'E11', 'Asha', '101')");
-            db.Execute("insert into tbl_employee (company_fid, employee_pid, employeecode, fname, employeedevicecode) values (1, 12, 'E12', 'Ravi', '102')");
+            db.Execute("insert into tbl_employee (company_fid, employee_pid, employeecode, fname, employeedevicecode) values (" + company + ", 12, 'E12', 'Ravi', '102')");
             HybridDictionary hash = new HybridDictionary();
             hash["Type"] = type;
             hash["hardwareIpAddress"] = "10.0.0.5";
@@ -126,6 +131,55 @@ namespace EnterpriseApplications.Tests
                 + "log 101|1|0|" + DateTime.Today.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss") + "\n");
             Download("REALALL");
             Assert.Equal(4, Logs().Rows.Count);
+        }
+
+        [Fact]
+        public void Punches_of_another_company_s_employee_keep_their_device()
+        {
+            Device();
+            Download("REALALL", company: 2);
+            Download("REALALL", company: 2);
+            Assert.Equal("7,7,7,7", string.Join(",", Logs().Select().Select(r => r["log_hardware_fid"])));
+        }
+
+        [Fact]
+        public void The_punches_of_a_day_are_listed_whatever_the_culture()
+        {
+            Device();
+            Download("REALALL");
+            db.Execute("insert into tbl_TA_TimeLog (employeedevicecode, logtime, uploded) values ('103', '" + DateTime.Today.AddDays(-10).ToString("yyyy-MM-dd") + " 08:00:00', 0)");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                HybridDictionary hash = new HybridDictionary();
+                hash["Type"] = "TACurrentData";
+                hash["dtFrom"] = DateTime.Today;
+                hash["dtTo"] = DateTime.Today.AddDays(1).AddSeconds(-1);
+                string z;
+                Assert.Equal(4, Sqlce.SelectData(hash, out z).Rows.Count);
+                hash["isCompanyblank"] = true;
+                Assert.Equal(4, Sqlce.SelectData(hash, out z).Rows.Count);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void A_delete_request_clears_the_range_on_each_listed_device()
+        {
+            Device();
+            Download("REALALL");
+            db.Execute("update tbl_TA_TimeLog set log_hardware_fid = 8 where employeedevicecode = '101' and logtime > '" + DateTime.Today.AddHours(12).ToString("yyyy-MM-dd HH:mm:ss") + "'");
+            HybridDictionary hash = new HybridDictionary();
+            hash["Type"] = "DeleteLogSql";
+            hash["hardwareList"] = "7,8";
+            hash["arrlist"] = new ArrayList { "101|" + DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss") + "|" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss") };
+            string result;
+            new AutoManualDowload().GetStringData(hash, out result);
+            Assert.Equal("102,102", string.Join(",", Logs().Select().Select(r => r["employeedevicecode"])));
         }
 
         [Fact]
