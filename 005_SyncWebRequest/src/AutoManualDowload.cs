@@ -2283,9 +2283,12 @@ namespace Sync_WebRequest
                     }
                     else
                     {
+                        dtHW.DefaultView.Sort = "logtime";
                         for (int y = 0; y < dtData.Rows.Count; y++)
                         {
                             DataRow drNewData = dtData.Rows[y];
+                            dtEmployeeData.DefaultView.RowFilter = "employeecode='" + C.Str(drNewData["employeecode"]) + "'";
+                            string devicecode = dtEmployeeData.DefaultView.Count > 0 ? C.Str(dtEmployeeData.DefaultView[0]["employeedevicecode"]) : "";
                             DataRowView[] drvNewData = dtHW.DefaultView.FindRows(C.Date(drNewData["logtime"]));
                             if (drvNewData.Length == 0)
                             {
@@ -2295,7 +2298,7 @@ namespace Sync_WebRequest
                             {
                                 for (int i3 = 0; i3 < drvNewData.Length; i3++)
                                 {
-                                    if (C.Str(drvNewData[i3]["employeedevicecode"]) == C.Str(drNewData["employeedevicecode"]))
+                                    if (C.Str(drvNewData[i3]["employeedevicecode"]) == devicecode)
                                     {
                                         break;
                                     }
@@ -2341,7 +2344,7 @@ namespace Sync_WebRequest
                                     {
                                         company_fid = C.Int(dtML.Rows[0]["company_fid"]);
                                         employeedbid = 0;
-                                        employeedevicecode = C.Str(dr["employeedevicecode"]);
+                                        employeedevicecode = isEmployeeDeviceCode ? C.Str(dr["employeedevicecode"]) : "";
                                     }
                                 }
                                 else
