@@ -846,9 +846,9 @@ namespace Sync_WebRequest
                             }
                             else if (hardwareConnectionType.ToUpper() == "SERIAL")
                             {                               
-                                // The serial port number is fixed at 1 and the timeout argument at
-                                // 10. hardwarePort is not used for serial CM terminals.
-                                axSB100PC1.SetSerialPar(hardwareNo, 1, hardwareBoudRate, 10);
+                                // The serial port is the stored hardwarePort; the timeout argument
+                                // is fixed at 10.
+                                axSB100PC1.SetSerialPar(hardwareNo, hardwarePort, hardwareBoudRate, 10);
                                 bOperationResult = axSB100PC1.Connect();
                             }
                             if (bOperationResult)

@@ -32,7 +32,7 @@ namespace EnterpriseApplications.Tests
         }
 
         /// <summary>Downloads device 7 of company 1; Ravi (102) is an employee of the given company.</summary>
-        string Download(string vendor, string type = "AutoDownload", int company = 1)
+        string Download(string vendor, string type = "AutoDownload", int company = 1, int serialPort = 0)
         {
             db.Execute("delete from tbl_TA_hardware");
             db.Hardware(7, vendor, "10.0.0.5", 0, 1);
@@ -42,9 +42,9 @@ namespace EnterpriseApplications.Tests
             HybridDictionary hash = new HybridDictionary();
             hash["Type"] = type;
             hash["hardwareIpAddress"] = "10.0.0.5";
-            hash["hardwarePort"] = 4370;
+            hash["hardwarePort"] = serialPort > 0 ? serialPort : 4370;
             hash["hardwareVendor"] = vendor;
-            hash["hardwareConnectionType"] = "Ethernet";
+            hash["hardwareConnectionType"] = serialPort > 0 ? "Serial" : "Ethernet";
             hash["hardwareNo"] = 1;
             hash["hardwareID"] = 7;
             hash["company_fid"] = 1;
@@ -121,6 +121,14 @@ namespace EnterpriseApplications.Tests
             Download(vendor, "ManualDownload");
             Assert.Equal(4, Logs().Rows.Count);
             Assert.DoesNotContain(File.ReadAllLines(device), line => line.StartsWith("log "));
+        }
+
+        [Fact]
+        public void A_CM_device_is_read_on_its_own_serial_port()
+        {
+            File.AppendAllText(Device(), "com: 3\n");
+            Download("F300PLUSALL", serialPort: 3);
+            Assert.Equal(4, Logs().Rows.Count);
         }
 
         [Fact]
