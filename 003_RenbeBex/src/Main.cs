@@ -618,7 +618,7 @@ namespace RenbeBex
             
             // Replaces the designer title. Version text is read from Sync_WebRequest.AppManager
             // each time the window is built.
-            this.Text = "Evnolix Time && Attendance: v5.4" + "   " + "Evnolix Time Attandance timer: v" + Sync_WebRequest.AppManager.Version + " " + "Evnolix Webrequest Dll: v" + Sync_WebRequest.AppManager.ServiceTimerVersion;
+            this.Text = "Evnolix Time && Attendance: v5.4" + "   " + "Evnolix Time Attandance timer: v" + Sync_WebRequest.AppManager.ServiceTimerVersion + " " + "Evnolix Webrequest Dll: v" + Sync_WebRequest.AppManager.Version;
         }
 
         private void menuCurrentData_Click(object sender, EventArgs e)
