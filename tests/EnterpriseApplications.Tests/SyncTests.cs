@@ -123,7 +123,7 @@ namespace EnterpriseApplications.Tests
             });
         }
 
-        /// <summary>A database from before the login added the hardware's import columns.</summary>
+        /// <summary>A database whose hardware table lacks one of the newer import columns.</summary>
         [Fact]
         public void The_local_tables_are_read_past_a_failing_one_and_released()
         {
