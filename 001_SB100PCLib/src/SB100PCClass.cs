@@ -8,12 +8,12 @@ namespace SB100PCLib
     
     
     /// <summary>
-    /// Die Coclass
+    /// The coclass.
     /// </summary>
     [Guid("87733EE1-D095-442B-A200-6DE90C5C8318")]
     [ComSourceInterfaces("SB100PCLib._DSB100PCEvents\0\0")]
-    [TypeLibType(((short)(34)))]
-    [ClassInterface(((short)(0)))]
+    [TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
+    [ClassInterface(ClassInterfaceType.None)]
     [ComImport()]
     public class SB100PCClass : _DSB100PC, SB100PC, _DSB100PCEvents_Event
     {
