@@ -158,7 +158,7 @@ namespace SB100PCLib
 			// connection point.
 			m_ConnectionPointContainer.FindConnectionPoint(ref IID__DSB100PCEvents,
 				out tmpConnectionPoint);
-			m_ConnectionPoint = (IConnectionPoint)tmpConnectionPoint;
+			m_ConnectionPoint = tmpConnectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
