@@ -33,96 +33,96 @@ namespace SB100PCLib
 		/// negative; 40000 arrives as -25536.
 		/// </summary>
 		public void FpEnrolling(
-			[ In, Out, MarshalAs(UnmanagedType.U2)] short SampleNo,
-			[ In, Out, MarshalAs(UnmanagedType.U2)] short ImageQuality)
+			[ In, Out, MarshalAs(UnmanagedType.U2)] short Step,
+			[ In, Out, MarshalAs(UnmanagedType.U2)] short Value)
 		{
 			if(m_FpEnrollingDelegate != null)
-				m_FpEnrollingDelegate(SampleNo,ImageQuality);
+				m_FpEnrollingDelegate(Step,Value);
 		}
 
 		/// <summary>
-		/// RegName and TextData are passed by reference, so a handler's changes to them go back to
-		/// the control.
+		/// lpszEnrollData and lpszPassWord are passed by reference, so a handler's changes to them go
+		/// back to the control.
 		/// </summary>
 		public void RegFileReading(
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int ReadFP,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int ReadFPCount,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int ReadLog,
-			[ In, Out, MarshalAs(UnmanagedType.BStr)] ref string RegName,
-			[ In, Out, MarshalAs(UnmanagedType.BStr)] ref string TextData)
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwEnrollNumber,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwBackupNumber,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwMachinePrivilege,
+			[ In, Out, MarshalAs(UnmanagedType.BStr)] ref string lpszEnrollData,
+			[ In, Out, MarshalAs(UnmanagedType.BStr)] ref string lpszPassWord)
 		{
 			if(m_RegFileReadingDelegate != null)
-				m_RegFileReadingDelegate(ReadFP,ReadFPCount,ReadLog,ref RegName,ref TextData);
+				m_RegFileReadingDelegate(dwEnrollNumber,dwBackupNumber,dwMachinePrivilege,ref lpszEnrollData,ref lpszPassWord);
 		}
 
 		public void Connected(
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int PowerOn,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int RegStOK,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int HappenI2c,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int HappenCOM)
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwConnected,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwIP,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwPort,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwMachineID)
 		{
 			if(m_ConnectedDelegate != null)
-				m_ConnectedDelegate(PowerOn,RegStOK,HappenI2c,HappenCOM);
+				m_ConnectedDelegate(dwConnected,dwIP,dwPort,dwMachineID);
 		}
 
 		public void GetLog(
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int MgStart,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int MgStop,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int MgEnd,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int MaxLogCount,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogCount,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogENo,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogTimeS,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogDate,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogTime,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogMatch)
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwMachineID,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwEnrollNum,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwYear,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwMonth,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwDay,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwHour,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwMinute,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwSecond,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwMode,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwInOrOut)
 		{
 			if(m_GetLogDelegate != null)
-				m_GetLogDelegate(MgStart,MgStop,MgEnd,MaxLogCount,LogCount,LogENo,LogTimeS,LogDate,LogTime,LogMatch);
+				m_GetLogDelegate(dwMachineID,dwEnrollNum,dwYear,dwMonth,dwDay,dwHour,dwMinute,dwSecond,dwMode,dwInOrOut);
 		}
 
 		/// <summary>
-		/// recvHost and recvPort are passed by reference, so a handler's changes to them go back to
+		/// lpszSrcIp and evData are passed by reference, so a handler's changes to them go back to
 		/// the control.
 		/// </summary>
 		public void OnRecvSb3ktSpecUdpEvent(
-			[ In, Out, MarshalAs(UnmanagedType.BStr)] ref string recvHost,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] ref int recvPort)
+			[ In, Out, MarshalAs(UnmanagedType.BStr)] ref string lpszSrcIp,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] ref int evData)
 		{
 			if(m_OnRecvSb3ktSpecUdpEventDelegate != null)
-				m_OnRecvSb3ktSpecUdpEventDelegate(ref recvHost,ref recvPort);
+				m_OnRecvSb3ktSpecUdpEventDelegate(ref lpszSrcIp,ref evData);
 		}
 
 		public void EnrollFingerEventMF10(
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int fingerCount)
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int Step)
 		{
 			if(m_EnrollFingerEventMF10Delegate != null)
-				m_EnrollFingerEventMF10Delegate(fingerCount);
+				m_EnrollFingerEventMF10Delegate(Step);
 		}
 
 		public void GetWatchLog(
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LgStart,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LgStop,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LgEnd,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int MaxLogCount,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogCount,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogIdx,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogTimeData,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogDate,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogTime,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogGetterNo,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int LogExtra)
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwMachineID,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwEnrollNum,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwYear,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwMonth,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwDay,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwHour,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwMinute,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwSecond,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwVerifyMode,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwEvent,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwDoorStatus)
 		{
 			if(m_GetWatchLogDelegate != null)
-				m_GetWatchLogDelegate(LgStart,LgStop,LgEnd,MaxLogCount,LogCount,LogIdx,LogTimeData,LogDate,LogTime,LogGetterNo,LogExtra);
+				m_GetWatchLogDelegate(dwMachineID,dwEnrollNum,dwYear,dwMonth,dwDay,dwHour,dwMinute,dwSecond,dwVerifyMode,dwEvent,dwDoorStatus);
 		}
 
 		public void WatchErrorCode850(
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int ErrCode,
-			[ In, Out, MarshalAs(UnmanagedType.I4)] int CardNo)
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwMachineID,
+			[ In, Out, MarshalAs(UnmanagedType.I4)] int dwErrorCode)
 		{
 			if(m_WatchErrorCode850Delegate != null)
-				m_WatchErrorCode850Delegate(ErrCode,CardNo);
+				m_WatchErrorCode850Delegate(dwMachineID,dwErrorCode);
 		}
 
 		/// <summary>
