@@ -666,9 +666,8 @@ namespace CalveLix
             myDataTable.Columns.Add(new DataColumn("dbName", typeof(string)));
             myDataTable.Columns.Add(new DataColumn("fetchdatafordevice", typeof(string)));
 
-            // State 0 is ConnectionState.Closed. The connection is opened only when closed,
-            // because cn is a shared field.
-            if (cn.State == 0)
+            // The connection is opened only when closed, because cn is a shared field.
+            if (cn.State == ConnectionState.Closed)
             {
                 TestWorking(TestPath, DateTime.Now + " Connetioning " + Environment.NewLine);
                 cn.Open();
@@ -889,7 +888,7 @@ namespace CalveLix
 
             try
             {
-                if (cn1.State == 0)
+                if (cn1.State == ConnectionState.Closed)
                 {
                     cn1.Open();
                 }
@@ -987,7 +986,7 @@ namespace CalveLix
                 SqlCeDataAdapter DataAdapter = new SqlCeDataAdapter(strsql, Conn);
                 try
                 {
-                    if (Conn == null || Conn.State == 0 || Conn.State == ConnectionState.Broken)
+                    if (Conn == null || Conn.State == ConnectionState.Closed || Conn.State == ConnectionState.Broken)
                     {
                         Conn.Open();
                     }
@@ -1027,7 +1026,7 @@ namespace CalveLix
 
             try
             {
-                if (cn1.State == 0)
+                if (cn1.State == ConnectionState.Closed)
                 {
                     cn1.Open();
                 }
