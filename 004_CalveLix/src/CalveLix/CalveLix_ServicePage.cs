@@ -169,11 +169,11 @@ namespace CalveLix
 
         #region StartDownlode thread
         /// <summary>
-        /// obj is the HybridDictionary built in commonBGWorker_OnTick. The lock lets only one
+        /// downloadSettings is the HybridDictionary built in commonBGWorker_OnTick. The lock lets only one
         /// company's download run at a time, because every run shares dtOutData, the hardware and
         /// employee tables, and cn.
         /// </summary>
-        public void StartDownlode(object obj)
+        public void StartDownlode(object downloadSettings)
         {
             #region Lock Area
             #region Lock State Write
@@ -188,10 +188,10 @@ namespace CalveLix
                     dtOutData = CreateHardwareTable();
                     TestWorking(TestPath, DateTime.Now + " StartDownlode CreateHardwareTable Complete" + Environment.NewLine);
 
-                    dtHardwareData = GetHardwareData(obj);
+                    dtHardwareData = GetHardwareData(downloadSettings);
                     TestWorking(TestPath, DateTime.Now + " StartDownlode GetHardwareData Complete" + Environment.NewLine);
                     // Loaded once per run and shared by every device of the company.
-                    dtEmployeeData = GetEmployeeData(obj);
+                    dtEmployeeData = GetEmployeeData(downloadSettings);
                     TestWorking(TestPath, DateTime.Now + " ALert1" + Environment.NewLine);
                     // GetHardwareData always returns a table, possibly empty, so Rows is safe to
                     // read here.
@@ -283,9 +283,9 @@ namespace CalveLix
 
 
                 }
-                catch (System.Data.SqlServerCe.SqlCeException caSqlCeException)
+                catch (System.Data.SqlServerCe.SqlCeException sqlCeException)
                 {
-                    automanual.WriteEventlog("Failed to connect Hardware: " + caSqlCeException.Message);
+                    automanual.WriteEventlog("Failed to connect Hardware: " + sqlCeException.Message);
                 }
                 catch (Exception ex)
                 {
@@ -411,8 +411,8 @@ namespace CalveLix
                     // Starts the sync timers on a separate thread once all download timers exist.
                     // This only runs when the schedule check in TimerLoad passed.
                     _counter++;
-                    Thread CommonThread = new Thread(new ThreadStart(this.tmrSync_Tick));
-                    CommonThread.Start();
+                    Thread syncThread = new Thread(new ThreadStart(this.tmrSync_Tick));
+                    syncThread.Start();
                 }
                 catch (Exception exception)
                 {
@@ -477,9 +477,9 @@ namespace CalveLix
 
                         // Each qualifying tick gets its own thread. Overlapping runs wait on
                         // lockObject_StartDownload.
-                        Thread thing = new Thread(new ParameterizedThreadStart(StartDownlode));
-                        thing.SetApartmentState(ApartmentState.MTA);
-                        thing.Start(htDict);
+                        Thread downloadThread = new Thread(new ParameterizedThreadStart(StartDownlode));
+                        downloadThread.SetApartmentState(ApartmentState.MTA);
+                        downloadThread.Start(htDict);
                     }
 
                     TestWorking(TestPath, DateTime.Now + " ThreadCall" + BGWorkerNumber + " Finishing ");
@@ -533,9 +533,9 @@ namespace CalveLix
                         }
                     }
                 }
-                catch (Exception wer)
+                catch (Exception ex)
                 {
-                    automanual.WriteEventlog(wer.Message);
+                    automanual.WriteEventlog(ex.Message);
                 }
             }
         }
@@ -559,9 +559,9 @@ namespace CalveLix
 
                     // Packs the path and database code into one '|'-joined string. Path "P" and
                     // code "D" give "P|D". The master sync adds the company id: "P|D|3".
-                    string Method = syncPath + "|" + syncDatabaseCode;
+                    string syncTarget = syncPath + "|" + syncDatabaseCode;
                     WebRequestServer myRemoteServer = new WebRequestServer();
-                    myRemoteServer.postTimeLog(Method, e);
+                    myRemoteServer.postTimeLog(syncTarget, e);
 
                     automanual.WriteEventlog("Timelog Sync" + Timelog_SyncworkerNumber + " finished at: " + DateTime.Now.TimeOfDay + " Path:" + syncPath + " DBCode:" + syncDatabaseCode + " CompanyId :" + syncCompanyId);
                 }
@@ -590,9 +590,9 @@ namespace CalveLix
 
                     automanual.WriteEventlog("Master Log" + Timelog_MasterSyncworkerNumber + " start at: " + DateTime.Now.TimeOfDay + " Path:" + syncPath + " DBCode:" + syncDatabaseCode + " CompanyId :" + syncCompanyId);
 
-                    string Method = syncPath + "|" + syncDatabaseCode + "|" + syncCompanyId;
+                    string syncTarget = syncPath + "|" + syncDatabaseCode + "|" + syncCompanyId;
                     WebRequestServer myRemoteServer = new WebRequestServer();
-                    myRemoteServer.PostMe(Method, e);
+                    myRemoteServer.PostMe(syncTarget, e);
 
                     automanual.WriteEventlog("Master Log" + Timelog_MasterSyncworkerNumber + " finished at: " + DateTime.Now.TimeOfDay + " Path:" + syncPath + " DBCode:" + syncDatabaseCode + " CompanyId :" + syncCompanyId);
                 }
@@ -679,13 +679,13 @@ namespace CalveLix
                 TestWorking(TestPath, DateTime.Now + " E0 " + Environment.NewLine);
                 StringBuilder sbEmployee_DL = new StringBuilder();
                 TestWorking(TestPath, DateTime.Now + " E1 " + Environment.NewLine);
-                HybridDictionary csvProcessData1 = (HybridDictionary)HDData;
+                HybridDictionary downloadSettings = (HybridDictionary)HDData;
                 TestWorking(TestPath, DateTime.Now + " E2 " + Environment.NewLine);
                 try
                 {
                      // Overwrites the shared companyid field. The query parameter below reads
                      // HDData itself, since a tick may overwrite the field meanwhile.
-                     companyid = C.Str(csvProcessData1["companyid"]);
+                     companyid = C.Str(downloadSettings["companyid"]);
                      TestWorking(TestPath, DateTime.Now + " CompanyId " + companyid + Environment.NewLine);
                  
                 }
@@ -703,7 +703,7 @@ namespace CalveLix
                 SqlCeCommand cmd = new SqlCeCommand(sql, cn);
                 cmd.CommandType = CommandType.Text;
                 // The company id is passed as a parameter, taken from this run's HDData.
-                cmd.Parameters.AddWithValue("@companyid", C.Int(csvProcessData1["companyid"]));
+                cmd.Parameters.AddWithValue("@companyid", C.Int(downloadSettings["companyid"]));
                 SqlCeResultSet resReader = cmd.ExecuteResultSet(ResultSetOptions.Scrollable);
                 if (resReader.HasRows)
                 {
@@ -893,8 +893,8 @@ namespace CalveLix
                     cn1.Open();
                 }
                 sql = "";
-                HybridDictionary csvProcessData1 = (HybridDictionary)EMPData;
-                companyid = C.Str(csvProcessData1["companyid"]);
+                HybridDictionary downloadSettings = (HybridDictionary)EMPData;
+                companyid = C.Str(downloadSettings["companyid"]);
                 // coalesce turns null name parts into empty strings but keeps both separating
                 // spaces. For example, fname "A", a null mname and lname "B" give "A  B" with two
                 // spaces.
