@@ -779,36 +779,36 @@ namespace CalveLix
                             try
                             {
                                 char[] delim = { '~' };
-                                string[] hardware_pid = rowString.Split(delim);
-                                string hardware_pids = hardware_pid[0].ToString().Trim();
-                                string hardwarename = hardware_pid[1].ToString().Trim();
-                                string hardwarecode = hardware_pid[2].ToString().Trim();
-                                string hardwarenumber = hardware_pid[3].ToString().Trim();
-                                string hardwareconnectiontype = hardware_pid[4].ToString().Trim();
-                                string hardwareIPaddress = hardware_pid[5].ToString().Trim();
-                                string hardwareboundrate = hardware_pid[6].ToString().Trim();
-                                string hardwaretype = hardware_pid[7].ToString().Trim();
-                                string hardwarefacilityno = hardware_pid[8].ToString().Trim();
-                                string hardwarefacilityname = hardware_pid[9].ToString().Trim();
-                                string location_fid = hardware_pid[10].ToString().Trim();
-                                string company_fid = hardware_pid[11].ToString().Trim();
-                                string hardwareport = hardware_pid[12].ToString().Trim();
-                                string hardwarevendor = hardware_pid[13].ToString().Trim();
-                                string type = hardware_pid[14].ToString().Trim();
-                                string dbPath = hardware_pid[15].ToString().Trim();
-                                string dbUsername = hardware_pid[16].ToString().Trim();
-                                string dbPassword = hardware_pid[17].ToString().Trim();
-                                string dbTablename = hardware_pid[18].ToString().Trim();
-                                string dbFieldnames = hardware_pid[19].ToString().Trim();
-                                string primaryKey = hardware_pid[20].ToString().Trim();
-                                string dbName = hardware_pid[21].ToString().Trim();
-                                string fetchdatafordevice = hardware_pid[22].ToString().Trim();
+                                string[] fields = rowString.Split(delim);
+                                string hardware_pid = fields[0].Trim();
+                                string hardwarename = fields[1].Trim();
+                                string hardwarecode = fields[2].Trim();
+                                string hardwarenumber = fields[3].Trim();
+                                string hardwareconnectiontype = fields[4].Trim();
+                                string hardwareIPaddress = fields[5].Trim();
+                                string hardwareboundrate = fields[6].Trim();
+                                string hardwaretype = fields[7].Trim();
+                                string hardwarefacilityno = fields[8].Trim();
+                                string hardwarefacilityname = fields[9].Trim();
+                                string location_fid = fields[10].Trim();
+                                string company_fid = fields[11].Trim();
+                                string hardwareport = fields[12].Trim();
+                                string hardwarevendor = fields[13].Trim();
+                                string type = fields[14].Trim();
+                                string dbPath = fields[15].Trim();
+                                string dbUsername = fields[16].Trim();
+                                string dbPassword = fields[17].Trim();
+                                string dbTablename = fields[18].Trim();
+                                string dbFieldnames = fields[19].Trim();
+                                string primaryKey = fields[20].Trim();
+                                string dbName = fields[21].Trim();
+                                string fetchdatafordevice = fields[22].Trim();
 
                                 DataRow row = myDataTable.NewRow();
                                 // The strings are converted to the column types on assignment. A
                                 // "NULL" placeholder in location_fid or company_fid cannot become
                                 // an int, so that row throws, gets logged, and is skipped.
-                                row["hardware_pid"] = hardware_pids;
+                                row["hardware_pid"] = hardware_pid;
                                 row["hardwarename"] = hardwarename;
                                 row["hardwarecode"] = hardwarecode;
                                 row["hardwarenumber"] = hardwarenumber;
@@ -930,17 +930,17 @@ namespace CalveLix
                         while ((rowString = reader.ReadLine()) != null)
                         {
                             char[] delim = { '~' };
-                            string[] employee_pid = rowString.Split(delim);
-                            string employee_pids = employee_pid[0].ToString().Trim();
-                            string employeename = employee_pid[1].ToString().Trim();
-                            string employeecode = employee_pid[2].ToString().Trim();
-                            string employeedevicecode = employee_pid[3].ToString().Trim();
-                            string PunchStatus = employee_pid[4].ToString().Trim();
-                            string departmentname = employee_pid[5].ToString().Trim();
-                            string company_fid = employee_pid[6].ToString().Trim();
+                            string[] fields = rowString.Split(delim);
+                            string employee_pid = fields[0].Trim();
+                            string employeename = fields[1].Trim();
+                            string employeecode = fields[2].Trim();
+                            string employeedevicecode = fields[3].Trim();
+                            string PunchStatus = fields[4].Trim();
+                            string departmentname = fields[5].Trim();
+                            string company_fid = fields[6].Trim();
 
                             DataRow row = myDataTable.NewRow();
-                            row["employee_pid"] = employee_pids;
+                            row["employee_pid"] = employee_pid;
                             row["employeename"] = employeename;
                             row["EmployeeCode"] = employeecode;
                             row["employeedevicecode"] = employeedevicecode;
@@ -1063,16 +1063,16 @@ namespace CalveLix
                         while ((rowString = reader.ReadLine()) != null)
                         {
                             char[] delim = { '~' };
-                            string[] timelogconfig_pid = rowString.Split(delim);
-                            string timelogconfig_pids = timelogconfig_pid[0].ToString().Trim();
-                            string autodownload = timelogconfig_pid[1].ToString().Trim();
-                            string schedulebyminute = timelogconfig_pid[2].ToString().Trim();
-                            string autosave = timelogconfig_pid[3].ToString().Trim();
-                            string autoclear = timelogconfig_pid[4].ToString().Trim();
-                            string company_fid = timelogconfig_pid[5].ToString().Trim();
+                            string[] fields = rowString.Split(delim);
+                            string timelogconfig_pid = fields[0].Trim();
+                            string autodownload = fields[1].Trim();
+                            string schedulebyminute = fields[2].Trim();
+                            string autosave = fields[3].Trim();
+                            string autoclear = fields[4].Trim();
+                            string company_fid = fields[5].Trim();
 
                             DataRow row = myDataTable.NewRow();
-                            row["timelogconfig_pid"] = timelogconfig_pids;
+                            row["timelogconfig_pid"] = timelogconfig_pid;
                             row["autodownload"] = autodownload;
                             row["schedulebyminute"] = schedulebyminute;
                             row["autosave"] = autosave;
