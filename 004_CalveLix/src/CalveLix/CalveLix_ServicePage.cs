@@ -677,7 +677,7 @@ namespace CalveLix
             try
             {
                 TestWorking(TestPath, DateTime.Now + " E0 " + Environment.NewLine);
-                StringBuilder sbEmployee_DL = new StringBuilder();
+                StringBuilder sbHardware_DL = new StringBuilder();
                 TestWorking(TestPath, DateTime.Now + " E1 " + Environment.NewLine);
                 HybridDictionary downloadSettings = (HybridDictionary)HDData;
                 TestWorking(TestPath, DateTime.Now + " E2 " + Environment.NewLine);
@@ -742,36 +742,36 @@ namespace CalveLix
                         // columns. Values must not contain '~' or line breaks, or the fields shift
                         // or the row splits in two. A database null becomes the literal text
                         // "NULL".
-                        sbEmployee_DL.Append(resReader.GetSqlInt32(i_hardware_pid).ToString().Replace("~", "||") + "~");
-                        if (!resReader.IsDBNull(i_hardwarename)) sbEmployee_DL.Append(resReader.GetString(i_hardwarename) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_hardwarecode)) sbEmployee_DL.Append(resReader.GetString(i_hardwarecode) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_hardwarenumber)) sbEmployee_DL.Append(resReader.GetString(i_hardwarenumber) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_hardwareconnectiontype)) sbEmployee_DL.Append(resReader.GetString(i_hardwareconnectiontype) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_hardwareIPaddress)) sbEmployee_DL.Append(resReader.GetString(i_hardwareIPaddress) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_hardwareboundrate)) sbEmployee_DL.Append(resReader.GetString(i_hardwareboundrate) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_hardwaretype)) sbEmployee_DL.Append(resReader.GetString(i_hardwaretype) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_hardwarefacilityno)) sbEmployee_DL.Append(resReader.GetString(i_hardwarefacilityno) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_hardwarefacilityname)) sbEmployee_DL.Append(resReader.GetString(i_hardwarefacilityname) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_location_fid)) sbEmployee_DL.Append(resReader.GetSqlInt32(i_location_fid) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_company_fid)) sbEmployee_DL.Append(resReader.GetSqlInt32(i_company_fid) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_hardwareport)) sbEmployee_DL.Append(resReader.GetString(i_hardwareport) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_hardwarevendor)) sbEmployee_DL.Append(resReader.GetString(i_hardwarevendor) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_type)) sbEmployee_DL.Append(resReader.GetString(i_type) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_dbPath)) sbEmployee_DL.Append(resReader.GetString(i_dbPath) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_dbUsername)) sbEmployee_DL.Append(resReader.GetString(i_dbUsername) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_dbPassword)) sbEmployee_DL.Append(resReader.GetString(i_dbPassword) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_dbTablename)) sbEmployee_DL.Append(resReader.GetString(i_dbTablename) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_dbFieldnames)) sbEmployee_DL.Append(resReader.GetString(i_dbFieldnames) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_primaryKey)) sbEmployee_DL.Append(resReader.GetString(i_primaryKey) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_dbName)) sbEmployee_DL.Append(resReader.GetString(i_dbName) + "~"); else sbEmployee_DL.Append("NULL~");
+                        sbHardware_DL.Append(resReader.GetSqlInt32(i_hardware_pid).ToString().Replace("~", "||") + "~");
+                        if (!resReader.IsDBNull(i_hardwarename)) sbHardware_DL.Append(resReader.GetString(i_hardwarename) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_hardwarecode)) sbHardware_DL.Append(resReader.GetString(i_hardwarecode) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_hardwarenumber)) sbHardware_DL.Append(resReader.GetString(i_hardwarenumber) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_hardwareconnectiontype)) sbHardware_DL.Append(resReader.GetString(i_hardwareconnectiontype) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_hardwareIPaddress)) sbHardware_DL.Append(resReader.GetString(i_hardwareIPaddress) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_hardwareboundrate)) sbHardware_DL.Append(resReader.GetString(i_hardwareboundrate) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_hardwaretype)) sbHardware_DL.Append(resReader.GetString(i_hardwaretype) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_hardwarefacilityno)) sbHardware_DL.Append(resReader.GetString(i_hardwarefacilityno) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_hardwarefacilityname)) sbHardware_DL.Append(resReader.GetString(i_hardwarefacilityname) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_location_fid)) sbHardware_DL.Append(resReader.GetSqlInt32(i_location_fid) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_company_fid)) sbHardware_DL.Append(resReader.GetSqlInt32(i_company_fid) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_hardwareport)) sbHardware_DL.Append(resReader.GetString(i_hardwareport) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_hardwarevendor)) sbHardware_DL.Append(resReader.GetString(i_hardwarevendor) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_type)) sbHardware_DL.Append(resReader.GetString(i_type) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_dbPath)) sbHardware_DL.Append(resReader.GetString(i_dbPath) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_dbUsername)) sbHardware_DL.Append(resReader.GetString(i_dbUsername) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_dbPassword)) sbHardware_DL.Append(resReader.GetString(i_dbPassword) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_dbTablename)) sbHardware_DL.Append(resReader.GetString(i_dbTablename) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_dbFieldnames)) sbHardware_DL.Append(resReader.GetString(i_dbFieldnames) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_primaryKey)) sbHardware_DL.Append(resReader.GetString(i_primaryKey) + "~"); else sbHardware_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_dbName)) sbHardware_DL.Append(resReader.GetString(i_dbName) + "~"); else sbHardware_DL.Append("NULL~");
                         // The last field is followed by '~' and a line break, so each line splits
                         // into 24 pieces with an empty last one. Only indexes 0 to 22 are read.
-                        if (!resReader.IsDBNull(i_fetchdatafordevice)) sbEmployee_DL.Append(resReader.GetString(i_fetchdatafordevice) + "~" + Environment.NewLine); else sbEmployee_DL.Append("NULL~" + Environment.NewLine);
+                        if (!resReader.IsDBNull(i_fetchdatafordevice)) sbHardware_DL.Append(resReader.GetString(i_fetchdatafordevice) + "~" + Environment.NewLine); else sbHardware_DL.Append("NULL~" + Environment.NewLine);
 
                         TestWorking(TestPath, DateTime.Now + " HW4 " + sql + Environment.NewLine);
 
                     } while (resReader.Read());
-                    using (StringReader reader = new StringReader(sbEmployee_DL.ToString()))
+                    using (StringReader reader = new StringReader(sbHardware_DL.ToString()))
                     {
                         string rowString;
                         while ((rowString = reader.ReadLine()) != null)
@@ -1038,7 +1038,7 @@ namespace CalveLix
                 SqlCeResultSet resReader = cmd.ExecuteResultSet(ResultSetOptions.Scrollable);
                 if (resReader.HasRows)
                 {
-                    StringBuilder sbEmployee_DL = new StringBuilder();
+                    StringBuilder sbTimeLogConfig_DL = new StringBuilder();
 
                     int i_timelogconfig_pid = resReader.GetOrdinal("timelogconfig_pid");
                     int i_autodownload = resReader.GetOrdinal("autodownload");
@@ -1050,14 +1050,14 @@ namespace CalveLix
                     resReader.ReadFirst();
                     do
                     {
-                        sbEmployee_DL.Append(resReader.GetSqlInt32(i_timelogconfig_pid).ToString().Replace("~", "||") + "~");
-                        if (!resReader.IsDBNull(i_autodownload)) sbEmployee_DL.Append(resReader.GetSqlBoolean(i_autodownload) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_schedulebyminute)) sbEmployee_DL.Append(resReader.GetSqlInt32(i_schedulebyminute) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_autosave)) sbEmployee_DL.Append(resReader.GetSqlBoolean(i_autosave) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_autoclear)) sbEmployee_DL.Append(resReader.GetSqlBoolean(i_autoclear) + "~"); else sbEmployee_DL.Append("NULL~");
-                        if (!resReader.IsDBNull(i_company_fid)) sbEmployee_DL.Append(resReader.GetSqlInt32(i_company_fid) + "~" + Environment.NewLine); else sbEmployee_DL.Append("NULL~" + Environment.NewLine);
+                        sbTimeLogConfig_DL.Append(resReader.GetSqlInt32(i_timelogconfig_pid).ToString().Replace("~", "||") + "~");
+                        if (!resReader.IsDBNull(i_autodownload)) sbTimeLogConfig_DL.Append(resReader.GetSqlBoolean(i_autodownload) + "~"); else sbTimeLogConfig_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_schedulebyminute)) sbTimeLogConfig_DL.Append(resReader.GetSqlInt32(i_schedulebyminute) + "~"); else sbTimeLogConfig_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_autosave)) sbTimeLogConfig_DL.Append(resReader.GetSqlBoolean(i_autosave) + "~"); else sbTimeLogConfig_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_autoclear)) sbTimeLogConfig_DL.Append(resReader.GetSqlBoolean(i_autoclear) + "~"); else sbTimeLogConfig_DL.Append("NULL~");
+                        if (!resReader.IsDBNull(i_company_fid)) sbTimeLogConfig_DL.Append(resReader.GetSqlInt32(i_company_fid) + "~" + Environment.NewLine); else sbTimeLogConfig_DL.Append("NULL~" + Environment.NewLine);
                     } while (resReader.Read());
-                    using (StringReader reader = new StringReader(sbEmployee_DL.ToString()))
+                    using (StringReader reader = new StringReader(sbTimeLogConfig_DL.ToString()))
                     {
                         string rowString;
                         while ((rowString = reader.ReadLine()) != null)
