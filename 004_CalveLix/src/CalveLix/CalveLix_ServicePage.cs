@@ -1030,7 +1030,6 @@ namespace CalveLix
                 {
                     cn1.Open();
                 }
-                sql = "";
                 sql = "select * from tbl_TA_TimeLogConfig where autodownload ='True'";
 
                 SqlCeCommand cmd = new SqlCeCommand(sql, cn1);
@@ -1144,8 +1143,7 @@ namespace CalveLix
             ht["Type"] = "LogCurrentData";
             ht["Hardwareid"] = Hardwareid;
 
-            DataTable dt = Sqlce.SelectData(ht, out error);
-            return dt;
+            return Sqlce.SelectData(ht, out error);
         }
         #endregion
     }
