@@ -75,7 +75,7 @@ namespace Sync_WebRequest
 
         public static string AppVersionID
         {
-            get { return ("TADataReaderUtility.Web"); }
+            get { return "TADataReaderUtility.Web"; }
         }
 
         public static string NewLine
@@ -359,12 +359,12 @@ namespace Sync_WebRequest
                 {
                     // Encrypting and then decrypting gives back the stored text, so the file keeps
                     // uid in plain form.
-                    DbUser = ((node.ChildNodes[i].Attributes[1].Value.Str())).Encrypt().Decrypt();
+                    DbUser = node.ChildNodes[i].Attributes[1].Value.Str().Encrypt().Decrypt();
 
                 }
                 else if (node.ChildNodes[i].Attributes[0].Value.Str() == "pwd")
                 {
-                    DbPass = ((node.ChildNodes[i].Attributes[1].Value.Str())).Encrypt().Decrypt();
+                    DbPass = node.ChildNodes[i].Attributes[1].Value.Str().Encrypt().Decrypt();
                 }
                 else if (node.ChildNodes[i].Attributes[0].Value.Str() == "CS")
                 {
@@ -378,7 +378,7 @@ namespace Sync_WebRequest
                 {
                     // Unlike uid and pwd, this value is stored encrypted and is decrypted before
                     // it is parsed as a bool.
-                    MultiDatabase = (((node.ChildNodes[i].Attributes[1].Value.Str())).Decrypt()).Bool();
+                    MultiDatabase = node.ChildNodes[i].Attributes[1].Value.Str().Decrypt().Bool();
                 }
 
             }
