@@ -94,19 +94,19 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
         {
             eventlog.WriteEntry("In try " + System.DateTime.Now.TimeOfDay);
 
-            Thread otrd = new Thread(new ThreadStart(StartSchedules));
-            otrd.Start();
+            Thread scheduleThread = new Thread(new ThreadStart(StartSchedules));
+            scheduleThread.Start();
             eventlog.WriteEntry("After calling fillandmove menthod" + System.DateTime.Now.TimeOfDay);
 
         }
-        catch (Exception Msg)
+        catch (Exception ex)
         {
             if (!System.Diagnostics.EventLog.SourceExists("Smile_EvnolixTimeAttend"))
             {
                 System.Diagnostics.EventLog.CreateEventSource("Smile_EvnolixTimeAttend", "Evnolix Exception on starting thread");
             }
             System.Diagnostics.EventLog.WriteEntry("Smile_EvnolixTimeAttend",
-                    "Smile_EvnolixTimeAttend_OnStart" + Msg.Message);
+                    "Smile_EvnolixTimeAttend_OnStart" + ex.Message);
             // Rethrowing makes the service start fail, so a thread that cannot be created is
             // reported as a start failure rather than leaving a running service with no work.
             throw;
@@ -126,19 +126,19 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
         {
             eventlog.WriteEntry("In try " + System.DateTime.Now.TimeOfDay);
 
-            Thread otrd = new Thread(new ThreadStart(StartSchedules));
-            otrd.Start();
+            Thread scheduleThread = new Thread(new ThreadStart(StartSchedules));
+            scheduleThread.Start();
             eventlog.WriteEntry("After calling fillandmove menthod" + System.DateTime.Now.TimeOfDay);
 
         }
-        catch (Exception Msg)
+        catch (Exception ex)
         {
             if (!System.Diagnostics.EventLog.SourceExists("Smile_EvnolixTimeAttend"))
             {
                 System.Diagnostics.EventLog.CreateEventSource("Smile_EvnolixTimeAttend", "Evnolix Exception on starting thread");
             }
             System.Diagnostics.EventLog.WriteEntry("Smile_EvnolixTimeAttend",
-                    "Smile_EvnolixTimeAttend_OnStart" + Msg.Message);
+                    "Smile_EvnolixTimeAttend_OnStart" + ex.Message);
             throw;
 
         }
@@ -271,10 +271,10 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                                         // becomes 08:15:01. An impossible date from the device
                                         // throws here, and the outer catch then ends the whole
                                         // pass.
-                                        DateTime DOD = new DateTime(dwYear, dwMonth, dwDay, dwHour,
+                                        DateTime punchTime = new DateTime(dwYear, dwMonth, dwDay, dwHour,
                                             dwMinute, 1);
 
-                                        fullData[ResourceStrings.sf(-584491283)] = DOD;
+                                        fullData[ResourceStrings.sf(-584491283)] = punchTime;
                                         fullData[ResourceStrings.sf(-584491267)] = empcode;
                                         fullData[ResourceStrings.sf(-584491320)] = dwEnrollNumber.ToString();
                                         fullData[ResourceStrings.sf(-584491311)] = empname;
@@ -319,8 +319,8 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                             // The terminal is disabled while its log is read, and it is enabled
                             // again, with the port closed, after the read. Every successful
                             // EnableDevice(…, 0) therefore needs the EnableDevice(…, 1) below.
-                            bool b = axCZKEM1.EnableDevice(MachineNo, 0);
-                            if (!b)
+                            bool disabled = axCZKEM1.EnableDevice(MachineNo, 0);
+                            if (!disabled)
                             {
                                 System.Diagnostics.EventLog.WriteEntry("Smile_EvnolixTimeAttend", ResourceStrings.sf(-584491425) + IpAddress + "-" + idwErrorCode);
                                 axCZKEM1.CloseCommPort();
@@ -357,9 +357,9 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                                     fullData[ResourceStrings.sf(-584491213)] = dwInOutMode;
                                     fullData[ResourceStrings.sf(-584491261)] = dwEMachineNumber;
 
-                                    DateTime DOD = new DateTime(dwYear, dwMonth, dwDay, dwHour,
+                                    DateTime punchTime = new DateTime(dwYear, dwMonth, dwDay, dwHour,
                                         dwMinute, 1);
-                                    fullData[ResourceStrings.sf(-584491283)] = DOD;
+                                    fullData[ResourceStrings.sf(-584491283)] = punchTime;
                                     fullData[ResourceStrings.sf(-584491267)] = empcode;
                                     fullData[ResourceStrings.sf(-584491320)] = dwEnrollNumber.ToString();
                                     fullData[ResourceStrings.sf(-584491311)] = empname;
@@ -400,8 +400,8 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                         }
                         if (bIsConnected)
                         {
-                            bool b = axCZKEM1.EnableDevice(MachineNo, 0);
-                            if (!b)
+                            bool disabled = axCZKEM1.EnableDevice(MachineNo, 0);
+                            if (!disabled)
                             {
                                 System.Diagnostics.EventLog.WriteEntry("Smile_EvnolixTimeAttend", ResourceStrings.sf(-584491425) + IpAddress + "-" + idwErrorCode);
                                 axCZKEM1.CloseCommPort();
@@ -436,10 +436,10 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                                     fullData[ResourceStrings.sf(-584491213)] = dwInOutMode;
                                     fullData[ResourceStrings.sf(-584491261)] = dwEMachineNumber;
 
-                                    DateTime DOD = new DateTime(dwYear, dwMonth, dwDay, dwHour,
+                                    DateTime punchTime = new DateTime(dwYear, dwMonth, dwDay, dwHour,
                                         dwMinute, 1);
 
-                                    fullData[ResourceStrings.sf(-584491283)] = DOD;
+                                    fullData[ResourceStrings.sf(-584491283)] = punchTime;
                                     fullData[ResourceStrings.sf(-584491267)] = empcode;
                                     fullData[ResourceStrings.sf(-584491320)] = dwEnrollNumber.ToString();
                                     fullData[ResourceStrings.sf(-584491311)] = empname;
@@ -478,8 +478,8 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                         }
                         if (bIsConnected)
                         {
-                            bool b = axCZKEM1.EnableDevice(MachineNo, 0);
-                            if (!b)
+                            bool disabled = axCZKEM1.EnableDevice(MachineNo, 0);
+                            if (!disabled)
                             {
                                 System.Diagnostics.EventLog.WriteEntry("Smile_EvnolixTimeAttend", ResourceStrings.sf(-584491425) + IpAddress + "-" + idwErrorCode);
                                 axCZKEM1.CloseCommPort();
@@ -514,10 +514,10 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                                     fullData[ResourceStrings.sf(-584491213)] = dwInOutMode;
                                     fullData[ResourceStrings.sf(-584491261)] = dwEMachineNumber;
 
-                                    DateTime DOD = new DateTime(dwYear, dwMonth, dwDay, dwHour,
+                                    DateTime punchTime = new DateTime(dwYear, dwMonth, dwDay, dwHour,
                                         dwMinute, 1);
 
-                                    fullData[ResourceStrings.sf(-584491283)] = DOD;
+                                    fullData[ResourceStrings.sf(-584491283)] = punchTime;
                                     fullData[ResourceStrings.sf(-584491267)] = empcode;
                                     fullData[ResourceStrings.sf(-584491320)] = dwEnrollNumber.ToString();
                                     fullData[ResourceStrings.sf(-584491311)] = empname;
@@ -580,15 +580,15 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
                 }
             }
         }
-        catch (SqlCeException mne)
+        catch (SqlCeException ex)
         {
             System.Diagnostics.EventLog.WriteEntry("Smile_EvnolixTimeAttend",
-                               "Smile_EvnolixTimeAttend_doWork" + mne.Message);
+                               "Smile_EvnolixTimeAttend_doWork" + ex.Message);
         }
-        catch (Exception mne)
+        catch (Exception ex)
         {
             System.Diagnostics.EventLog.WriteEntry("Smile_EvnolixTimeAttend",
-                               "Smile_EvnolixTimeAttend_doWork" + mne.Message);
+                               "Smile_EvnolixTimeAttend_doWork" + ex.Message);
         }
         finally
         {
@@ -639,8 +639,8 @@ public sealed class SyncService : System.ServiceProcess.ServiceBase
         if (scheduleTable.Select(ResourceStrings.sf(-584491983) + " >= 1").Length > 0)
         {
             eventlog.WriteEntry(ResourceStrings.sf(-584491960) + System.DateTime.Now.TimeOfDay);
-            Thread otrd = new Thread(new ThreadStart(StartScheduleTimers));
-            otrd.Start();
+            Thread timerThread = new Thread(new ThreadStart(StartScheduleTimers));
+            timerThread.Start();
             return;
         }
         eventlog.WriteEntry(ResourceStrings.sf(-584491949) + System.DateTime.Now.TimeOfDay);
