@@ -6,87 +6,87 @@ namespace CalveLix {
         public partial class tbl_TA_hardwareRow : global::System.Data.DataRow {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SethardwareboundrateNull() {
-                this[this.hardwareTable.GetTextColumn6()] = global::System.Convert.DBNull;
+                this[this.hardwareTable.GetBoundRateColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IshardwaretypeNull() {
-                return this.IsNull(this.hardwareTable.GetTextColumn7());
+                return this.IsNull(this.hardwareTable.GetHardwareTypeColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SethardwaretypeNull() {
-                this[this.hardwareTable.GetTextColumn7()] = global::System.Convert.DBNull;
+                this[this.hardwareTable.GetHardwareTypeColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IshardwarefacilitynoNull() {
-                return this.IsNull(this.hardwareTable.GetTextColumn8());
+                return this.IsNull(this.hardwareTable.GetFacilityNoColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SethardwarefacilitynoNull() {
-                this[this.hardwareTable.GetTextColumn8()] = global::System.Convert.DBNull;
+                this[this.hardwareTable.GetFacilityNoColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IshardwarefacilitynameNull() {
-                return this.IsNull(this.hardwareTable.GetTextColumn9());
+                return this.IsNull(this.hardwareTable.GetFacilityNameColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SethardwarefacilitynameNull() {
-                this[this.hardwareTable.GetTextColumn9()] = global::System.Convert.DBNull;
+                this[this.hardwareTable.GetFacilityNameColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Islocation_fidNull() {
-                return this.IsNull(this.hardwareTable.GetNumberColumn1());
+                return this.IsNull(this.hardwareTable.GetLocationIdColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setlocation_fidNull() {
-                this[this.hardwareTable.GetNumberColumn1()] = global::System.Convert.DBNull;
+                this[this.hardwareTable.GetLocationIdColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Iscompany_fidNull() {
-                return this.IsNull(this.hardwareTable.GetNumberColumn2());
+                return this.IsNull(this.hardwareTable.GetCompanyIdColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setcompany_fidNull() {
-                this[this.hardwareTable.GetNumberColumn2()] = global::System.Convert.DBNull;
+                this[this.hardwareTable.GetCompanyIdColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IshardwareportNull() {
-                return this.IsNull(this.hardwareTable.GetTextColumn10());
+                return this.IsNull(this.hardwareTable.GetPortColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SethardwareportNull() {
-                this[this.hardwareTable.GetTextColumn10()] = global::System.Convert.DBNull;
+                this[this.hardwareTable.GetPortColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IshardwarevendorNull() {
-                return this.IsNull(this.hardwareTable.GetTextColumn11());
+                return this.IsNull(this.hardwareTable.GetVendorColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SethardwarevendorNull() {
-                this[this.hardwareTable.GetTextColumn11()] = global::System.Convert.DBNull;
+                this[this.hardwareTable.GetVendorColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsenabledisableNull() {
-                return this.IsNull(this.hardwareTable.GetFlagColumn());
+                return this.IsNull(this.hardwareTable.GetEnableDisableColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetenabledisableNull() {
-                this[this.hardwareTable.GetFlagColumn()] = global::System.Convert.DBNull;
+                this[this.hardwareTable.GetEnableDisableColumn()] = global::System.Convert.DBNull;
             }
         }
         
@@ -227,14 +227,14 @@ namespace CalveLix {
             public bool autodownload {
                 get {
                     try {
-                        return ((bool)(this[this.timeLogConfigTable.GetFirstColumn()]));
+                        return ((bool)(this[this.timeLogConfigTable.GetAutoDownloadColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'autodownload\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.timeLogConfigTable.GetFirstColumn()] = value;
+                    this[this.timeLogConfigTable.GetAutoDownloadColumn()] = value;
                 }
             }
             
@@ -242,14 +242,14 @@ namespace CalveLix {
             public int schedulebyminute {
                 get {
                     try {
-                        return ((int)(this[this.timeLogConfigTable.GetSecondColumn()]));
+                        return ((int)(this[this.timeLogConfigTable.GetScheduleByMinuteColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'schedulebyminute\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.timeLogConfigTable.GetSecondColumn()] = value;
+                    this[this.timeLogConfigTable.GetScheduleByMinuteColumn()] = value;
                 }
             }
             
@@ -257,14 +257,14 @@ namespace CalveLix {
             public bool autosave {
                 get {
                     try {
-                        return ((bool)(this[this.timeLogConfigTable.GetThirdColumn()]));
+                        return ((bool)(this[this.timeLogConfigTable.GetAutoSaveColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'autosave\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.timeLogConfigTable.GetThirdColumn()] = value;
+                    this[this.timeLogConfigTable.GetAutoSaveColumn()] = value;
                 }
             }
             
@@ -272,14 +272,14 @@ namespace CalveLix {
             public bool autoclear {
                 get {
                     try {
-                        return ((bool)(this[this.timeLogConfigTable.GetFourthColumn()]));
+                        return ((bool)(this[this.timeLogConfigTable.GetAutoClearColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'autoclear\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.timeLogConfigTable.GetFourthColumn()] = value;
+                    this[this.timeLogConfigTable.GetAutoClearColumn()] = value;
                 }
             }
             
@@ -287,14 +287,14 @@ namespace CalveLix {
             public int company_fid {
                 get {
                     try {
-                        return ((int)(this[this.timeLogConfigTable.GetFifthColumn()]));
+                        return ((int)(this[this.timeLogConfigTable.GetCompanyIdColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'company_fid\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.timeLogConfigTable.GetFifthColumn()] = value;
+                    this[this.timeLogConfigTable.GetCompanyIdColumn()] = value;
                 }
             }
             
@@ -310,52 +310,52 @@ namespace CalveLix {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsautodownloadNull() {
-                return this.IsNull(this.timeLogConfigTable.GetFirstColumn());
+                return this.IsNull(this.timeLogConfigTable.GetAutoDownloadColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetautodownloadNull() {
-                this[this.timeLogConfigTable.GetFirstColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogConfigTable.GetAutoDownloadColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsschedulebyminuteNull() {
-                return this.IsNull(this.timeLogConfigTable.GetSecondColumn());
+                return this.IsNull(this.timeLogConfigTable.GetScheduleByMinuteColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetschedulebyminuteNull() {
-                this[this.timeLogConfigTable.GetSecondColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogConfigTable.GetScheduleByMinuteColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsautosaveNull() {
-                return this.IsNull(this.timeLogConfigTable.GetThirdColumn());
+                return this.IsNull(this.timeLogConfigTable.GetAutoSaveColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetautosaveNull() {
-                this[this.timeLogConfigTable.GetThirdColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogConfigTable.GetAutoSaveColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsautoclearNull() {
-                return this.IsNull(this.timeLogConfigTable.GetFourthColumn());
+                return this.IsNull(this.timeLogConfigTable.GetAutoClearColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetautoclearNull() {
-                this[this.timeLogConfigTable.GetFourthColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogConfigTable.GetAutoClearColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Iscompany_fidNull() {
-                return this.IsNull(this.timeLogConfigTable.GetFifthColumn());
+                return this.IsNull(this.timeLogConfigTable.GetCompanyIdColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setcompany_fidNull() {
-                this[this.timeLogConfigTable.GetFifthColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogConfigTable.GetCompanyIdColumn()] = global::System.Convert.DBNull;
             }
         }
         
@@ -399,14 +399,14 @@ namespace CalveLix {
             public int employee_fid {
                 get {
                     try {
-                        return ((int)(this[this.timeLogTable.DateColumn()]));
+                        return ((int)(this[this.timeLogTable.EmployeeIdColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'employee_fid\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.timeLogTable.DateColumn()] = value;
+                    this[this.timeLogTable.EmployeeIdColumn()] = value;
                 }
             }
             
@@ -414,14 +414,14 @@ namespace CalveLix {
             public string employeedevicecode {
                 get {
                     try {
-                        return ((string)(this[this.timeLogTable.TimeInColumn()]));
+                        return ((string)(this[this.timeLogTable.DeviceCodeColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'employeedevicecode\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.timeLogTable.TimeInColumn()] = value;
+                    this[this.timeLogTable.DeviceCodeColumn()] = value;
                 }
             }
             
@@ -429,14 +429,14 @@ namespace CalveLix {
             public System.DateTime logtime {
                 get {
                     try {
-                        return ((global::System.DateTime)(this[this.timeLogTable.TimeOutColumn()]));
+                        return ((global::System.DateTime)(this[this.timeLogTable.LogTimeColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'logtime\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.timeLogTable.TimeOutColumn()] = value;
+                    this[this.timeLogTable.LogTimeColumn()] = value;
                 }
             }
             
@@ -444,10 +444,55 @@ namespace CalveLix {
             public string logIP {
                 get {
                     try {
-                        return ((string)(this[this.timeLogTable.RecordTypeColumn()]));
+                        return ((string)(this[this.timeLogTable.LogIPColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'logIP\' sütunu için DBNull değerdedir.", e);
+                    }
+                }
+                set {
+                    this[this.timeLogTable.LogIPColumn()] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public int log_hardware_fid {
+                get {
+                    try {
+                        return ((int)(this[this.timeLogTable.HardwareIdColumn()]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Değer \'log_hardware_fid\' sütunu için DBNull değerdedir.", e);
+                    }
+                }
+                set {
+                    this[this.timeLogTable.HardwareIdColumn()] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public System.DateTime downloadtime {
+                get {
+                    try {
+                        return ((global::System.DateTime)(this[this.timeLogTable.DownloadTimeColumn()]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Değer \'downloadtime\' sütunu için DBNull değerdedir.", e);
+                    }
+                }
+                set {
+                    this[this.timeLogTable.DownloadTimeColumn()] = value;
+                }
+            }
+            
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            public string recordtype {
+                get {
+                    try {
+                        return ((string)(this[this.timeLogTable.RecordTypeColumn()]));
+                    }
+                    catch (global::System.InvalidCastException e) {
+                        throw new global::System.Data.StrongTypingException("Değer \'recordtype\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
@@ -456,62 +501,17 @@ namespace CalveLix {
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public int log_hardware_fid {
-                get {
-                    try {
-                        return ((int)(this[this.timeLogTable.SourceColumn()]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Değer \'log_hardware_fid\' sütunu için DBNull değerdedir.", e);
-                    }
-                }
-                set {
-                    this[this.timeLogTable.SourceColumn()] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public System.DateTime downloadtime {
-                get {
-                    try {
-                        return ((global::System.DateTime)(this[this.timeLogTable.DeviceColumn()]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Değer \'downloadtime\' sütunu için DBNull değerdedir.", e);
-                    }
-                }
-                set {
-                    this[this.timeLogTable.DeviceColumn()] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public string recordtype {
-                get {
-                    try {
-                        return ((string)(this[this.timeLogTable.StatusColumn()]));
-                    }
-                    catch (global::System.InvalidCastException e) {
-                        throw new global::System.Data.StrongTypingException("Değer \'recordtype\' sütunu için DBNull değerdedir.", e);
-                    }
-                }
-                set {
-                    this[this.timeLogTable.StatusColumn()] = value;
-                }
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool uploded {
                 get {
                     try {
-                        return ((bool)(this[this.timeLogTable.RemarksColumn()]));
+                        return ((bool)(this[this.timeLogTable.UploadedColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'uploded\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.timeLogTable.RemarksColumn()] = value;
+                    this[this.timeLogTable.UploadedColumn()] = value;
                 }
             }
             
@@ -527,82 +527,82 @@ namespace CalveLix {
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Isemployee_fidNull() {
-                return this.IsNull(this.timeLogTable.DateColumn());
+                return this.IsNull(this.timeLogTable.EmployeeIdColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setemployee_fidNull() {
-                this[this.timeLogTable.DateColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogTable.EmployeeIdColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsemployeedevicecodeNull() {
-                return this.IsNull(this.timeLogTable.TimeInColumn());
+                return this.IsNull(this.timeLogTable.DeviceCodeColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetemployeedevicecodeNull() {
-                this[this.timeLogTable.TimeInColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogTable.DeviceCodeColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IslogtimeNull() {
-                return this.IsNull(this.timeLogTable.TimeOutColumn());
+                return this.IsNull(this.timeLogTable.LogTimeColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetlogtimeNull() {
-                this[this.timeLogTable.TimeOutColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogTable.LogTimeColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IslogIPNull() {
-                return this.IsNull(this.timeLogTable.RecordTypeColumn());
+                return this.IsNull(this.timeLogTable.LogIPColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetlogIPNull() {
-                this[this.timeLogTable.RecordTypeColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogTable.LogIPColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool Islog_hardware_fidNull() {
-                return this.IsNull(this.timeLogTable.SourceColumn());
+                return this.IsNull(this.timeLogTable.HardwareIdColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void Setlog_hardware_fidNull() {
-                this[this.timeLogTable.SourceColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogTable.HardwareIdColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsdownloadtimeNull() {
-                return this.IsNull(this.timeLogTable.DeviceColumn());
+                return this.IsNull(this.timeLogTable.DownloadTimeColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetdownloadtimeNull() {
-                this[this.timeLogTable.DeviceColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogTable.DownloadTimeColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsrecordtypeNull() {
-                return this.IsNull(this.timeLogTable.StatusColumn());
+                return this.IsNull(this.timeLogTable.RecordTypeColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetrecordtypeNull() {
-                this[this.timeLogTable.StatusColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogTable.RecordTypeColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsuplodedNull() {
-                return this.IsNull(this.timeLogTable.RemarksColumn());
+                return this.IsNull(this.timeLogTable.UploadedColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetuplodedNull() {
-                this[this.timeLogTable.RemarksColumn()] = global::System.Convert.DBNull;
+                this[this.timeLogTable.UploadedColumn()] = global::System.Convert.DBNull;
             }
         }
         
@@ -630,10 +630,10 @@ namespace CalveLix {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public int company_fid {
                 get {
-                    return ((int)(this[this.userTable.GetTextColumn1()]));
+                    return ((int)(this[this.userTable.GetCompanyIdColumn()]));
                 }
                 set {
-                    this[this.userTable.GetTextColumn1()] = value;
+                    this[this.userTable.GetCompanyIdColumn()] = value;
                 }
             }
             
@@ -641,14 +641,14 @@ namespace CalveLix {
             public string loginusername {
                 get {
                     try {
-                        return ((string)(this[this.userTable.GetTextColumn2()]));
+                        return ((string)(this[this.userTable.GetLoginUserNameColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'loginusername\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.userTable.GetTextColumn2()] = value;
+                    this[this.userTable.GetLoginUserNameColumn()] = value;
                 }
             }
             
@@ -656,14 +656,14 @@ namespace CalveLix {
             public string loginpassword {
                 get {
                     try {
-                        return ((string)(this[this.userTable.GetTextColumn3()]));
+                        return ((string)(this[this.userTable.GetLoginPasswordColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'loginpassword\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.userTable.GetTextColumn3()] = value;
+                    this[this.userTable.GetLoginPasswordColumn()] = value;
                 }
             }
             
@@ -671,55 +671,55 @@ namespace CalveLix {
             public System.DateTime passwordchangedate {
                 get {
                     try {
-                        return ((global::System.DateTime)(this[this.userTable.GetTextColumn4()]));
+                        return ((global::System.DateTime)(this[this.userTable.GetPasswordChangeDateColumn()]));
                     }
                     catch (global::System.InvalidCastException e) {
                         throw new global::System.Data.StrongTypingException("Değer \'passwordchangedate\' sütunu için DBNull değerdedir.", e);
                     }
                 }
                 set {
-                    this[this.userTable.GetTextColumn4()] = value;
+                    this[this.userTable.GetPasswordChangeDateColumn()] = value;
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsloginusernameNull() {
-                return this.IsNull(this.userTable.GetTextColumn2());
+                return this.IsNull(this.userTable.GetLoginUserNameColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetloginusernameNull() {
-                this[this.userTable.GetTextColumn2()] = global::System.Convert.DBNull;
+                this[this.userTable.GetLoginUserNameColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IsloginpasswordNull() {
-                return this.IsNull(this.userTable.GetTextColumn3());
+                return this.IsNull(this.userTable.GetLoginPasswordColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetloginpasswordNull() {
-                this[this.userTable.GetTextColumn3()] = global::System.Convert.DBNull;
+                this[this.userTable.GetLoginPasswordColumn()] = global::System.Convert.DBNull;
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public bool IspasswordchangedateNull() {
-                return this.IsNull(this.userTable.GetTextColumn4());
+                return this.IsNull(this.userTable.GetPasswordChangeDateColumn());
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public void SetpasswordchangedateNull() {
-                this[this.userTable.GetTextColumn4()] = global::System.Convert.DBNull;
+                this[this.userTable.GetPasswordChangeDateColumn()] = global::System.Convert.DBNull;
             }
         }
         
-        public delegate void RowChangeHandler1(object sender, TimeLogConfigRowChangeEvent e);
+        public delegate void TimeLogConfigRowChangeEventHandler(object sender, TimeLogConfigRowChangeEvent e);
         
         public delegate void CompanyRowChangeEventHandler(object sender, CompanyRowChangeEvent e);
         
-        public delegate void RowChangeHandler3(object sender, DepartmentRowChangeEvent e);
+        public delegate void DepartmentRowChangeEventHandler(object sender, DepartmentRowChangeEvent e);
         
-        public delegate void RowChangeHandler4(object sender, EmployeeRowChangeEvent e);
+        public delegate void EmployeeRowChangeEventHandler(object sender, EmployeeRowChangeEvent e);
         
         public delegate void TAHardwareRowChangeEventHandler(object sender, TAHardwareRowChangeEvent e);
         
@@ -731,6 +731,6 @@ namespace CalveLix {
         
         public delegate void BranchRowChangeEventHandler(object sender, BranchRowChangeEventArgs e);
         
-        public delegate void UserRowChangeEventHandler(object sender, RowChangeEventArgs10 e);
+        public delegate void UserRowChangeEventHandler(object sender, UserRowChangeEventArgs e);
     }
 }
