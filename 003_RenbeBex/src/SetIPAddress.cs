@@ -44,7 +44,7 @@ namespace RenbeBex
 
         private HybridDictionary hash = new HybridDictionary();
 
-        private zkemkeeper.CZKEMClass obj = new zkemkeeper.CZKEMClass();
+        private zkemkeeper.CZKEMClass zkDevice = new zkemkeeper.CZKEMClass();
 
         private DataTable dthardware = new DataTable();
 
@@ -170,8 +170,8 @@ namespace RenbeBex
 
         private void ddlhardware_SelectedIndexChanged(object sender, PositionChangedEventArgs e)
         {
-            int num1 = C.Int(this.ddlhardware.SelectedValue);
-            if (num1 != 0)
+            int hardwareId = C.Int(this.ddlhardware.SelectedValue);
+            if (hardwareId != 0)
             {
                 this.GetHarwareDetails();
             }
@@ -196,14 +196,14 @@ namespace RenbeBex
             this.hardwarevendor = C.Str(this.dthardware.Rows[0]["hardwarevendor"]);
             this.hardwareconnectiontype = C.Str(this.dthardware.Rows[0]["hardwareconnectiontype"]);
             this.hardwareboundrate = C.Int(this.dthardware.Rows[0]["hardwareboundrate"]);
-            this.txtIP.Text = this.ipaddress.ToString();
+            this.txtIP.Text = this.ipaddress;
         }
 
         private void SettIPAddress_Click(object sender, EventArgs e)
         {
             HybridDictionary hybrid = new HybridDictionary();
-            int num1 = C.Int(this.ddlhardware.SelectedValue);
-            if (num1 != 0)
+            int hardwareId = C.Int(this.ddlhardware.SelectedValue);
+            if (hardwareId != 0)
             {
                 this.isconnected = false;
                 // Vendor names compare case-insensitively. Any other vendor value shows no message
@@ -214,13 +214,13 @@ namespace RenbeBex
                     {
                         // The stored address and port are used, not the text box contents, because
                         // the device is still on its current address.
-                        this.isconnected = this.obj.Connect_Net(this.ipaddress, this.hardwareport);
+                        this.isconnected = this.zkDevice.Connect_Net(this.ipaddress, this.hardwareport);
                     }
                     else if (this.hardwareconnectiontype.ToUpper() == "SERIAL")
                     {
                         // For serial, the port field is the COM port, hardwarenumber the machine
                         // number and hardwareboundrate the baud rate.
-                        this.isconnected = this.obj.Connect_Com(this.hardwareport, this.hardwarenumber, this.hardwareboundrate);
+                        this.isconnected = this.zkDevice.Connect_Com(this.hardwareport, this.hardwarenumber, this.hardwareboundrate);
                     }
                     if (this.isconnected)
                     {
@@ -231,7 +231,7 @@ namespace RenbeBex
                         hybrid["Type"] = "HARDWAREIP";
                         hybrid["IP"] = C.Str(this.ipaddress);
                         hybrid["Hardware_pid"] = C.Int(this.hardware_pid);
-                        if (this.obj.SetDeviceIP(this.hardwarenumber, this.ipaddress))
+                        if (this.zkDevice.SetDeviceIP(this.hardwarenumber, this.ipaddress))
                         {
                             Sqlce.UpdateData(hybrid, false, out this.z);
                             // The new address takes effect only after the device is restarted.
@@ -241,11 +241,11 @@ namespace RenbeBex
                         {
                             RadMessageBox.Show("Operation failed due to some error", "Error");
                         }
-                        this.obj.Disconnect();
+                        this.zkDevice.Disconnect();
                     }
                     else
                     {
-                        this.obj.Disconnect();
+                        this.zkDevice.Disconnect();
                         RadMessageBox.Show("Error in connecting the device", "Error");
                     }
                 }
