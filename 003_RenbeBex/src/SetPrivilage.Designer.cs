@@ -254,7 +254,7 @@ namespace RenbeBex
         System.Data.DataTable dtuser;
         System.Data.DataTable dtprivilage;
         System.Data.DataTable dtEnabled;
-        zkemkeeper.CZKEMClass obj = new zkemkeeper.CZKEMClass();
+        zkemkeeper.CZKEMClass zkDevice = new zkemkeeper.CZKEMClass();
        
         int _enrollno;
         string _enrollnumber = "";

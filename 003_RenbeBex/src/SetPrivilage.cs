@@ -129,9 +129,9 @@ namespace RenbeBex
 
         private void btnGetUserInfo_Click(object sender, EventArgs e)
         {
-            int x = C.Int(ddlDevice.SelectedValue);
+            int hardwareId = C.Int(ddlDevice.SelectedValue);
            
-            if (x != 0)
+            if (hardwareId != 0)
             {
                 GetHarwareDetails();
                 GetRegisterUser();
@@ -165,8 +165,8 @@ namespace RenbeBex
 
         private void GetRegisterUser()
         {
-            int x = C.Int(ddlDevice.SelectedValue);
-            if (x != 0)
+            int hardwareId = C.Int(ddlDevice.SelectedValue);
+            if (hardwareId != 0)
             {
                 pnlStatus.Visible = true;
              
@@ -178,19 +178,19 @@ namespace RenbeBex
                     isconnected = false;
                     if (hardwareconnectiontype1.ToUpper() == "ETHERNET")
                     {
-                        isconnected = obj.Connect_Net(ipaddress1, hardwareport1);
+                        isconnected = zkDevice.Connect_Net(ipaddress1, hardwareport1);
                     }
                     else if (hardwareconnectiontype1.ToUpper() == "SERIAL")
                     {
-                        isconnected = obj.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
+                        isconnected = zkDevice.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
                     }
 
                     if (isconnected)
                     {
                         // Loads users and templates into the SDK's memory first; the
                         // GetAllUserInfo loops below then walk that copy until they return false.
-                        obj.ReadAllUserID(hardwarenumber1);//read all the user information to the memory
-                        obj.ReadAllTemplate(hardwarenumber1);//read all the user finger templates to the memory
+                        zkDevice.ReadAllUserID(hardwarenumber1);//read all the user information to the memory
+                        zkDevice.ReadAllTemplate(hardwarenumber1);//read all the user finger templates to the memory
                         // Clears the previous download so that running it again does not duplicate
                         // users.
                         dtuser.Rows.Clear();
@@ -202,7 +202,7 @@ namespace RenbeBex
                         {
 
 
-                            while (obj.SSR_GetAllUserInfo(hardwarenumber1, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))//get all the users' information from the memory
+                            while (zkDevice.SSR_GetAllUserInfo(hardwarenumber1, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))//get all the users' information from the memory
                             {
                                 DataRow dr = dtuser.NewRow();
                                 dr["userid"] = C.Str(_enrollnumber);
@@ -212,7 +212,7 @@ namespace RenbeBex
                                 dr["Enabled"] = C.Int(_enabled);
                                 // Reads the card of the user just returned by the loop. "0" means
                                 // no card, and cardno then stays DBNull.
-                                if (obj.GetStrCardNumber(out _cardnumber))
+                                if (zkDevice.GetStrCardNumber(out _cardnumber))
                                 {
                                     if (_cardnumber != "0")
                                     {
@@ -226,7 +226,7 @@ namespace RenbeBex
                         else if(hardwarevendor1.ToUpper() == "ZK")
                         {
 
-                            while (obj.GetAllUserInfo(hardwarenumber1, ref _enrollno, ref _name,ref _password,ref _privilage,ref _enabled))//get all the users' information from the memory
+                            while (zkDevice.GetAllUserInfo(hardwarenumber1, ref _enrollno, ref _name,ref _password,ref _privilage,ref _enabled))//get all the users' information from the memory
                             {
                                 
                                 DataRow dr = dtuser.NewRow();
@@ -235,7 +235,7 @@ namespace RenbeBex
                                 dr["password"] = C.Str(_password);
                                 dr["privilage"] = C.Int(_privilage);
                                 dr["Enabled"] =C.Int( _enabled);
-                                if (obj.GetStrCardNumber(out _cardnumber))
+                                if (zkDevice.GetStrCardNumber(out _cardnumber))
                                 {
                                     if (_cardnumber != "0")
                                     {
@@ -259,13 +259,13 @@ namespace RenbeBex
                     pnlStatus.Visible = false;
                     if (dtuser.Rows.Count > 0)
                     {
-                        obj.Disconnect();
+                        zkDevice.Disconnect();
                         isconnected = false;
                         grdUserInfo.DataSource = dtuser;
                     }
                     else
                     {
-                        obj.Disconnect();
+                        zkDevice.Disconnect();
                         RadMessageBox.Show("The device has no data.", AppDetails.MessageBoxTitle);
                         return;
                     }
@@ -283,15 +283,15 @@ namespace RenbeBex
 
         private void btnUpload_Click(object sender, EventArgs e)
         {
-            int x = C.Int(ddlDevice.SelectedValue);
+            int hardwareId = C.Int(ddlDevice.SelectedValue);
 
-            if (x != 0)
+            if (hardwareId != 0)
             {
                 GetHarwareDetails();
                 if (ConnectDevice())
                 {
                     UpdatePrivilage();
-                    obj.Disconnect();
+                    zkDevice.Disconnect();
                 }
                
             }
@@ -311,7 +311,7 @@ namespace RenbeBex
 
             lblstatus.Text = "Uploading Privilage";
             Application.DoEvents();
-            bool flag = false;
+            bool anyRowWritten = false;
             
             for (int i = 0; i < grdUserInfo.Rows.Count; i++)
             {
@@ -345,22 +345,22 @@ namespace RenbeBex
                         if (_cardnumber != "")
                         {
 
-                            if (obj.SetStrCardNumber(_cardnumber))
+                            if (zkDevice.SetStrCardNumber(_cardnumber))
                             {
                                 if (hardwarevendor1.ToUpper() == "ZKSSR")
                                 {
-                                    if (obj.SSR_SetUserInfo(hardwarenumber1, _enrollnumber, _name, _password, _privilage, _enabled))
+                                    if (zkDevice.SSR_SetUserInfo(hardwarenumber1, _enrollnumber, _name, _password, _privilage, _enabled))
                                     {
                                         
-                                        flag = true;
+                                        anyRowWritten = true;
                                     }
                                 }
                                 else if (hardwarevendor1.ToUpper() == "ZK")
                                 {
-                                    if (obj.SetUserInfo(hardwarenumber1, _enrollno, _name, _password, _privilage, _enabled))
+                                    if (zkDevice.SetUserInfo(hardwarenumber1, _enrollno, _name, _password, _privilage, _enabled))
                                     {
                                         
-                                        flag = true;
+                                        anyRowWritten = true;
                                     }
                                 }
                             }
@@ -370,22 +370,22 @@ namespace RenbeBex
                         {
                             // "0" stages no card, so the card staged for an earlier row is not
                             // written with this one.
-                            obj.SetStrCardNumber("0");
+                            zkDevice.SetStrCardNumber("0");
                             if (hardwarevendor1.ToUpper() == "ZKSSR")
                             {
-                            if (obj.SSR_SetUserInfo(hardwarenumber1, _enrollnumber, _name, _password, _privilage, _enabled))
+                            if (zkDevice.SSR_SetUserInfo(hardwarenumber1, _enrollnumber, _name, _password, _privilage, _enabled))
                             {
                                 
-                                flag = true;
+                                anyRowWritten = true;
                             }
                             }
                             else if (hardwarevendor1.ToUpper() == "ZK")
                             {
 
-                                if (obj.SetUserInfo(hardwarenumber1, _enrollno, _name, _password, _privilage, _enabled))
+                                if (zkDevice.SetUserInfo(hardwarenumber1, _enrollno, _name, _password, _privilage, _enabled))
                                 {
 
-                                    flag = true;
+                                    anyRowWritten = true;
                                 }
                             }
                         }
@@ -393,9 +393,9 @@ namespace RenbeBex
                 }
             }
             pnlStatus.Visible = false;
-            // flag is true once any single row is written. Rows that fail are not reported one by
-            // one.
-            if (flag)
+            // anyRowWritten is true once any single row is written. Rows that fail are not reported
+            // one by one.
+            if (anyRowWritten)
             {
                 RadMessageBox.Show("Privilage set successfully.", AppDetails.MessageBoxTitle);
               
@@ -422,12 +422,12 @@ namespace RenbeBex
 
             if (hardwareconnectiontype1.ToUpper() == "ETHERNET")
             {
-                isconnected = obj.Connect_Net(ipaddress1, hardwareport1);
+                isconnected = zkDevice.Connect_Net(ipaddress1, hardwareport1);
 
             }
             else if (hardwareconnectiontype1.ToUpper() == "SERIAL")
             {
-                isconnected = obj.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
+                isconnected = zkDevice.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
 
             }
         }
@@ -435,12 +435,12 @@ namespace RenbeBex
         {
             if (hardwareconnectiontype1.ToUpper() == "ETHERNET")
             {
-                isconnected = obj.Connect_Net(ipaddress1, hardwareport1);
+                isconnected = zkDevice.Connect_Net(ipaddress1, hardwareport1);
 
             }
             else if (hardwareconnectiontype1.ToUpper() == "SERIAL")
             {
-                isconnected = obj.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
+                isconnected = zkDevice.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
 
             }
         }
