@@ -17,7 +17,7 @@ namespace RenbeBex
         int hardwareport, hardwarenumber, hardware_pid, hardwareboundrate, _errorcode;
         DataTable dthardware = new DataTable();
         DataTable dtuser;
-        zkemkeeper.CZKEMClass obj = new zkemkeeper.CZKEMClass();
+        zkemkeeper.CZKEMClass zkDevice = new zkemkeeper.CZKEMClass();
 
 
 
@@ -137,7 +137,7 @@ namespace RenbeBex
                            dtuser.DefaultView.RowFilter = "";
                            // The device is disconnected once the upload has run. The flag is reset
                            // so the next upload starts from a fresh connect.
-                           obj.Disconnect();
+                           zkDevice.Disconnect();
                            isconnected = false;
                        }
                        else
@@ -177,13 +177,13 @@ namespace RenbeBex
             {
                 if (hardwareconnectiontype.ToUpper() == "ETHERNET")
                 {
-                    isconnected = obj.Connect_Net(ipaddress, hardwareport);
+                    isconnected = zkDevice.Connect_Net(ipaddress, hardwareport);
                 }
                 else if (hardwareconnectiontype.ToUpper() == "SERIAL")
                 {
                     // For serial links the stored port is passed as the COM port, hardwarenumber
                     // as the machine number and the stored rate as the baud rate.
-                    isconnected = obj.Connect_Com(hardwareport, hardwarenumber, hardwareboundrate);
+                    isconnected = zkDevice.Connect_Com(hardwareport, hardwarenumber, hardwareboundrate);
                 }
             }
             return isconnected;
@@ -200,12 +200,12 @@ namespace RenbeBex
                 string cardnumber = C.Str(druserinfo[i]["CardNumber"]);
                 string templateversion = C.Str(druserinfo[i]["TemplateVersion"]);
                 string password= C.Str(druserinfo[i]["password"]);
-                string publickeycheck = "", templateverystr = "";
-                string sysether = "~ZKFPVersion";
+                string devicetemplateversion = "", templateverystr = "";
+                string option = "~ZKFPVersion";
             
                 // The device's fingerprint algorithm version is read again for every row. If the
                 // read fails, that row is skipped and the upload is reported as failed.
-                if (obj.GetSysOption(hardwarenumber, sysether, out templateverystr))
+                if (zkDevice.GetSysOption(hardwarenumber, option, out templateverystr))
                 {
                     
                     // Any reported value other than "10" is treated as 9. For example, a template
@@ -213,15 +213,15 @@ namespace RenbeBex
                     // either.
                     if (templateverystr == "10")
                     {
-                        publickeycheck = templateverystr;
+                        devicetemplateversion = templateverystr;
                     }
                     else
                     {
-                        publickeycheck = "9";
+                        devicetemplateversion = "9";
                     }
                     // A template newer than the device stops the whole batch at this row. Rows
                     // already written stay on the device.
-                    if (C.Int(publickeycheck) >= C.Int(templateversion))
+                    if (C.Int(devicetemplateversion) >= C.Int(templateversion))
                     {
                         if (fingerdata != "")
                         {
@@ -230,14 +230,14 @@ namespace RenbeBex
 
                                 // The user record has to exist before its template is written.
                                 // Privilege 0 and enabled are always sent, with an empty name.
-                                if (obj.SSR_SetUserInfo(hardwarenumber, userid, "", password, 0, true))
+                                if (zkDevice.SSR_SetUserInfo(hardwarenumber, userid, "", password, 0, true))
                                 {
-                                    uploaded &= obj.SetUserTmpExStr(hardwarenumber, userid,fingerindex, 1, fingerdata);
+                                    uploaded &= zkDevice.SetUserTmpExStr(hardwarenumber, userid,fingerindex, 1, fingerdata);
                                 }
 
                                 else
                                 {
-                                    obj.GetLastError(ref _errorcode);
+                                    zkDevice.GetLastError(ref _errorcode);
                                     // A failed user write ends the upload at this row, and the SDK
                                     // error code is kept in _errorcode.
                                     return false;
@@ -248,15 +248,15 @@ namespace RenbeBex
                             {
                                 // The ZK path takes a numeric user id, while the ZKSSR path takes
                                 // it as a string.
-                                if (obj.SetUserInfo(hardwarenumber, C.Int(userid), "", password, 0, true))
+                                if (zkDevice.SetUserInfo(hardwarenumber, C.Int(userid), "", password, 0, true))
                                 {
 
-                                    uploaded &= obj.SetUserTmpStr(hardwarenumber, C.Int(userid), fingerindex, fingerdata);
+                                    uploaded &= zkDevice.SetUserTmpStr(hardwarenumber, C.Int(userid), fingerindex, fingerdata);
                                 }
 
                                 else
                                 {
-                                    obj.GetLastError(ref _errorcode);
+                                    zkDevice.GetLastError(ref _errorcode);
                                     return false;
                                 }
                             }
@@ -267,17 +267,17 @@ namespace RenbeBex
                             // The card number is staged on the SDK object and applied by the
                             // following SetUserInfo call, so these two calls must stay in this
                             // order.
-                            if (obj.SetStrCardNumber(cardnumber))
+                            if (zkDevice.SetStrCardNumber(cardnumber))
                             {
                                 if (hardwarevendor.ToUpper() == "ZKSSR")
                                 {
-                                    uploaded &= obj.SSR_SetUserInfo(hardwarenumber, userid, "", password, 0, true);
+                                    uploaded &= zkDevice.SSR_SetUserInfo(hardwarenumber, userid, "", password, 0, true);
 
                                 }
                                 else if (hardwarevendor.ToUpper() == "ZK")
                                 {
 
-                                    uploaded &= obj.SetUserInfo(hardwarenumber, C.Int(userid), "", password, 0, true);
+                                    uploaded &= zkDevice.SetUserInfo(hardwarenumber, C.Int(userid), "", password, 0, true);
 
                                 }
 
@@ -377,8 +377,8 @@ namespace RenbeBex
                     // number, [3] template version, [4] finger label, [5] record type, [6]
                     // password.
                     string type = data[5];
-                    string uid = data[4];
-                    string name = data[1];
+                    string fingerlabel = data[4];
+                    string userid = data[1];
                     string templateversion = data[3];
                     string fingerdataorcard = data[2];
                     string password = data[6];
@@ -388,9 +388,9 @@ namespace RenbeBex
                     {
                         // A label such as "Finger3" gives finger index 2, so the device index is
                         // one less than the number in the label.
-                        int findernumber = C.Int(uid.Replace("Finger", "")) - 1;
-                        dr["userid"] = C.Int(name);
-                        dr["fingerindex"] = findernumber;
+                        int fingerindex = C.Int(fingerlabel.Replace("Finger", "")) - 1;
+                        dr["userid"] = C.Int(userid);
+                        dr["fingerindex"] = fingerindex;
                         dr["fingerdata"] = fingerdataorcard;
                         dr["TemplateVersion"] = templateversion;
                         // DataTable column lookup ignores case when no other column differs only
@@ -400,7 +400,7 @@ namespace RenbeBex
                     }
                     else
                     {
-                        dr["userid"] = C.Int(name);
+                        dr["userid"] = C.Int(userid);
                         dr["cardnumber"] = fingerdataorcard;
                         dr["TemplateVersion"] = templateversion;
                         dr["Password"] = password;
