@@ -772,8 +772,7 @@ namespace RenbeBex
             gr.DrawImage(menuCurrentData.Image, 0, 0, 20, 20);
             gr.Dispose();
 
-            Image KopieMotiv = (Image)resizedImage;
-            menuCurrentData.Image = KopieMotiv;
+            menuCurrentData.Image = resizedImage;
             // The other buttons keep their full-size images. The strip scales them to 20x20 when
             // it paints, so they can look softer than the pre-resized first icon.
             menu.ImageScalingSize = new Size(20, 20);
