@@ -97,22 +97,22 @@ namespace RenbeBex
                 if (blnRowsAvailable == false)
                 {
                     str = " INSERT INTO tbl_Sync (autosync, syncpath, syncintervalminutes,syncintervalminutesformaster,company_fid,databasecode) Values ('"
-                        + C.Int((object)chkSync.Checked) + "',@syncpath,"
-                        + C.Int((object)txtsyncTimelog.Text) + "," + C.Int((object)txtsyncMaster.Text)
-                        + "," + C.Int((object)AppManager.CompanyID) + ",@databasecode)";
+                        + C.Int(chkSync.Checked) + "',@syncpath,"
+                        + C.Int(txtsyncTimelog.Text) + "," + C.Int(txtsyncMaster.Text)
+                        + "," + C.Int(AppManager.CompanyID) + ",@databasecode)";
                 }
                 else
                 {
-                    str = "UPDATE tbl_Sync SET autosync = " + C.Int((object)chkSync.Checked) + ", syncpath = @syncpath"
-                        + ",syncintervalminutes = " + C.Int((object)txtsyncTimelog.Text) + ", syncintervalminutesformaster = "
-                        + C.Int((object)txtsyncMaster.Text) + ",databasecode = @databasecode WHERE company_fid = " + AppManager.CompanyID + "";
+                    str = "UPDATE tbl_Sync SET autosync = " + C.Int(chkSync.Checked) + ", syncpath = @syncpath"
+                        + ",syncintervalminutes = " + C.Int(txtsyncTimelog.Text) + ", syncintervalminutesformaster = "
+                        + C.Int(txtsyncMaster.Text) + ",databasecode = @databasecode WHERE company_fid = " + AppManager.CompanyID + "";
                 }
                 SqlCeCommand cmdExec = new SqlCeCommand(str, conn);
                 cmdExec.CommandType = CommandType.Text;
                 // The path and database code go in as parameters. The numeric fields are joined
                 // into the SQL text directly.
-                cmdExec.Parameters.AddWithValue("@syncpath", C.Str((object)txtbrowse.Text));
-                cmdExec.Parameters.AddWithValue("@databasecode", C.Str((object)txtdbcode.Text));
+                cmdExec.Parameters.AddWithValue("@syncpath", C.Str(txtbrowse.Text));
+                cmdExec.Parameters.AddWithValue("@databasecode", C.Str(txtdbcode.Text));
                 int res = cmdExec.ExecuteNonQuery();
                 conn.Close();
                 if (res > 0)
@@ -130,8 +130,8 @@ namespace RenbeBex
         private void txtsyncTimelog_TextChanged(object sender, EventArgs e)
         {
             int result;
-            bool number = int.TryParse(txtsyncTimelog.Text, out result);
-            if (number == false)
+            bool isNumber = int.TryParse(txtsyncTimelog.Text, out result);
+            if (isNumber == false)
             {
                 txtsyncTimelog.Text = "";
             }
@@ -140,8 +140,8 @@ namespace RenbeBex
         private void txtsyncMaster_TextChanged(object sender, EventArgs e)
         {
             int result;
-            bool number = int.TryParse(txtsyncMaster.Text, out result);
-            if (number == false)
+            bool isNumber = int.TryParse(txtsyncMaster.Text, out result);
+            if (isNumber == false)
             {
                 txtsyncMaster.Text = "";
             }
@@ -189,16 +189,16 @@ namespace RenbeBex
             dataStream.Close();
             HttpWebResponse response = (HttpWebResponse)request.GetResponse();
             StreamReader reader = new StreamReader(response.GetResponseStream());
-            var po = reader.ReadToEnd();
+            var responseFromServer = reader.ReadToEnd();
             response.Close();
             // Keeps the reply up to and including "</NewDataSet>", which is 13 characters long,
             // and drops anything after it.
-            startpos = po.IndexOf("</NewDataSet>");
-            var a = po.Substring(0, startpos + 13);
+            startpos = responseFromServer.IndexOf("</NewDataSet>");
+            var dataSetXml = responseFromServer.Substring(0, startpos + 13);
             DataSet ds = new DataSet();
             if (!C.IsEmpty(ds))
             {
-                ds.ReadXml(new System.IO.StringReader(a), XmlReadMode.ReadSchema);
+                ds.ReadXml(new System.IO.StringReader(dataSetXml), XmlReadMode.ReadSchema);
                 int i = 0;
                 for (int j = 0; j < ds.Tables.Count; j++)
                 {
@@ -240,8 +240,8 @@ namespace RenbeBex
                 DataTable[] dataTableArray = new DataTable[] { LocalDataTable.Copy(), ServerDataTable.Copy() };
                 Tables.AddRange(dataTableArray);
                 DataColumn[] dataColumnArray = null;
-                HybridDictionary mainForm = (HybridDictionary)o;
-                if (C.Str(mainForm["Type"]) == "TimeLog")
+                HybridDictionary typeHash = (HybridDictionary)o;
+                if (C.Str(typeHash["Type"]) == "TimeLog")
                 {
                     // For TimeLog the last local column is left out of matching. The relation
                     // needs equal column counts on both sides, so the server table must then have
@@ -293,7 +293,7 @@ namespace RenbeBex
                     scolumnname = C.Str(dtLoginput[i]);
                     if (scolumnname.Contains("pid")) { break; }
                 }
-                if (C.Str(mainForm["Type"]) == "TimeLog")
+                if (C.Str(typeHash["Type"]) == "TimeLog")
                 {
                     for (int i = 0; i < dtLoginput.Count; i++)
                     {
