@@ -396,7 +396,7 @@ namespace RenbeBex
 
 
                     HybridDictionary hashdownload = new HybridDictionary();
-                    AutoManualDowload myclass = new AutoManualDowload();
+                    AutoManualDowload downloader = new AutoManualDowload();
                     #region readermachte
                     // An empty type is treated the same as a device row.
                     if (vendorConnectiontype == "Hardware" || vendorConnectiontype == "")
@@ -407,9 +407,9 @@ namespace RenbeBex
                         {
                             AutoManualDowload.TestWorking("Test service");
                             var serviceController = new ServiceController(serviceName);
-                            string ss = serviceController.Status.ToString();
+                            string serviceStatus = serviceController.Status.ToString();
                             //---------Check Services Running--------------
-                            if (ss == "Running")
+                            if (serviceStatus == "Running")
                             {
                                 wasServiceRunning = true;
                                 AutoManualDowload.TestWorking("Test2");
@@ -460,7 +460,7 @@ namespace RenbeBex
                         hashdownload["dtOutData"] = dtOutData;
                         hashdownload["dtEmployeeData"] = dtEmployeeData;
                         AutoManualDowload.TestWorking("Before download");
-                        myclass.download(hashdownload, out result);
+                        downloader.download(hashdownload, out result);
                         AutoManualDowload.TestWorking("Result " + result);
                         AutoManualDowload.TestWorking("After download");
                         AutoManualDowload.TestWorking("test3.1");
@@ -561,11 +561,11 @@ namespace RenbeBex
 
                             // Progress events update the status label while rows are read from the
                             // external database.
-                            myclass.Progress += new EventHandler<AutoManualDowload.ProgressEventArgs>(myclass_Progress);
+                            downloader.Progress += new EventHandler<AutoManualDowload.ProgressEventArgs>(downloader_Progress);
                             if (vendorConnectiontype == "MS Access")
-                                myclass.GetMSAccessData(hashdownload);
+                                downloader.GetMSAccessData(hashdownload);
                             else
-                                myclass.GetMSSQLData(hashdownload);
+                                downloader.GetMSSQLData(hashdownload);
                             Telerik.WinControls.RadMessageBox.Show(LogMsg.Message, AppDetails.MessageBoxTitle);
                             lblstatus.Visible = false;
                         }
@@ -700,19 +700,19 @@ namespace RenbeBex
 
                     using (StringReader reader = new StringReader(sb.ToString()))
                     {
-                        String line1;
+                        String line;
                         Char[] charSeparators = new Char[] { '~' };
-                        while ((line1 = reader.ReadLine()) != null)
+                        while ((line = reader.ReadLine()) != null)
                         {
-                            String[] words2 = line1.Split(charSeparators);
+                            String[] fields = line.Split(charSeparators);
 
-                            String employee_pid = words2[0].ToString().Trim();
-                            String employeename = words2[1].ToString().Trim();
-                            String EmployeeCode = words2[2].ToString().Trim();
-                            String employeedevicecode = words2[3].ToString().Trim();
-                            String PunchStatus = words2[4].ToString().Trim();
-                            String departmentname = words2[5].ToString().Trim();
-                            String company_fid = words2[6].ToString().Trim();
+                            String employee_pid = fields[0].Trim();
+                            String employeename = fields[1].Trim();
+                            String EmployeeCode = fields[2].Trim();
+                            String employeedevicecode = fields[3].Trim();
+                            String PunchStatus = fields[4].Trim();
+                            String departmentname = fields[5].Trim();
+                            String company_fid = fields[6].Trim();
 
                             DataRow dr = dtEmployee.NewRow();
                             dr["employee_pid"] = employee_pid;
@@ -1050,18 +1050,18 @@ namespace RenbeBex
             hashdownload["DeviceId"] = C.Str(grdhardware.SelectedRows[0].Cells["fetchdatafordevice"].Value);
             hashdownload["dtEmployeeData"] = dtEmployeeData;
 
-            AutoManualDowload myclass = new AutoManualDowload();
-            myclass.Progress += new EventHandler<AutoManualDowload.ProgressEventArgs>(myclass_Progress);
+            AutoManualDowload downloader = new AutoManualDowload();
+            downloader.Progress += new EventHandler<AutoManualDowload.ProgressEventArgs>(downloader_Progress);
             if (C.Str(grdhardware.SelectedRows[0].Cells["type"].Value) == "MS Access")
-                myclass.GetMSAccessDataFromSpecificDay(hashdownload);
+                downloader.GetMSAccessDataFromSpecificDay(hashdownload);
             else
-                myclass.GetMSSqlDataforSpecificDay(hashdownload);
+                downloader.GetMSSqlDataforSpecificDay(hashdownload);
 
             Telerik.WinControls.RadMessageBox.Show(LogMsg.Message, AppDetails.MessageBoxTitle);
             lblstatus.Visible = false;
         }
 
-        public void myclass_Progress(object sender, AutoManualDowload.ProgressEventArgs e)
+        public void downloader_Progress(object sender, AutoManualDowload.ProgressEventArgs e)
         {
             // Refresh repaints the label at once, e.g. "Data downloading 40 of 200", because the
             // caller keeps the UI thread busy while reading.
@@ -1071,15 +1071,14 @@ namespace RenbeBex
 
         void GetMSAccessRecord(System.Collections.Specialized.HybridDictionary hashdownload)
         {
-            System.Collections.Specialized.HybridDictionary hashdownload1 = hashdownload;
-            string Path = C.Str(hashdownload1["Path"]);
-            string Password = C.Str(hashdownload1["Password"]);
-            string TableName = C.Str(hashdownload1["TableName"]);
-            string PrimaryKey = C.Str(hashdownload1["PrimaryKey"]);
-            string FieldName = C.Str(hashdownload1["FieldName"]);
-            string DbName = C.Str(hashdownload1["DbName"]);
-            string DeviceId = C.Str(hashdownload1["DeviceId"]);
-            int hardwareID = C.Int(hashdownload1["hardwareID"]);
+            string Path = C.Str(hashdownload["Path"]);
+            string Password = C.Str(hashdownload["Password"]);
+            string TableName = C.Str(hashdownload["TableName"]);
+            string PrimaryKey = C.Str(hashdownload["PrimaryKey"]);
+            string FieldName = C.Str(hashdownload["FieldName"]);
+            string DbName = C.Str(hashdownload["DbName"]);
+            string DeviceId = C.Str(hashdownload["DeviceId"]);
+            int hardwareID = C.Int(hashdownload["hardwareID"]);
             string RootPath = Path + "\\" + DbName;
             string strMSADbPath = "Provider =Microsoft.ACE.OLEDB.12.0; Data Source =" + RootPath + ";Jet OLEDB:Database Password=" + Password + ";";
             DataTable ACCESSData = new DataTable();
