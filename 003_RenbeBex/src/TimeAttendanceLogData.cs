@@ -91,10 +91,10 @@ namespace RenbeBex
             // order right after binding.
             for (int i = 0; i < dtData.Rows.Count; i++)
             {
-                string isSelected = dtData.Rows[i]["enabledisable"].Str();
+                string enableDisable = dtData.Rows[i]["enabledisable"].Str();
                 // Only the exact text "True" ticks the box; any other value, empty included,
                 // leaves it at 0.
-                if (isSelected == "True")
+                if (enableDisable == "True")
                 {
                     dgHardwareList.Rows[i].Cells["EnableDownload"].Value = 1;
                 }
@@ -160,8 +160,8 @@ namespace RenbeBex
             // Same marking as BindGrid, applied to the devices of the chosen branch.
             for (int i = 0; i < dtData.Rows.Count; i++)
             {
-                string isSelected = dtData.Rows[i]["enabledisable"].Str();
-                if (isSelected == "True")
+                string enableDisable = dtData.Rows[i]["enabledisable"].Str();
+                if (enableDisable == "True")
                 {
                     dgHardwareList.Rows[i].Cells["EnableDownload"].Value = 1;
                 }
