@@ -459,9 +459,9 @@ $select * from tbl_employee
                     sql = "update tbl_TA_hardware set hardwareIPaddress='" + C.Str(hd["IP"]).Replace("'", "''") + "' where hardware_pid=" + C.Int(hd["Hardware_pid"]) + " and company_fid =" + AppManager.CompanyID + "";
                     SqlCeCommand cmd = new SqlCeCommand(sql, cnn);
                     cmd.CommandType = CommandType.Text;
-                    int x = cmd.ExecuteNonQuery();
+                    int sqlresult = cmd.ExecuteNonQuery();
                     cnn.Close();
-                    result = C.Str(x);
+                    result = C.Str(sqlresult);
                 }
             }
             else if (C.Str(hd["Type"]) == "UpdateEventMgmtData")
@@ -479,9 +479,9 @@ $select * from tbl_employee
 
                     SqlCeCommand cmd = new SqlCeCommand(sql, cnn);
                     cmd.CommandType = CommandType.Text;
-                    int x = cmd.ExecuteNonQuery();
+                    int sqlresult = cmd.ExecuteNonQuery();
                     cnn.Close();
-                    result = C.Str(x);
+                    result = C.Str(sqlresult);
                 }
             }
             else if (C.Str(hd["Type"]) == "UpdateEventMgmt")
@@ -492,16 +492,16 @@ $select * from tbl_employee
                     sql = "update tbl_EventManagement set enable=0";
                     SqlCeCommand cmd = new SqlCeCommand(sql, cnn);
                     cmd.CommandType = CommandType.Text;
-                    int x = cmd.ExecuteNonQuery();
+                    int sqlresult = cmd.ExecuteNonQuery();
 
                     sql = "update tbl_EventManagement set enable=1 where event_pid=" + C.Int(hd["EventId"]) + "";
 
                     SqlCeCommand cmd1 = new SqlCeCommand(sql, cnn);
                     cmd1.CommandType = CommandType.Text;
-                    x = cmd1.ExecuteNonQuery();
+                    sqlresult = cmd1.ExecuteNonQuery();
 
                     cnn.Close();
-                    result = C.Str(x);
+                    result = C.Str(sqlresult);
                 }
             }
             return result;
@@ -707,9 +707,9 @@ $select * from tbl_employee
                     sql = "Delete from tbl_EventManagement where event_pid=" + C.Int(hd["EventID"]);
                     SqlCeCommand cmd = new SqlCeCommand(sql, cnn);
                     cmd.CommandType = CommandType.Text;
-                    int x = cmd.ExecuteNonQuery();
+                    int sqlresult = cmd.ExecuteNonQuery();
                     cnn.Close();
-                    result = C.Str(x);
+                    result = C.Str(sqlresult);
                 }
             }
 
@@ -806,14 +806,12 @@ $select * from tbl_employee
 
         public static string GetTimelogPid(DataTable dtTimeLog)
         {
-            string result = "";
             StringBuilder sbHashData = new StringBuilder();
             for (int i = 0; i < dtTimeLog.Rows.Count; i++)
             {
                 sbHashData.Append("," + dtTimeLog.Rows[i]["Timelog_pid"]);
             }
-            result = sbHashData.ToString();
-            return result;
+            return sbHashData.ToString();
         }
 
         #endregion
