@@ -66,9 +66,9 @@ namespace RenbeBex
         public SetUserName()
         {
             this.InitializeComponent();
-            // 0x16b by 100 is 363 by 100. Only the hardware row shows until a device has been
-            // read; GetRegisterUser then grows the form to 320 high.
-            base.ClientSize = new Size(0x16b, 100);
+            // Only the hardware row shows until a device has been read; GetRegisterUser then
+            // grows the form to 320 high.
+            base.ClientSize = new Size(363, 100);
             // The handler is detached while the list is filled. Adding the pre-selected
             // placeholder would otherwise run it with value 0 and pop the "Select Hardware." box
             // as the form opens.
@@ -234,31 +234,29 @@ namespace RenbeBex
                     return;
                 }
                 // Grows the form to 363 by 320 and places it by hand. Its top-left is half the
-                // working area minus 0xb5 (181) across and 160 down. On a 1920 by 1040 working
+                // working area minus 181 across and 160 down. On a 1920 by 1040 working
                 // area that gives (960-181, 520-160) = (779, 360). The grid is 336 by 189 at (12,
                 // 68), and the buttons move up to y 280.
                 if (this.dtuser.Rows.Count > 0)
                 {
                     base.AutoScaleDimensions = new SizeF(6f, 5f);
                     base.AutoScaleMode = AutoScaleMode.Font;
-                    base.ClientSize = new Size(0x16b, 320);
+                    base.ClientSize = new Size(363, 320);
                     base.StartPosition = FormStartPosition.Manual;
-                    int num = Screen.PrimaryScreen.WorkingArea.Width / 2;
-                    int num2 = Screen.PrimaryScreen.WorkingArea.Height / 2;
-                    int num3 = 0xb5;
-                    int num4 = 160;
-                    base.Location = new Point(num - num3, num2 - num4);
-                    this.grduser.Location = new Point(12, 0x44);
-                    this.grduser.Size = new Size(0x150, 0xbd);
+                    int centerX = Screen.PrimaryScreen.WorkingArea.Width / 2;
+                    int centerY = Screen.PrimaryScreen.WorkingArea.Height / 2;
+                    base.Location = new Point(centerX - 181, centerY - 160);
+                    this.grduser.Location = new Point(12, 68);
+                    this.grduser.Size = new Size(336, 189);
                     this.grduser.Visible = true;
                     // The unused grid is hidden and shrunk to 0 by 0 because both grids share the
                     // same location.
                     this.grduser2.Visible = false;
                     this.grduser2.Size = new Size(0, 0);
-                    this.btngetusername.Location = new Point(0x81, 280);
-                    this.btngetusername.Size = new Size(0x6c, 0x18);
-                    this.btnSetUsername.Location = new Point(0xf3, 280);
-                    this.btnSetUsername.Size = new Size(0x69, 0x18);
+                    this.btngetusername.Location = new Point(129, 280);
+                    this.btngetusername.Size = new Size(108, 24);
+                    this.btnSetUsername.Location = new Point(243, 280);
+                    this.btnSetUsername.Size = new Size(105, 24);
                     this.grduser.DataSource = this.dtuser;
                     this.lblstatus.Visible = false;
                 }
@@ -320,23 +318,21 @@ namespace RenbeBex
                 {
                     base.AutoScaleDimensions = new SizeF(6f, 5f);
                     base.AutoScaleMode = AutoScaleMode.Font;
-                    base.ClientSize = new Size(0x16b, 320);
+                    base.ClientSize = new Size(363, 320);
                     base.StartPosition = FormStartPosition.Manual;
-                    int num5 = Screen.PrimaryScreen.WorkingArea.Width / 2;
-                    int num6 = Screen.PrimaryScreen.WorkingArea.Height / 2;
-                    int num7 = 0xb5;
-                    int num8 = 160;
-                    base.Location = new Point(num5 - num7, num6 - num8);
-                    this.grduser2.Location = new Point(12, 0x44);
-                    this.grduser2.Size = new Size(0x150, 0xbd);
+                    int centerX = Screen.PrimaryScreen.WorkingArea.Width / 2;
+                    int centerY = Screen.PrimaryScreen.WorkingArea.Height / 2;
+                    base.Location = new Point(centerX - 181, centerY - 160);
+                    this.grduser2.Location = new Point(12, 68);
+                    this.grduser2.Size = new Size(336, 189);
                     this.grduser2.Visible = true;
                     this.grduser.Visible = false;
                     this.grduser.Size = new Size(0, 0);
                     this.grduser2.DataSource = this.dtuser2;
-                    this.btngetusername.Location = new Point(0x81, 280);
-                    this.btngetusername.Size = new Size(0x6c, 0x18);
-                    this.btnSetUsername.Location = new Point(0xf3, 280);
-                    this.btnSetUsername.Size = new Size(0x69, 0x18);
+                    this.btngetusername.Location = new Point(129, 280);
+                    this.btngetusername.Size = new Size(108, 24);
+                    this.btnSetUsername.Location = new Point(243, 280);
+                    this.btnSetUsername.Size = new Size(105, 24);
                     this.lblstatus.Visible = false;
                 }
                 else
@@ -393,23 +389,21 @@ namespace RenbeBex
                 {
                     base.AutoScaleDimensions = new SizeF(6f, 5f);
                     base.AutoScaleMode = AutoScaleMode.Font;
-                    base.ClientSize = new Size(0x16b, 320);
+                    base.ClientSize = new Size(363, 320);
                     base.StartPosition = FormStartPosition.Manual;
-                    int num9 = Screen.PrimaryScreen.WorkingArea.Width / 2;
-                    int num10 = Screen.PrimaryScreen.WorkingArea.Height / 2;
-                    int num11 = 0xb5;
-                    int num12 = 160;
-                    base.Location = new Point(num9 - num11, num10 - num12);
-                    this.grduser2.Location = new Point(12, 0x44);
-                    this.grduser2.Size = new Size(0x150, 0xbd);
+                    int centerX = Screen.PrimaryScreen.WorkingArea.Width / 2;
+                    int centerY = Screen.PrimaryScreen.WorkingArea.Height / 2;
+                    base.Location = new Point(centerX - 181, centerY - 160);
+                    this.grduser2.Location = new Point(12, 68);
+                    this.grduser2.Size = new Size(336, 189);
                     this.grduser2.Visible = true;
                     this.grduser.Visible = false;
                     this.grduser.Size = new Size(0, 0);
                     this.grduser2.DataSource = this.dtuser2;
-                    this.btngetusername.Location = new Point(0x81, 280);
-                    this.btngetusername.Size = new Size(0x6c, 0x18);
-                    this.btnSetUsername.Location = new Point(0xf3, 280);
-                    this.btnSetUsername.Size = new Size(0x69, 0x18);
+                    this.btngetusername.Location = new Point(129, 280);
+                    this.btngetusername.Size = new Size(108, 24);
+                    this.btnSetUsername.Location = new Point(243, 280);
+                    this.btnSetUsername.Size = new Size(105, 24);
                     this.lblstatus.Visible = false;
                 }
                 else
@@ -475,18 +469,18 @@ namespace RenbeBex
             ((ISupportInitialize) this).BeginInit();
             base.SuspendLayout();
             this.radLabel1.Font = new Font("Segoe UI", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.radLabel1.Location = new Point(12, 0x1d);
+            this.radLabel1.Location = new Point(12, 29);
             this.radLabel1.Name = "radLabel1";
-            this.radLabel1.Size = new Size(0x5f, 0x13);
+            this.radLabel1.Size = new Size(95, 19);
             this.radLabel1.TabIndex = 0;
             this.radLabel1.Text = "Select Hardware";
             this.ddlhardware.DropDownAnimationEnabled = true;
-            this.ddlhardware.Location = new Point(0x71, 0x1d);
+            this.ddlhardware.Location = new Point(113, 29);
             this.ddlhardware.Name = "ddlhardware";
             this.ddlhardware.ShowImageInEditorArea = true;
-            this.ddlhardware.Size = new Size(0x9c, 20);
+            this.ddlhardware.Size = new Size(156, 20);
             this.ddlhardware.TabIndex = 1;
-            this.grduser.Location = new Point(12, 0x44);
+            this.grduser.Location = new Point(12, 68);
             this.grduser.MasterTemplate.AllowAddNewRow = false;
             this.grduser.MasterTemplate.AutoGenerateColumns = false;
             GridViewCheckBoxColumn column = new GridViewCheckBoxColumn();
@@ -508,7 +502,7 @@ namespace RenbeBex
             column3.HeaderText = "Username";
             column3.Name = "name";
             column3.ReadOnly = true;
-            column3.Width = 0xb9;
+            column3.Width = 185;
             GridViewTextBoxColumn column4 = new GridViewTextBoxColumn();
             column4.FieldName = "CardNumber";
             column4.HeaderText = "Card Number";
@@ -541,25 +535,25 @@ namespace RenbeBex
             this.grduser.MasterTemplate.MultiSelect = true;
             this.grduser.MasterTemplate.ShowRowHeaderColumn = false;
             this.grduser.Name = "grduser";
-            this.grduser.Size = new Size(0x150, 0xbd);
+            this.grduser.Size = new Size(336, 189);
             this.grduser.TabIndex = 2;
             this.grduser.Text = "radGridView1";
             this.grduser.CellValueChanged += new GridViewCellEventHandler(this.grduser_CellValueChanged);
             this.grduser.CreateCell += new GridViewCreateCellEventHandler(this.grduser_CreateCell);
             this.grduser.DataBindingComplete += new GridViewBindingCompleteEventHandler(this.grduser_DataBindingComplete);
-            this.btngetusername.Location = new Point(0x81, 450);
+            this.btngetusername.Location = new Point(129, 450);
             this.btngetusername.Name = "btngetusername";
-            this.btngetusername.Size = new Size(0x6c, 0x18);
+            this.btngetusername.Size = new Size(108, 24);
             this.btngetusername.TabIndex = 3;
             this.btngetusername.Text = "Get Username";
             this.btngetusername.Click += new EventHandler(this.btngetusername_Click);
-            this.btnSetUsername.Location = new Point(0xf3, 450);
+            this.btnSetUsername.Location = new Point(243, 450);
             this.btnSetUsername.Name = "btnSetUsername";
-            this.btnSetUsername.Size = new Size(0x69, 0x18);
+            this.btnSetUsername.Size = new Size(105, 24);
             this.btnSetUsername.TabIndex = 4;
             this.btnSetUsername.Text = "Set Username";
             this.btnSetUsername.Click += new EventHandler(this.btnSetUsername_Click);
-            this.grduser2.Location = new Point(12, 0x115);
+            this.grduser2.Location = new Point(12, 277);
             this.grduser2.MasterTemplate.AllowAddNewRow = false;
             this.grduser2.MasterTemplate.AllowDragToGroup = false;
             this.grduser2.MasterTemplate.AutoGenerateColumns = false;
@@ -581,7 +575,7 @@ namespace RenbeBex
             column10.HeaderText = "Username";
             column10.Name = "username";
             column10.ReadOnly = true;
-            column10.Width = 0xb9;
+            column10.Width = 185;
             GridViewTextBoxColumn column11 = new GridViewTextBoxColumn();
             column11.FieldName = "emachinenumber";
             column11.HeaderText = "EMachine Number";
@@ -594,19 +588,19 @@ namespace RenbeBex
             this.grduser2.MasterTemplate.MultiSelect = true;
             this.grduser2.MasterTemplate.ShowRowHeaderColumn = false;
             this.grduser2.Name = "grduser2";
-            this.grduser2.Size = new Size(0x150, 0x9e);
+            this.grduser2.Size = new Size(336, 158);
             this.grduser2.TabIndex = 5;
             this.grduser2.Text = "radGridView1";
             this.grduser2.CellValueChanged += new GridViewCellEventHandler(this.grduser2_CellValueChanged);
             this.grduser2.CreateCell += new GridViewCreateCellEventHandler(this.grduser2_CreateCell);
             this.grduser2.DataBindingComplete += new GridViewBindingCompleteEventHandler(this.grduser2_DataBindingComplete);
-            this.lblstatus.Location = new Point(0x9f, 5);
+            this.lblstatus.Location = new Point(159, 5);
             this.lblstatus.Name = "lblstatus";
             this.lblstatus.Size = new Size(2, 2);
             this.lblstatus.TabIndex = 6;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x16b, 0x1e6);
+            base.ClientSize = new Size(363, 486);
             base.Controls.Add(this.lblstatus);
             base.Controls.Add(this.grduser2);
             base.Controls.Add(this.btnSetUsername);
