@@ -288,14 +288,14 @@ namespace RenbeBex
                 if (this.isconnected)
                 {
                     this.dtuser2.Rows.Clear();
-                    string strVal = "";
+                    string userName = "";
                     this.axCM.ReadAllUserIDEx(this.hardwarenumber);
                     while (this.axCM.GetOneUserID(this.hardwarenumber, ref this._dwenrollnumber, ref this._dwbackupnumber, ref this._dwPrivilage))
                     {
                         row = this.dtuser2.NewRow();
-                        if (this.axCM.GetUserName(this.hardwarenumber, this._dwenrollnumber, ref strVal))
+                        if (this.axCM.GetUserName(this.hardwarenumber, this._dwenrollnumber, ref userName))
                         {
-                            row["username"] = strVal;
+                            row["username"] = userName;
                         }
                         else
                         {
@@ -361,14 +361,14 @@ namespace RenbeBex
                 if (this.isconnected)
                 {
                     this.dtuser2.Rows.Clear();
-                    string str2 = "";
+                    string userName = "";
                     this.HrdInterface.ReadAllUserID(this.hardwarenumber);
                     while (this.HrdInterface.GetAllUserID(this.hardwarenumber, ref this._dwenrollnumber, ref this._dweMachinenumber, ref this._dwbackupnumber, ref this._dwPrivilage, ref this._dwenabled))
                     {
                         row = this.dtuser2.NewRow();
-                        if (this.HrdInterface.GetUserNameStr850(this.hardwarenumber, this._dwenrollnumber, ref str2))
+                        if (this.HrdInterface.GetUserNameStr850(this.hardwarenumber, this._dwenrollnumber, ref userName))
                         {
-                            row["username"] = str2;
+                            row["username"] = userName;
                         }
                         else
                         {
@@ -684,8 +684,8 @@ namespace RenbeBex
                             {
                                 // With no match, the ZK branch leaves the device's name as it is,
                                 // while the F300 branch below blanks it.
-                                string str = C.Str(table.DefaultView[0]["employeename"]).Trim();
-                                CurRow.Cells[2].Value = C.Str(str);
+                                string employeeName = C.Str(table.DefaultView[0]["employeename"]).Trim();
+                                CurRow.Cells[2].Value = employeeName;
                             }
                         }
                     }
@@ -700,21 +700,21 @@ namespace RenbeBex
             {
                 if (C.Int(this.grduser2.SelectedRows.Count) != 0)
                 {
-                    foreach (GridViewRowInfo info2 in this.grduser2.Rows)
+                    foreach (GridViewRowInfo CurRow in this.grduser2.Rows)
                     {
-                        if ((info2.Cells[0].Value != null) && ((bool) info2.Cells[0].Value))
+                        if ((CurRow.Cells[0].Value != null) && ((bool) CurRow.Cells[0].Value))
                         {
-                            this._dwenrollnumber = C.Int(info2.Cells[1].Value);
+                            this._dwenrollnumber = C.Int(CurRow.Cells[1].Value);
                             // The id is an int here, so no quote escaping is needed.
                             table.DefaultView.RowFilter = "employeedevicecode ='" + this._dwenrollnumber + "'";
                             if (table.DefaultView.Count > 0)
                             {
-                                string str2 = C.Str(table.DefaultView[0]["employeename"]);
-                                info2.Cells[2].Value = C.Str(str2);
+                                string employeeName = C.Str(table.DefaultView[0]["employeename"]);
+                                CurRow.Cells[2].Value = employeeName;
                             }
                             else
                             {
-                                info2.Cells[2].Value = "";
+                                CurRow.Cells[2].Value = "";
                             }
                         }
                     }
