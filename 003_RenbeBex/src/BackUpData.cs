@@ -16,7 +16,7 @@ namespace RenbeBex
     {
         DataTable dthardware = new DataTable();
         HybridDictionary hash = new HybridDictionary();
-        CZKEMClass obj = new CZKEMClass();
+        CZKEMClass zkDevice = new CZKEMClass();
         bool isconnected;
         int hardwareport1 = 0, hardwarenumber1 = 0, hardware_pid1 = 0, hardwareboundrate1 = 0;
         bool _isconnected2;
@@ -219,11 +219,11 @@ namespace RenbeBex
                 {
                     if (hardwareconnectiontype1.ToUpper() == "ETHERNET")
                     {
-                        isconnected = obj.Connect_Net((ipaddress1), hardwareport1);
+                        isconnected = zkDevice.Connect_Net((ipaddress1), hardwareport1);
                     }
                     else if (hardwareconnectiontype1.ToUpper() == "SERIAL")
                     {
-                        isconnected = obj.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
+                        isconnected = zkDevice.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
                     }
 
                     if (isconnected)
@@ -231,15 +231,15 @@ namespace RenbeBex
                         // The IDs and templates are loaded into SDK memory first.
                         // SSR_GetAllUserInfo and GetUserTmpExStr then read from that memory, not
                         // from the device.
-                        obj.ReadAllUserID(hardwarenumber1);//read all the user information to the memory
-                        obj.ReadAllTemplate(hardwarenumber1);
+                        zkDevice.ReadAllUserID(hardwarenumber1);//read all the user information to the memory
+                        zkDevice.ReadAllTemplate(hardwarenumber1);
                         // Clearing the table keeps rows from an earlier source selection from
                         // mixing into this read.
                         dtuser.Rows.Clear();
-                        while (obj.SSR_GetAllUserInfo(hardwarenumber1, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))//get all the users' information from the memory
+                        while (zkDevice.SSR_GetAllUserInfo(hardwarenumber1, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))//get all the users' information from the memory
                         {
 
-                            if (obj.GetStrCardNumber(out _cardnumber))
+                            if (zkDevice.GetStrCardNumber(out _cardnumber))
                             {
                                 // A card or password row is added only when the card reads as
                                 // something other than "0" or the password is non-empty. A user
@@ -282,7 +282,7 @@ namespace RenbeBex
                             // name, privilege and password.
                             for (_fingerindex = 0; _fingerindex < 10; _fingerindex++)//get the fingerprint of the users one by one
                             {
-                                if (obj.GetUserTmpExStr(hardwarenumber1, _enrollnumber, _fingerindex, out _flag, out _fingerdata, out _datalength))//get the corresponding templates string and length from memory by userID 
+                                if (zkDevice.GetUserTmpExStr(hardwarenumber1, _enrollnumber, _fingerindex, out _flag, out _fingerdata, out _datalength))//get the corresponding templates string and length from memory by userID 
                                 {
                                     DataRow dr = dtuser.NewRow();
                                     dr["userid"] = C.Int(_enrollnumber);
@@ -586,11 +586,11 @@ namespace RenbeBex
                             Application.DoEvents();
                             if (hardwareconnectiontype2.ToUpper() == "ETHERNET")
                             {
-                                _isconnected2 = obj.Connect_Net((ipaddress2), hardwareport2);
+                                _isconnected2 = zkDevice.Connect_Net((ipaddress2), hardwareport2);
                             }
                             else if (hardwareconnectiontype2.ToUpper() == "SERIAL")
                             {
-                                _isconnected2 = obj.Connect_Com(hardwareport2, hardwarenumber2, hardwareboundrate2);
+                                _isconnected2 = zkDevice.Connect_Com(hardwareport2, hardwarenumber2, hardwareboundrate2);
                             }
                             if (_isconnected2)
                             {
@@ -598,9 +598,9 @@ namespace RenbeBex
                                 string strresponse = "";
                                 Boolean mydata1 = false;
                                 dtexistuser.Rows.Clear();
-                                obj.ReadAllUserID(hardwarenumber2);//read all the user information to the memory
-                                obj.ReadAllTemplate(hardwarenumber2);
-                                while (obj.SSR_GetAllUserInfo(hardwarenumber2, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))//get all the users' information from the memory
+                                zkDevice.ReadAllUserID(hardwarenumber2);//read all the user information to the memory
+                                zkDevice.ReadAllTemplate(hardwarenumber2);
+                                while (zkDevice.SSR_GetAllUserInfo(hardwarenumber2, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))//get all the users' information from the memory
                                 {
                                     DataRow dr = dtexistuser.NewRow();
                                     // The column is Int32, so the string enroll number is
@@ -679,14 +679,14 @@ namespace RenbeBex
                                             // accepted the user record.
                                             if (_fingerdata != "")
                                             {
-                                                if (obj.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled))//upload user information to the memory
+                                                if (zkDevice.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled))//upload user information to the memory
                                                 {
-                                                    obj.SetUserTmpExStr(hardwarenumber2, _enrollnumber, _fingerindex, _flag, _fingerdata);
-                                                    obj.GetLastError(ref _errorcode);
+                                                    zkDevice.SetUserTmpExStr(hardwarenumber2, _enrollnumber, _fingerindex, _flag, _fingerdata);
+                                                    zkDevice.GetLastError(ref _errorcode);
                                                 }
                                                 else
                                                 {
-                                                    obj.GetLastError(ref _errorcode);
+                                                    zkDevice.GetLastError(ref _errorcode);
                                                     // Returns at once without a message and leaves the
                                                     // status label up. Rows already written before this
                                                     // one stay on the device.
@@ -698,15 +698,15 @@ namespace RenbeBex
                                                 // SetStrCardNumber stages the card, and the
                                                 // SSR_SetUserInfo that follows writes it with the
                                                 // user. That is why the card is set first.
-                                                if (obj.SetStrCardNumber(_cardnumber))
+                                                if (zkDevice.SetStrCardNumber(_cardnumber))
                                                 {
-                                                    obj.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled);//upload user information to the memory
-                                                    obj.GetLastError(ref _errorcode);
+                                                    zkDevice.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled);//upload user information to the memory
+                                                    zkDevice.GetLastError(ref _errorcode);
 
                                                 }
                                                 else
                                                 {
-                                                    obj.GetLastError(ref _errorcode);
+                                                    zkDevice.GetLastError(ref _errorcode);
                                                     return;
                                                 }
                                             }
@@ -772,28 +772,28 @@ namespace RenbeBex
                                             {
                                                 if (_fingerdata != "")
                                                 {
-                                                    if (obj.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled))//upload user information to the memory
+                                                    if (zkDevice.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled))//upload user information to the memory
                                                     {
-                                                        obj.SetUserTmpExStr(hardwarenumber2, _enrollnumber, _fingerindex, _flag, _fingerdata);
-                                                        obj.GetLastError(ref _errorcode);
+                                                        zkDevice.SetUserTmpExStr(hardwarenumber2, _enrollnumber, _fingerindex, _flag, _fingerdata);
+                                                        zkDevice.GetLastError(ref _errorcode);
                                                     }
                                                     else
                                                     {
-                                                        obj.GetLastError(ref _errorcode);
+                                                        zkDevice.GetLastError(ref _errorcode);
                                                         return;
                                                     }
                                                 }
                                                 else
                                                 {
-                                                    if (obj.SetStrCardNumber(_cardnumber))
+                                                    if (zkDevice.SetStrCardNumber(_cardnumber))
                                                     {
-                                                        obj.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled);//upload user information to the memory
-                                                        obj.GetLastError(ref _errorcode);
+                                                        zkDevice.SSR_SetUserInfo(hardwarenumber2, _enrollnumber, _name, _password, _privilage, _enabled);//upload user information to the memory
+                                                        zkDevice.GetLastError(ref _errorcode);
 
                                                     }
                                                     else
                                                     {
-                                                        obj.GetLastError(ref _errorcode);
+                                                        zkDevice.GetLastError(ref _errorcode);
                                                         return;
                                                     }
                                                 }

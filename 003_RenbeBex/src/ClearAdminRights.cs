@@ -35,7 +35,7 @@ namespace RenbeBex {
 
         private RadDropDownList ddlhardware;
 
-        private CZKEMClass obj = new CZKEMClass();
+        private CZKEMClass zkDevice = new CZKEMClass();
 
         private DataTable dthardware = new DataTable();
 
@@ -84,23 +84,23 @@ namespace RenbeBex {
                 if (hardwarevendor.ToUpper() == "ZKSSR" || hardwarevendor.ToUpper() == "ZK") {
                     isconnected = false;
                     if (hardwareconnectiontype.ToUpper() == "ETHERNET") {
-                        isconnected = obj.Connect_Net(ipaddress, hardwareport);
+                        isconnected = zkDevice.Connect_Net(ipaddress, hardwareport);
                     } else if (hardwareconnectiontype.ToUpper() == "SERIAL") {
                         // For serial terminals the stored port is used as the COM port number,
                         // with the machine number and baud rate.
-                        isconnected = obj.Connect_Com(hardwareport, hardwarenumber, hardwareboundrate);
+                        isconnected = zkDevice.Connect_Com(hardwareport, hardwarenumber, hardwareboundrate);
                     }
                     if (isconnected) {
-                        if (obj.ClearAdministrators(hardwarenumber)) {
+                        if (zkDevice.ClearAdministrators(hardwarenumber)) {
                             // RefreshData makes the terminal reload its data so the cleared rights
                             // take effect.
-                            obj.RefreshData(hardwarenumber);
+                            zkDevice.RefreshData(hardwarenumber);
                             RadMessageBox.Show("Admin Right had been remove successfully..", AppDetails.MessageBoxTitle);
                         }
                         // The link is closed on every path once a connection was attempted.
-                        obj.Disconnect();
+                        zkDevice.Disconnect();
                     } else {
-                        obj.Disconnect();
+                        zkDevice.Disconnect();
                         RadMessageBox.Show("Error in Connecting with Device.", AppDetails.MessageBoxTitle);
                     }
                 }

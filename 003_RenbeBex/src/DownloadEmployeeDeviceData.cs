@@ -23,7 +23,7 @@ namespace RenbeBex
         private string hardwareconnectiontype1 = "";
         private DataTable dthardware = new DataTable();
         private DataTable dtuser;
-        private zkemkeeper.CZKEMClass obj = new zkemkeeper.CZKEMClass();
+        private zkemkeeper.CZKEMClass zkDevice = new zkemkeeper.CZKEMClass();
         private int _enrollno;
         private int _privilage, _fingerindex, _datalength, _flag;
         private bool _enabled;
@@ -194,18 +194,18 @@ namespace RenbeBex
                 {
                     if (hardwareconnectiontype1.ToUpper() == "ETHERNET")
                     {
-                        isconnected = obj.Connect_Net(ipaddress1, hardwareport1);
+                        isconnected = zkDevice.Connect_Net(ipaddress1, hardwareport1);
                     }
                     else if (hardwareconnectiontype1.ToUpper() == "SERIAL")
                     {
-                        isconnected = obj.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
+                        isconnected = zkDevice.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
                     }
 
                     if (isconnected == true)
                     {
                         string result = "";
                         string option = "~ZKFPVersion";
-                        if (obj.GetSysOption(hardwarenumber1, option, out result))  // if the result is 10 means 10.0 else the result is 9.0
+                        if (zkDevice.GetSysOption(hardwarenumber1, option, out result))  // if the result is 10 means 10.0 else the result is 9.0
                         {
                             if (result == "10")
                             {
@@ -216,16 +216,16 @@ namespace RenbeBex
                                 TemplateVersion = "9";
                             }
                         }
-                        obj.ReadAllUserID(hardwarenumber1);
-                        obj.ReadAllTemplate(hardwarenumber1);
+                        zkDevice.ReadAllUserID(hardwarenumber1);
+                        zkDevice.ReadAllTemplate(hardwarenumber1);
                         dtuser.Rows.Clear();
                         lblstatus.Text = "Dowloading Data from device..";
                         Application.DoEvents();
-                        while (obj.SSR_GetAllUserInfo(hardwarenumber1, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))
+                        while (zkDevice.SSR_GetAllUserInfo(hardwarenumber1, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))
                         {
                             for (_fingerindex = 0; _fingerindex < 10; _fingerindex++)
                             {
-                                if (obj.GetUserTmpExStr(hardwarenumber1, _enrollnumber, _fingerindex, out _flag, out _fingerdata, out _datalength)) // First parameter: devno, Second parameter: UserID, Third parameter: FigerIndex, Fourth parameter: flag, Fifth parameter: fingerData, Sixth parameter: Length of fingerData
+                                if (zkDevice.GetUserTmpExStr(hardwarenumber1, _enrollnumber, _fingerindex, out _flag, out _fingerdata, out _datalength)) // First parameter: devno, Second parameter: UserID, Third parameter: FigerIndex, Fourth parameter: flag, Fifth parameter: fingerData, Sixth parameter: Length of fingerData
                                 {
                                     DataRow newrow1 = dtuser.NewRow();
                                     newrow1["userid"] = C.Int(_enrollnumber);
@@ -239,7 +239,7 @@ namespace RenbeBex
                                 }
 
                             }
-                            if (obj.GetStrCardNumber(out _cardnumber))
+                            if (zkDevice.GetStrCardNumber(out _cardnumber))
                             {
                                 if (_cardnumber != "0" || _password != "")
                                 {
@@ -265,13 +265,13 @@ namespace RenbeBex
                     pnlStatus.Visible = false;
                     if (dtuser.Rows.Count > 0)
                     {
-                        obj.Disconnect();
+                        zkDevice.Disconnect();
                         isconnected = false;
                         grdUserInfo.DataSource = dtuser;
                     }
                     else
                     {
-                        obj.Disconnect();
+                        zkDevice.Disconnect();
                         isconnected = false;
                         RadMessageBox.Show("The device has no data.", AppDetails.MessageBoxTitle);
                     }
@@ -281,18 +281,18 @@ namespace RenbeBex
                 {
                     if (hardwareconnectiontype1.ToUpper() == "ETHERNET")
                     {
-                        isconnected = obj.Connect_Net(ipaddress1, hardwareport1);
+                        isconnected = zkDevice.Connect_Net(ipaddress1, hardwareport1);
                     }
                     else if (hardwareconnectiontype1.ToUpper() == "SERIAL")
                     {
-                        isconnected = obj.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
+                        isconnected = zkDevice.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
                     }
 
                     if (isconnected == true)
                     {
                         string result = "";
                         string option = "~ZKFPVersion";
-                        if (obj.GetSysOption(hardwarenumber1, option, out result))  // if the result is 10 means 10.0 else the result is 9.0
+                        if (zkDevice.GetSysOption(hardwarenumber1, option, out result))  // if the result is 10 means 10.0 else the result is 9.0
                         {
                             if (result == "10")
                             {
@@ -303,16 +303,16 @@ namespace RenbeBex
                                 TemplateVersion = "9";
                             }
                         }
-                        obj.ReadAllUserID(hardwarenumber1);
-                        obj.ReadAllTemplate(hardwarenumber1);
+                        zkDevice.ReadAllUserID(hardwarenumber1);
+                        zkDevice.ReadAllTemplate(hardwarenumber1);
                         dtuser.Rows.Clear();
                         lblstatus.Text = "Dowloading Data from device..";
                         Application.DoEvents();
-                        while (obj.GetAllUserInfo(hardwarenumber1, ref _enrollno, ref _name, ref _password, ref _privilage, ref _enabled))
+                        while (zkDevice.GetAllUserInfo(hardwarenumber1, ref _enrollno, ref _name, ref _password, ref _privilage, ref _enabled))
                         {
                             for (_fingerindex = 0; _fingerindex < 10; _fingerindex++)
                             {
-                                if (obj.GetUserTmpStr(hardwarenumber1, _enrollno, _fingerindex, ref _fingerdata, ref _datalength))
+                                if (zkDevice.GetUserTmpStr(hardwarenumber1, _enrollno, _fingerindex, ref _fingerdata, ref _datalength))
                                 {
                                     DataRow newrow1 = dtuser.NewRow();
                                     newrow1["userid"] = C.Int(_enrollno);
@@ -325,7 +325,7 @@ namespace RenbeBex
                                     dtuser.Rows.Add(newrow1);
                                 }
                             }
-                            if (obj.GetStrCardNumber(out _cardnumber))
+                            if (zkDevice.GetStrCardNumber(out _cardnumber))
                             {
                                 if (_cardnumber != "0" || _password != "")
                                 {
@@ -351,13 +351,13 @@ namespace RenbeBex
                     pnlStatus.Visible = false;
                     if (dtuser.Rows.Count > 0)
                     {
-                        obj.Disconnect();
+                        zkDevice.Disconnect();
                         isconnected = false;
                         grdUserInfo.DataSource = dtuser;
                     }
                     else
                     {
-                        obj.Disconnect();
+                        zkDevice.Disconnect();
                         isconnected = false;
                         RadMessageBox.Show("The device has no data.", AppDetails.MessageBoxTitle);
                     }

@@ -20,7 +20,7 @@ namespace RenbeBex
         string z = "";
         string result = "";
         int ddlhardwarevalue;
-        zkemkeeper.CZKEMClass obj = new zkemkeeper.CZKEMClass();
+        zkemkeeper.CZKEMClass zkDevice = new zkemkeeper.CZKEMClass();
         bool isconnected;
         string ipaddress1 = "";
         int hardwareport1;
@@ -208,18 +208,18 @@ namespace RenbeBex
                     {
                         if (EnableUser(EmployeeCodes))
                         {
-                            obj.Disconnect();
+                            zkDevice.Disconnect();
                             EnableEvent(Eventid);
                             BindGrid(ddlhardwarevalue);
                         }
                         else
                         {
-                            obj.Disconnect();
+                            zkDevice.Disconnect();
                         }
                     }
                     else
                     {
-                        obj.Disconnect();
+                        zkDevice.Disconnect();
                     }
                 }
                 else
@@ -320,17 +320,17 @@ namespace RenbeBex
         {
             if (_cardnumber != "")
             {
-                if (obj.SetStrCardNumber(_cardnumber))
+                if (zkDevice.SetStrCardNumber(_cardnumber))
                 {
                     if (hardwarevendor1.ToUpper() == "ZKSSR")
                     {
-                        obj.SSR_SetUserInfo(hardwarenumber1, _enrollnumber, _name, _password, _privilage,setEnableDisabled);
+                        zkDevice.SSR_SetUserInfo(hardwarenumber1, _enrollnumber, _name, _password, _privilage,setEnableDisabled);
                     }
                     else if (hardwarevendor1.ToUpper() == "ZK")
                     {
                         // ZK terminals take integer enrollment numbers. ZKSSR terminals take
                         // strings.
-                        obj.SetUserInfo(hardwarenumber1, C.Int(_enrollnumber), _name, _password, _privilage, setEnableDisabled);
+                        zkDevice.SetUserInfo(hardwarenumber1, C.Int(_enrollnumber), _name, _password, _privilage, setEnableDisabled);
                     }
                 }
             }
@@ -338,14 +338,14 @@ namespace RenbeBex
             {
                 // "0" stages no card, so the card staged for the user before is not written with
                 // this one.
-                obj.SetStrCardNumber("0");
+                zkDevice.SetStrCardNumber("0");
                 if (hardwarevendor1.ToUpper() == "ZKSSR")
                 {
-                    obj.SSR_SetUserInfo(hardwarenumber1, _enrollnumber, _name, _password, _privilage, setEnableDisabled);
+                    zkDevice.SSR_SetUserInfo(hardwarenumber1, _enrollnumber, _name, _password, _privilage, setEnableDisabled);
                 }
                 else if (hardwarevendor1.ToUpper() == "ZK")
                 {
-                    obj.SetUserInfo(hardwarenumber1, C.Int(_enrollnumber), _name, _password, _privilage, setEnableDisabled);
+                    zkDevice.SetUserInfo(hardwarenumber1, C.Int(_enrollnumber), _name, _password, _privilage, setEnableDisabled);
                 }
             }
         }
@@ -356,19 +356,19 @@ namespace RenbeBex
         /// </summary>
         private void GetRegisterUser()
         {
-            obj.ReadAllUserID(hardwarenumber1);
-            obj.ReadAllTemplate(hardwarenumber1);
+            zkDevice.ReadAllUserID(hardwarenumber1);
+            zkDevice.ReadAllTemplate(hardwarenumber1);
             dtuser.Rows.Clear();
             if (hardwarevendor1.ToUpper() == "ZKSSR")
             {
-                while (obj.SSR_GetAllUserInfo(hardwarenumber1, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))
+                while (zkDevice.SSR_GetAllUserInfo(hardwarenumber1, out _enrollnumber, out _name, out _password, out _privilage, out _enabled))
                 {
                     DataRow workrow = dtuser.NewRow();
                     workrow["userid"] = C.Str(_enrollnumber);
                     workrow["name"] = C.Str(_name);
                     workrow["password"] = C.Str(_password);
                     workrow["privilage"] = C.Int(_privilage);
-                    if (obj.GetStrCardNumber(out _cardnumber))
+                    if (zkDevice.GetStrCardNumber(out _cardnumber))
                     {
                         // A card number of "0" counts as no card, so cardno is left unset.
                         if (_cardnumber != "0")
@@ -380,14 +380,14 @@ namespace RenbeBex
             }
             else if (hardwarevendor1.ToUpper() == "ZK")
             {
-                while (obj.GetAllUserInfo(hardwarenumber1, ref _enrollno, ref _name, ref _password, ref _privilage, ref _enabled))
+                while (zkDevice.GetAllUserInfo(hardwarenumber1, ref _enrollno, ref _name, ref _password, ref _privilage, ref _enabled))
                 {
                     DataRow workrow = dtuser.NewRow();
                     workrow["userid"] = C.Str(_enrollno);
                     workrow["name"] = C.Str(_name);
                     workrow["password"] = C.Str(_password);
                     workrow["privilage"] = C.Int(_privilage);
-                    if (obj.GetStrCardNumber(out _cardnumber))
+                    if (zkDevice.GetStrCardNumber(out _cardnumber))
                     {
                         if (_cardnumber != "0")
                             workrow["cardno"] = _cardnumber;
@@ -409,11 +409,11 @@ namespace RenbeBex
             {
                 if (hardwareconnectiontype1.ToUpper() == "ETHERNET")
                 {
-                    isconnected = obj.Connect_Net(ipaddress1, hardwareport1);
+                    isconnected = zkDevice.Connect_Net(ipaddress1, hardwareport1);
                 }
                 else if (hardwareconnectiontype1.ToUpper() == "SERIAL")
                 {
-                    isconnected = obj.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
+                    isconnected = zkDevice.Connect_Com(hardwareport1, hardwarenumber1, hardwareboundrate1);
                 }
             }
 

@@ -52,7 +52,7 @@ namespace RenbeBex
         private RadLabel lblstatus;
         private RadLabel radLabel1;
         private bool uploaded = false;
-        private zkemkeeper.CZKEMClass obj;
+        private zkemkeeper.CZKEMClass zkDevice;
         private SB100PCLib.SB100PC HrdInterface;
         private AxCM_INTERFACELib.AxCM_Interface axCM;
         private bool isconnected;
@@ -171,28 +171,28 @@ namespace RenbeBex
                 this.lblstatus.Visible = true;
                 // Lets the status label paint before the connect call, which blocks the UI thread.
                 Application.DoEvents();
-                this.obj = new zkemkeeper.CZKEMClass();
+                this.zkDevice = new zkemkeeper.CZKEMClass();
                 if (this.hardwareconnectiontype.ToUpper() == "ETHERNET")
                 {
-                    this.isconnected = this.obj.Connect_Net(this.ipaddress, this.hardwareport);
+                    this.isconnected = this.zkDevice.Connect_Net(this.ipaddress, this.hardwareport);
                 }
                 else if (this.hardwareconnectiontype.ToUpper() == "SERIAL")
                 {
-                    this.isconnected = this.obj.Connect_Com(this.hardwareport, this.hardwarenumber, this.hardwareboundrate);
+                    this.isconnected = this.zkDevice.Connect_Com(this.hardwareport, this.hardwarenumber, this.hardwareboundrate);
                 }
                 if (this.isconnected)
                 {
                     // ReadAllUserID loads the user list into the SDK's buffer. The GetAllUserInfo
                     // loops below then step through that buffer.
-                    this.obj.ReadAllUserID(this.hardwarenumber);
-                    this.obj.ReadAllTemplate(this.hardwarenumber);
+                    this.zkDevice.ReadAllUserID(this.hardwarenumber);
+                    this.zkDevice.ReadAllTemplate(this.hardwarenumber);
                     this.dtuser.Rows.Clear();
                     if (this.hardwarevendor.ToUpper() == "ZKSSR")
                     {
                         // Each call returns the next user and false after the last one. The out
                         // targets are shared fields, so they hold the final user's values once the
                         // loop ends.
-                        while (this.obj.SSR_GetAllUserInfo(this.hardwarenumber, out this._enrollnumber, out this._name, out this._password, out this._privilage, out this._enabled))
+                        while (this.zkDevice.SSR_GetAllUserInfo(this.hardwarenumber, out this._enrollnumber, out this._name, out this._password, out this._privilage, out this._enabled))
                         {
                             row = this.dtuser.NewRow();
                             row["userid"] = C.Str(this._enrollnumber);
@@ -202,7 +202,7 @@ namespace RenbeBex
                             row["Enabled"] = C.Int(this._enabled);
                             // The card is read right after each user record. A value of "0" counts
                             // as no card, and the cell stays DBNull.
-                            if (this.obj.GetStrCardNumber(out this._cardnumber) && (this._cardnumber != "0"))
+                            if (this.zkDevice.GetStrCardNumber(out this._cardnumber) && (this._cardnumber != "0"))
                             {
                                 row["CardNumber"] = this._cardnumber;
                             }
@@ -211,7 +211,7 @@ namespace RenbeBex
                     }
                     else if (this.hardwarevendor.ToUpper() == "ZK")
                     {
-                        while (this.obj.GetAllUserInfo(this.hardwarenumber, ref this._enrollno, ref this._name, ref this._password, ref this._privilage, ref this._enabled))
+                        while (this.zkDevice.GetAllUserInfo(this.hardwarenumber, ref this._enrollno, ref this._name, ref this._password, ref this._privilage, ref this._enabled))
                         {
                             row = this.dtuser.NewRow();
                             row["userid"] = C.Str(this._enrollno);
@@ -219,7 +219,7 @@ namespace RenbeBex
                             row["privilage"] = C.Int(this._privilage);
                             row["password"] = C.Str(this._password);
                             row["Enabled"] = C.Int(this._enabled);
-                            if (this.obj.GetStrCardNumber(out this._cardnumber) && (this._cardnumber != "0"))
+                            if (this.zkDevice.GetStrCardNumber(out this._cardnumber) && (this._cardnumber != "0"))
                             {
                                 row["CardNumber"] = this._cardnumber;
                             }
@@ -741,11 +741,11 @@ namespace RenbeBex
                 {
                     if (this.hardwareconnectiontype.ToUpper() == "ETHERNET")
                     {
-                        this.isconnected = this.obj.Connect_Net(this.ipaddress, this.hardwareport);
+                        this.isconnected = this.zkDevice.Connect_Net(this.ipaddress, this.hardwareport);
                     }
                     else if (this.hardwareconnectiontype.ToUpper() == "SERIAL")
                     {
-                        this.isconnected = this.obj.Connect_Com(this.hardwareport, this.hardwarenumber, this.hardwareboundrate);
+                        this.isconnected = this.zkDevice.Connect_Com(this.hardwareport, this.hardwarenumber, this.hardwareboundrate);
                     }
                     if (this.isconnected)
                     {
@@ -764,14 +764,14 @@ namespace RenbeBex
                                 // user write stores it with the user. If staging fails, that user
                                 // is not written at all. "0" is staged first, so a card-less
                                 // user is not written with the card of an earlier row.
-                                this.obj.SetStrCardNumber("0");
+                                this.zkDevice.SetStrCardNumber("0");
                                 if (this._cardnumber != "")
                                 {
-                                    if (this.obj.SetStrCardNumber(this._cardnumber))
+                                    if (this.zkDevice.SetStrCardNumber(this._cardnumber))
                                     {
                                         if (this.hardwarevendor.ToUpper() == "ZKSSR")
                                         {
-                                            if (this.obj.SSR_SetUserInfo(this.hardwarenumber, this._enrollnumber, this._name, this._password, this._privilage, this._enabled))
+                                            if (this.zkDevice.SSR_SetUserInfo(this.hardwarenumber, this._enrollnumber, this._name, this._password, this._privilage, this._enabled))
                                             {
                                                 this.uploaded = true;
                                             }
@@ -781,7 +781,7 @@ namespace RenbeBex
                                             // The ZK call takes a numeric enroll number, so the
                                             // string id is converted. A non-numeric id would go
                                             // through C.Int.
-                                            if (this.obj.SetUserInfo(this.hardwarenumber, C.Int(this._enrollnumber), this._name, this._password, this._privilage, this._enabled))
+                                            if (this.zkDevice.SetUserInfo(this.hardwarenumber, C.Int(this._enrollnumber), this._name, this._password, this._privilage, this._enabled))
                                             {
                                                 this.uploaded = true;
                                             }
@@ -790,12 +790,12 @@ namespace RenbeBex
                                 }
                                 else if (this.hardwarevendor.ToUpper() == "ZKSSR")
                                 {
-                                    if (this.obj.SSR_SetUserInfo(this.hardwarenumber, this._enrollnumber, this._name, this._password, this._privilage, this._enabled))
+                                    if (this.zkDevice.SSR_SetUserInfo(this.hardwarenumber, this._enrollnumber, this._name, this._password, this._privilage, this._enabled))
                                     {
                                         this.uploaded = true;
                                     }
                                 }
-                                else if ((this.hardwarevendor.ToUpper() == "ZK") && this.obj.SetUserInfo(this.hardwarenumber, C.Int(this._enrollnumber), this._name, this._password, this._privilage, this._enabled))
+                                else if ((this.hardwarevendor.ToUpper() == "ZK") && this.zkDevice.SetUserInfo(this.hardwarenumber, C.Int(this._enrollnumber), this._name, this._password, this._privilage, this._enabled))
                                 {
                                     this.uploaded = true;
                                 }
@@ -815,7 +815,7 @@ namespace RenbeBex
                     else
                     {
                         this.lblstatus.Visible = false;
-                        this.obj.GetLastError(ref this._errorcode);
+                        this.zkDevice.GetLastError(ref this._errorcode);
                         RadMessageBox.Show("Error in connecting with device.");
                         return;
                     }
