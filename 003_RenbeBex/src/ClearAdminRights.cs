@@ -76,8 +76,8 @@ namespace RenbeBex {
         }
 
         private void btnClearadminRight_Click(object sender, EventArgs e) {
-            int num = Sync_WebRequest.C.Int(ddlhardware.SelectedValue);
-            if (num != 0) {
+            int hardwareId = Sync_WebRequest.C.Int(ddlhardware.SelectedValue);
+            if (hardwareId != 0) {
                 GetHarwareDetails();
                 // Only ZK and ZKSSR terminals are handled; other vendors fall through with no
                 // message.
