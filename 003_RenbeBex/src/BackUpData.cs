@@ -596,7 +596,7 @@ namespace RenbeBex
                             {
 
                                 string strresponse = "";
-                                Boolean mydata1 = false;
+                                Boolean isNewRecord = false;
                                 dtexistuser.Rows.Clear();
                                 zkDevice.ReadAllUserID(hardwarenumber2);//read all the user information to the memory
                                 zkDevice.ReadAllTemplate(hardwarenumber2);
@@ -756,19 +756,19 @@ namespace RenbeBex
                                                 // Sqlce.strreturnvalue after Trim and a split on
                                                 // single spaces. For example, " 5 12" becomes
                                                 // ["5","12"], so ID 12 is skipped and ID 7 is
-                                                // uploaded. A match stops the scan at once. mydata1
+                                                // uploaded. A match stops the scan at once. isNewRecord
                                                 // ends up true only when the ID equals no entry.
                                                 if (C.Str(_enrollnumber) == userids[i])
                                                 {
-                                                    mydata1 = false;
+                                                    isNewRecord = false;
                                                     break;
                                                 }
                                                 else
                                                 {
-                                                    mydata1 = true;
+                                                    isNewRecord = true;
                                                 }
                                             }
-                                            if (mydata1)
+                                            if (isNewRecord)
                                             {
                                                 if (_fingerdata != "")
                                                 {
@@ -800,11 +800,11 @@ namespace RenbeBex
                                             }
                                         }
                                     }
-                                    // mydata1 holds the result for the last checked row only, so
+                                    // isNewRecord holds the result for the last checked row only, so
                                     // this message follows that row. If the last checked row is on
                                     // the skip list, "No new record to upload." is shown even when
                                     // earlier rows were written above.
-                                    if (mydata1)
+                                    if (isNewRecord)
                                     {
                                         if (_errorcode == 1)
                                         {
@@ -979,7 +979,7 @@ namespace RenbeBex
                                     lblstatus.Text = "Please wait Connecting with device....";
                                     lblstatus.Visible = true;
                                     Application.DoEvents(); string buffer = "";
-                                    Boolean mydata1 = false;
+                                    Boolean isNewRecord = false;
                                     foreach (var row in grduser2.Rows)
                                     {
                                         if (row.Cells[0].Value != null && (bool)row.Cells[0].Value)
@@ -999,15 +999,15 @@ namespace RenbeBex
                                             {
                                                 if (C.Str(_dwenrollnumber) == userids[i])
                                                 {
-                                                    mydata1 = false;
+                                                    isNewRecord = false;
                                                     break;
                                                 }
                                                 else
                                                 {
-                                                    mydata1 = true;
+                                                    isNewRecord = true;
                                                 }
                                             }
-                                            if (mydata1)
+                                            if (isNewRecord)
                                             {
                                                 if (buffer == "")
                                                 {
@@ -1041,9 +1041,9 @@ namespace RenbeBex
                                             }
                                         }
                                     }
-                                    // As in the other skip path, this message follows mydata1 for
+                                    // As in the other skip path, this message follows isNewRecord for
                                     // the last checked row only, not for the whole batch.
-                                    if (mydata1)
+                                    if (isNewRecord)
                                     {
                                         if (_errorcode == 0)
                                         {
@@ -1179,7 +1179,7 @@ namespace RenbeBex
                                     lblstatus.Visible = true;
                                     Application.DoEvents();
                                     string buffer = "";
-                                    Boolean mydata1 = false;
+                                    Boolean isNewRecord = false;
                                     foreach (var row in grduser2.Rows)
                                     {
                                         if (row.Cells[0].Value != null && (bool)row.Cells[0].Value)
@@ -1199,15 +1199,15 @@ namespace RenbeBex
                                             {
                                                 if (C.Str(_dwenrollnumber) == userids[i])
                                                 {
-                                                    mydata1 = false;
+                                                    isNewRecord = false;
                                                     break;
                                                 }
                                                 else
                                                 {
-                                                    mydata1 = true;
+                                                    isNewRecord = true;
                                                 }
                                             }
-                                            if (mydata1)
+                                            if (isNewRecord)
                                             {
                                                 axCM.SetEnrollDataStrX(hardwarenumber2, _dwenrollnumber, _dwbackupnumber, _dwPrivilage, ref _dwenrolldata);
                                                 _errorcode = axCM.GetErrorCode();
@@ -1220,7 +1220,7 @@ namespace RenbeBex
                                     }
                                     // The message here also depends only on whether the last
                                     // checked row was skipped.
-                                    if (mydata1)
+                                    if (isNewRecord)
                                     {
                                         if (_errorcode == 0)
                                         {
