@@ -73,21 +73,21 @@ namespace RenbeBex
             // The result is written into the shared dthardware field, which GetHarwareDetails1 and
             // GetHarwareDetails2 also overwrite.
             dthardware = Sqlce.SelectData(hash, out z);
-            RadListDataItem w = new RadListDataItem();
-            w.Selected = true;
-            w.Text = "Select Hardware";
+            RadListDataItem item = new RadListDataItem();
+            item.Selected = true;
+            item.Text = "Select Hardware";
             // The placeholder has value "0", and the selection handlers and the upload treat 0 as
             // nothing chosen.
-            w.Value = "0";
-            ddlhardware2.Items.Add(w);
+            item.Value = "0";
+            ddlhardware2.Items.Add(item);
             if (dthardware.Rows.Count > 0)
             {
                 for (int i = 0; i < dthardware.Rows.Count; i++)
                 {
-                    w = new RadListDataItem();
-                    w.Text = C.Str(dthardware.Rows[i]["hardwarename"]);
-                    w.Value = C.Str(dthardware.Rows[i]["hardware_pid"]);
-                    ddlhardware2.Items.Add(w);
+                    item = new RadListDataItem();
+                    item.Text = C.Str(dthardware.Rows[i]["hardwarename"]);
+                    item.Value = C.Str(dthardware.Rows[i]["hardware_pid"]);
+                    ddlhardware2.Items.Add(item);
                 }
             }
         }
@@ -96,19 +96,19 @@ namespace RenbeBex
         {
             hash["Type"] = "HARDWARE";
             dthardware = Sqlce.SelectData(hash, out z);
-            RadListDataItem w = new RadListDataItem();
-            w.Selected = true;
-            w.Text = "Select Hardware";
-            w.Value = "0";
-            ddlhardware1.Items.Add(w);
+            RadListDataItem item = new RadListDataItem();
+            item.Selected = true;
+            item.Text = "Select Hardware";
+            item.Value = "0";
+            ddlhardware1.Items.Add(item);
             if (dthardware.Rows.Count > 0)
             {
                 for (int i = 0; i < dthardware.Rows.Count; i++)
                 {
-                    w = new RadListDataItem();
-                    w.Text = C.Str(dthardware.Rows[i]["hardwarename"]);
-                    w.Value = C.Str(dthardware.Rows[i]["hardware_pid"]);
-                    ddlhardware1.Items.Add(w);
+                    item = new RadListDataItem();
+                    item.Text = C.Str(dthardware.Rows[i]["hardwarename"]);
+                    item.Value = C.Str(dthardware.Rows[i]["hardware_pid"]);
+                    ddlhardware1.Items.Add(item);
                 }
             }
         }
@@ -117,8 +117,8 @@ namespace RenbeBex
         {
             // Choosing a source triggers the device read. Choosing a target below only loads its
             // settings and does not contact the device.
-            int e_id = C.Int(ddlhardware1.SelectedValue);
-            if (e_id != 0)
+            int hardwareId = C.Int(ddlhardware1.SelectedValue);
+            if (hardwareId != 0)
             {
                 GetHarwareDetails1();
                 GetRegisterUser();
@@ -127,8 +127,8 @@ namespace RenbeBex
 
         private void ddlhardware2_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
-            int e_id = C.Int(ddlhardware2.SelectedValue);
-            if (e_id != 0)
+            int hardwareId = C.Int(ddlhardware2.SelectedValue);
+            if (hardwareId != 0)
             {
                 GetHarwareDetails2();
                
@@ -140,17 +140,17 @@ namespace RenbeBex
         /// </summary>
         DataTable CreateRegisterUserTable()
         {
-            DataTable dtpun = new DataTable();
-            dtpun.Columns.Add(new DataColumn("userid", typeof(Int32)));
-            dtpun.Columns.Add(new DataColumn("name", typeof(string)));
-            dtpun.Columns.Add(new DataColumn("fingerindex", typeof(Int32)));
-            dtpun.Columns.Add(new DataColumn("fingerdata", typeof(string)));
-            dtpun.Columns.Add(new DataColumn("CardNumber", typeof(string)));
-            dtpun.Columns.Add(new DataColumn("privilage", typeof(Int32)));
-            dtpun.Columns.Add(new DataColumn("password", typeof(string)));
-            dtpun.Columns.Add(new DataColumn("Ennabled", typeof(string)));
-            dtpun.Columns.Add(new DataColumn("flag", typeof(Int32)));
-            return dtpun;
+            DataTable table = new DataTable();
+            table.Columns.Add(new DataColumn("userid", typeof(Int32)));
+            table.Columns.Add(new DataColumn("name", typeof(string)));
+            table.Columns.Add(new DataColumn("fingerindex", typeof(Int32)));
+            table.Columns.Add(new DataColumn("fingerdata", typeof(string)));
+            table.Columns.Add(new DataColumn("CardNumber", typeof(string)));
+            table.Columns.Add(new DataColumn("privilage", typeof(Int32)));
+            table.Columns.Add(new DataColumn("password", typeof(string)));
+            table.Columns.Add(new DataColumn("Ennabled", typeof(string)));
+            table.Columns.Add(new DataColumn("flag", typeof(Int32)));
+            return table;
         }
 
         /// <summary>
@@ -159,17 +159,17 @@ namespace RenbeBex
         /// </summary>
         DataTable Createregisterusertable2()
         {
-            DataTable dtpun = new DataTable();
-            dtpun.Columns.Add(new DataColumn("userid", typeof(Int32)));
-            dtpun.Columns.Add(new DataColumn("emachinenumber", typeof(Int32)));
-            dtpun.Columns.Add(new DataColumn("backupnumber", typeof(Int32)));
-            dtpun.Columns.Add(new DataColumn("privilage", typeof(Int32)));
-            dtpun.Columns.Add(new DataColumn("enrolldata", typeof(string)));
-            dtpun.Columns.Add(new DataColumn("password", typeof(string)));
+            DataTable table = new DataTable();
+            table.Columns.Add(new DataColumn("userid", typeof(Int32)));
+            table.Columns.Add(new DataColumn("emachinenumber", typeof(Int32)));
+            table.Columns.Add(new DataColumn("backupnumber", typeof(Int32)));
+            table.Columns.Add(new DataColumn("privilage", typeof(Int32)));
+            table.Columns.Add(new DataColumn("enrolldata", typeof(string)));
+            table.Columns.Add(new DataColumn("password", typeof(string)));
             // This column is typed object so the card value returned through COM can be stored
             // without conversion.
-            dtpun.Columns.Add(new DataColumn("cardnumber",typeof(object)));
-            return dtpun;
+            table.Columns.Add(new DataColumn("cardnumber",typeof(object)));
+            return table;
         }
         void GetHarwareDetails1()
         {
@@ -207,8 +207,8 @@ namespace RenbeBex
 
         void GetRegisterUser()
         {
-            int e_id = C.Int(ddlhardware1.SelectedValue);
-            if (e_id != 0)
+            int hardwareId = C.Int(ddlhardware1.SelectedValue);
+            if (hardwareId != 0)
             {
                 // DoEvents lets the label paint before the blocking connect and read calls, which
                 // run on the UI thread.
@@ -564,8 +564,8 @@ namespace RenbeBex
 
         private void radbtnupload_Click(object sender, EventArgs e)
         {
-            int e_id = C.Int(ddlhardware2.SelectedValue);
-            if (e_id != 0)
+            int hardwareId = C.Int(ddlhardware2.SelectedValue);
+            if (hardwareId != 0)
             {
                 // The vendor strings are compared exactly as stored, case included, while the
                 // branches below compare them upper-cased. Upload code exists only for ZKSSR, F300
