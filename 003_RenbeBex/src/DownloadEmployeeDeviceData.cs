@@ -129,12 +129,12 @@ namespace RenbeBex
         private void CreateDownloadFile(DataTable dtuserinfo)
         {
             string projectpath = Application.StartupPath;
-            string t1 = projectpath + "\\EvnolixEmployeeDeviceData"; 
-            if (!Directory.Exists(t1))
+            string downloadFolder = projectpath + "\\EvnolixEmployeeDeviceData"; 
+            if (!Directory.Exists(downloadFolder))
             {
-                Directory.CreateDirectory(t1);
+                Directory.CreateDirectory(downloadFolder);
             }
-            string downloadFileName = t1 + "\\DownloadData" + DateTime.Now.ToString("dd-MM-yyyy hh-mm-ss") + ".txt";
+            string downloadFileName = downloadFolder + "\\DownloadData" + DateTime.Now.ToString("dd-MM-yyyy hh-mm-ss") + ".txt";
             string CurrDate = DateTime.Now.ToString("dd-MM-yyyy hh:mm tt");
             string userid = "";
             string fingerdata = "";
