@@ -259,13 +259,13 @@ namespace RenbeBex
             // count as missing.
             string[] codestoenable = EmployeeCodes.Split(',');
 
-            foreach (string str in codestoenable)
+            foreach (string code in codestoenable)
             {
                 for (int i = 0; i < dtuser.Rows.Count; i++)
                 {
                     DataRow row1 = dtuser.Rows[i];
                     string enrollment = C.Str(row1["userid"]);
-                    if (str == enrollment)
+                    if (code == enrollment)
                     {
                         result = true;
                     }
@@ -278,7 +278,7 @@ namespace RenbeBex
                     }
                     else if (i == dtuser.Rows.Count - 1 && result == false)
                     {
-                        msg = msg + "Employee device code " + str + " not present in device." + Environment.NewLine;
+                        msg = msg + "Employee device code " + code + " not present in device." + Environment.NewLine;
                     }
                 }
             }
