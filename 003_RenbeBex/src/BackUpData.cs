@@ -1336,7 +1336,7 @@ namespace RenbeBex
         {
             if (e.Row is GridTableHeaderRowElement && e.Column.Name == "Select")
             {
-                e.CellElement = new CheckBoxHeaderCell2(e.Column,e.Row);
+                e.CellElement = new SelectCheckBoxHeaderCell(e.Column,e.Row);
             }
         }
 
@@ -1344,7 +1344,7 @@ namespace RenbeBex
         {
             if (e.Row is GridTableHeaderRowElement && e.Column.Name == "Select")
             {
-                e.CellElement = new CheckBoxHeaderCell2(e.Column, e.Row);
+                e.CellElement = new SelectCheckBoxHeaderCell(e.Column, e.Row);
             }
         }
 

@@ -494,7 +494,7 @@ namespace RenbeBex
 
             if (e.Row is GridTableHeaderRowElement && e.Column.Name == "Select")
             {
-                e.CellElement = new CheckBoxHeaderCell2(e.Column, e.Row);
+                e.CellElement = new SelectCheckBoxHeaderCell(e.Column, e.Row);
             }
         }
 

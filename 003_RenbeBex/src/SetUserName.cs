@@ -420,11 +420,11 @@ namespace RenbeBex
 
         private void grduser_CreateCell(object sender, GridViewCreateCellEventArgs e)
         {
-            // Only the header cell of the "Select" column is replaced with CheckBoxHeaderCell2;
+            // Only the header cell of the "Select" column is replaced with SelectCheckBoxHeaderCell;
             // every other cell keeps its default element.
             if ((e.Row is GridTableHeaderRowElement) && (e.Column.Name == "Select"))
             {
-                e.CellElement = new CheckBoxHeaderCell2(e.Column, e.Row);
+                e.CellElement = new SelectCheckBoxHeaderCell(e.Column, e.Row);
             }
         }
 
@@ -440,7 +440,7 @@ namespace RenbeBex
         {
             if ((e.Row is GridTableHeaderRowElement) && (e.Column.Name == "Select"))
             {
-                e.CellElement = new CheckBoxHeaderCell2(e.Column, e.Row);
+                e.CellElement = new SelectCheckBoxHeaderCell(e.Column, e.Row);
             }
         }
 

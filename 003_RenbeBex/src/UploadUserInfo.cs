@@ -329,7 +329,7 @@ namespace RenbeBex
             {
                 // Replaces the plain header cell of the "Select" column with a checkbox header for
                 // selecting every row.
-                e.CellElement = new CheckBoxHeaderCell2(e.Column, e.Row);
+                e.CellElement = new SelectCheckBoxHeaderCell(e.Column, e.Row);
             }
         }
 

@@ -6,11 +6,11 @@ namespace RenbeBex
     /// Header cell that adds a checkbox which sets the "Select" cell of every grid row to its own
     /// checked state.
     /// </summary>
-    public class CheckBoxHeaderCell2 : GridHeaderCellElement
+    public class SelectCheckBoxHeaderCell : GridHeaderCellElement
     {
         RadCheckBoxElement checkbox;
 
-        public CheckBoxHeaderCell2(GridViewColumn column, GridRowElement row)
+        public SelectCheckBoxHeaderCell(GridViewColumn column, GridRowElement row)
             : base(column, row)
         {
 
