@@ -17,7 +17,7 @@ namespace RenbeBex
         string z = "", ipaddress = "", hardwarevendor = "", hardwareconnectiontype = "";
         int hardwareport, hardwarenumber, hardwareboundrate;
         bool isconnected;
-        zkemkeeper.CZKEMClass obj = new zkemkeeper.CZKEMClass();
+        zkemkeeper.CZKEMClass zkDevice = new zkemkeeper.CZKEMClass();
 
         public Settime()
         {
@@ -73,17 +73,17 @@ namespace RenbeBex
             {
                 if (hardwareconnectiontype.ToUpper() == "ETHERNET")
                 {
-                    isconnected = obj.Connect_Net(ipaddress, hardwareport);
+                    isconnected = zkDevice.Connect_Net(ipaddress, hardwareport);
                 }
                 else if (hardwareconnectiontype.ToUpper() == "SERIAL")
                 {
-                    isconnected = obj.Connect_Com(hardwareport, hardwarenumber, hardwareboundrate);
+                    isconnected = zkDevice.Connect_Com(hardwareport, hardwarenumber, hardwareboundrate);
                 }
                 if (isconnected)
                 {
-                    done = obj.SetDeviceTime(hardwarenumber);
+                    done = zkDevice.SetDeviceTime(hardwarenumber);
                 }
-                obj.Disconnect();
+                zkDevice.Disconnect();
             }
             else if (hardwarevendor.ToUpper() == "F300")
             {
