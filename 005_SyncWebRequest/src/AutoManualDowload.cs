@@ -48,8 +48,8 @@ namespace Sync_WebRequest
             public int ProgressCount { get; set; }
             public int ProgressTotal { get; set; }
         }
-        string z = "";
-        string id = "";
+        string saveResult = "";
+        string maxTimelogId = "";
         string strlog = "";
         string CompanyId = "";
        public string TestPath = AppDomain.CurrentDomain.BaseDirectory + "debugResult.txt";
@@ -151,7 +151,7 @@ namespace Sync_WebRequest
                         string EmployeeCode = "";
                         string employeedevicecode = "";
                         int employeedbid = 0;
-                        int n = 0;
+                        int unusedOutput = 0;
                         string departmentname = "";
                         int companyid = 0;
                       
@@ -195,7 +195,7 @@ namespace Sync_WebRequest
                                 TestWorking(TestPath, DateTime.Now + " Connected ZKSSR");
                                 th = 0;
                                 nUploadedCount = 0;
-                                int every5 = nLogCount / 100;
+                                int onePercent = nLogCount / 100;
                                 chatdata = new HybridDictionary();
                                 chatdata["StatusType"] = "ReadingBuffer";
                                 chatdata["Status"] = hardwareIpAddress;                                                                
@@ -313,7 +313,7 @@ namespace Sync_WebRequest
                             {
                                 th = 0;
                                 nUploadedCount = 0;
-                                int every5 = nLogCount / 100;
+                                int onePercent = nLogCount / 100;
                                 chatdata = new HybridDictionary();
                                 chatdata["StatusType"] = "ReadingBuffer";
                                 chatdata["Status"] = hardwareIpAddress;                               
@@ -332,7 +332,7 @@ namespace Sync_WebRequest
                                         if (axCZKEM1.GetGeneralLogData(hardwareNo, ref ndwMachineNo, ref ndwEnrollNo, ref ndwEMachineNo, ref ndwVerifyMode, ref ndwInOutMode, ref ndwYear, ref ndwMonth, ref ndwDay, ref ndwHour, ref ndwMinute))
                                         {
                                             th = th + 1;
-                                            if (th == every5)
+                                            if (th == onePercent)
                                             {
                                                 th = 0;
                                             }
@@ -426,7 +426,7 @@ namespace Sync_WebRequest
                             {
                                 th = 0;
                                 nUploadedCount = 0;
-                                int every5 = nLogCount / 100;
+                                int onePercent = nLogCount / 100;
                                 chatdata = new HybridDictionary();
                                 chatdata["StatusType"] = "ReadingBuffer";
                                 chatdata["Status"] = hardwareIpAddress;
@@ -442,7 +442,7 @@ namespace Sync_WebRequest
                                         if (axCZKEM1.GetAllGLogData(hardwareNo, ref ndwMachineNo, ref ndwEnrollNo, ref ndwEMachineNo, ref ndwVerifyMode, ref ndwInOutMode, ref ndwYear, ref ndwMonth, ref ndwDay, ref ndwHour, ref ndwMinute))
                                         {
                                             th = th + 1;
-                                            if (th == every5)
+                                            if (th == onePercent)
                                             {
                                                 th = 0;
                                                
@@ -540,7 +540,7 @@ namespace Sync_WebRequest
                                 }
                                 th = 0;
                                 nUploadedCount = 0;
-                                int every5 = nLogCount / 100;
+                                int onePercent = nLogCount / 100;
                                 chatdata = new HybridDictionary();
                                 chatdata["StatusType"] = "ReadingBuffer";
                                 chatdata["Status"] = hardwareIpAddress;
@@ -557,7 +557,7 @@ namespace Sync_WebRequest
                                     while (axSB100PC1.GetGeneralLogData2900(hardwareNo, ref ndwMachineNo, ref ndwEnrollNo, ref ndwEMachineNo, ref ndwVerifyMode, ref ndwYear, ref ndwMonth, ref ndwDay, ref ndwHour, ref ndwMinute, ref ndwSecond, ref ndwReserved))
                                     {
                                         th = th + 1;
-                                        if (th == every5)
+                                        if (th == onePercent)
                                         {
                                             th = 0;                                          
                                         }
@@ -654,7 +654,7 @@ namespace Sync_WebRequest
                                 
                                 th = 0;
                                 nUploadedCount = 0;
-                                int every5 = nLogCount / 100;
+                                int onePercent = nLogCount / 100;
                                 chatdata = new HybridDictionary();
                                 chatdata["StatusType"] = "ReadingBuffer";
                                 chatdata["Status"] = hardwareIpAddress;
@@ -668,7 +668,7 @@ namespace Sync_WebRequest
                                     while (axSB100PC1.GetGeneralLogData(hardwareNo, ref ndwMachineNo, ref ndwEnrollNo, ref ndwEMachineNo, ref ndwVerifyMode, ref ndwYear, ref ndwMonth, ref ndwDay, ref ndwHour, ref ndwMinute))
                                     {
                                         th = th + 1;
-                                        if (th == every5)
+                                        if (th == onePercent)
                                         {
                                             th = 0;                                           
                                         }                                        
@@ -758,7 +758,7 @@ namespace Sync_WebRequest
                                 }
                                 th = 0;
                                 nUploadedCount = 0;
-                                int every5 = nLogCount / 100;
+                                int onePercent = nLogCount / 100;
                                 chatdata = new HybridDictionary();
                                 chatdata["StatusType"] = "ReadingBuffer";
                                 chatdata["Status"] = hardwareIpAddress;
@@ -771,7 +771,7 @@ namespace Sync_WebRequest
                                     while (axSB100PC1.GetAllGLogData(hardwareNo, ref ndwMachineNo, ref ndwEnrollNo, ref ndwEMachineNo, ref ndwVerifyMode, ref ndwYear, ref ndwMonth, ref ndwDay, ref ndwHour, ref ndwMinute))
                                     {
                                         th = th + 1;
-                                        if (th == every5)
+                                        if (th == onePercent)
                                         {
                                             th = 0;                                           
                                         }
@@ -886,15 +886,15 @@ namespace Sync_WebRequest
                                     {
                                         if (bAll)
                                         {
-                                            // n receives several outputs that are not used.
+                                            // unusedOutput receives several outputs that are not used.
                                             // Machine number, in/out mode and enroll machine
                                             // number are not supplied by this API, so they keep
                                             // their earlier values.
-                                            axSB100PC1.GetAllGLogDataEx(hardwareNo, ref ndwEnrollNo, ref n, ref n, ref ndwYear, ref ndwMonth, ref ndwDay, ref ndwHour, ref ndwMinute, ref ndwSecond, ref n);
+                                            axSB100PC1.GetAllGLogDataEx(hardwareNo, ref ndwEnrollNo, ref unusedOutput, ref unusedOutput, ref ndwYear, ref ndwMonth, ref ndwDay, ref ndwHour, ref ndwMinute, ref ndwSecond, ref unusedOutput);
                                         }
                                         else
                                         {
-                                            axSB100PC1.GetNewGLogDataEx(hardwareNo, ref ndwEnrollNo, ref n, ref n, ref ndwYear, ref ndwMonth, ref ndwDay, ref ndwHour, ref ndwMinute, ref ndwSecond, ref n);
+                                            axSB100PC1.GetNewGLogDataEx(hardwareNo, ref ndwEnrollNo, ref unusedOutput, ref unusedOutput, ref ndwYear, ref ndwMonth, ref ndwDay, ref ndwHour, ref ndwMinute, ref ndwSecond, ref unusedOutput);
                                         }
                                         DataRow dr = dtOutData.NewRow();
                                         DataRowView[] drv = dtEmployeeData.DefaultView.FindRows(ndwEnrollNo.ToString().Trim('"'));
@@ -1007,7 +1007,7 @@ namespace Sync_WebRequest
                                 }
                                 th = 0;
                                 nUploadedCount = 0;
-                                int every5 = nLogCount / 100;
+                                int onePercent = nLogCount / 100;
                                 chatdata = new HybridDictionary();
                                 chatdata["StatusType"] = "ReadingBuffer";
                                 chatdata["Status"] = hardwareIpAddress;
@@ -1016,7 +1016,7 @@ namespace Sync_WebRequest
                                     while (axSB100PC1.GetGeneralLogData(hardwareNo, ref ndwMachineNo, ref ndwEnrollNo, ref ndwEMachineNo, ref ndwVerifyMode, ref ndwYear, ref ndwMonth, ref ndwDay, ref ndwHour, ref ndwMinute, ref ndwSecond))
                                     {
                                         th = th + 1;
-                                        if (th == every5)
+                                        if (th == onePercent)
                                         {
                                             th = 0;                                          
                                         } 
@@ -1116,7 +1116,7 @@ namespace Sync_WebRequest
                                 }
                                 th = 0;
                                 nUploadedCount = 0;
-                                int every5 = nLogCount / 100;
+                                int onePercent = nLogCount / 100;
                                 chatdata = new HybridDictionary();
                                 chatdata["StatusType"] = "ReadingBuffer";
                                 chatdata["Status"] = hardwareIpAddress;
@@ -1127,7 +1127,7 @@ namespace Sync_WebRequest
                                     while (axSB100PC1.GetAllGLogData(hardwareNo, ref ndwMachineNo, ref ndwEnrollNo, ref ndwEMachineNo, ref ndwVerifyMode, ref ndwYear, ref ndwMonth, ref ndwDay, ref ndwHour, ref ndwMinute, ref ndwSecond))
                                     {
                                         th = th + 1;
-                                        if (th == every5)
+                                        if (th == onePercent)
                                         {
                                             th = 0;
                                            
@@ -1224,16 +1224,16 @@ namespace Sync_WebRequest
                         // The maximum timelog_pid is taken before CreateUpdate inserts. The id
                         // returned in result1 is therefore the last id that existed before this
                         // download, and callers can treat rows above it as new.
-                        GetMaxTimelogid(out id);
-                        CreateUpdate(chatdata1, out z);
+                        GetMaxTimelogid(out maxTimelogId);
+                        CreateUpdate(chatdata1, out saveResult);
                         TestWorking(TestPath, DateTime.Now + " Out of Update");
-                        // z is "1" only when the last executed insert affected one row. With no
-                        // inserts it stays "" and the no-new-data message is shown.
-                        if (z == "1")
+                        // saveResult is "1" only when the last executed insert affected one row. With
+                        // no inserts it stays "" and the no-new-data message is shown.
+                        if (saveResult == "1")
                         {
                             // result1 has the form "maxid,hardwareName", for example "120,Gate".
                             // It stays empty on every early return and on any exception.
-                            result1 = id + "," + hardwareName;                                                        
+                            result1 = maxTimelogId + "," + hardwareName;                                                        
                             LogMsg.Message = "Data downloaded Successfully.";
                         }
                         else
@@ -1355,30 +1355,30 @@ namespace Sync_WebRequest
         }
         public DataTable GetTimeLogCurrentData(int Hardwareid)
         {
-            string x = "";
+            string result = "";
             HybridDictionary chatdata = new HybridDictionary();
             chatdata["Type"] = "LogCurrentData";
             chatdata["Hardwareid"] = Hardwareid;            
-            DataTable dt = Sqlce.SelectData(chatdata, out x);
+            DataTable dt = Sqlce.SelectData(chatdata, out result);
             return dt;
         }
         public DataTable GetTimeLogCurrentDataIPBased(int Hardwareid)
         {
-            string x = "";
+            string result = "";
             HybridDictionary chatdata = new HybridDictionary();
             chatdata["Type"] = "LogCurrentDataIPBased";
             chatdata["Hardwareid"] = Hardwareid;
-            DataTable dt = Sqlce.SelectData(chatdata, out x);
+            DataTable dt = Sqlce.SelectData(chatdata, out result);
             return dt;
         }
 
         /// <summary>
         /// Only the "SaveLogData" request is handled. For any other type, or a non-dictionary
-        /// argument, x stays "".
+        /// argument, insertResult stays "".
         /// </summary>
-        public void CreateUpdate(object obj, out string x)
+        public void CreateUpdate(object obj, out string insertResult)
         {
-            x = "";
+            insertResult = "";
             try
             {
                 if (obj is HybridDictionary)
@@ -1395,18 +1395,18 @@ namespace Sync_WebRequest
                     {
                         // The "DeleteData" entry is read but not passed on to the insert step.
                         ArrayList arrlist = (ArrayList)chatdata["DeleteData"];
-                        DataTable atdd = (DataTable)chatdata["DataI"];
+                        DataTable dtLogData = (DataTable)chatdata["DataI"];
 
                         HybridDictionary chatdatalog = new HybridDictionary();
                         chatdatalog["Type"] = "CreateLogSql";
                         chatdatalog["Mode"] = "D";
-                        chatdatalog["arrData"] = atdd;
+                        chatdatalog["arrData"] = dtLogData;
                         chatdatalog["hardwareId"] = C.Str(chatdata["hardwareId"]);
                         chatdatalog["hardwareipaddress"] = C.Str(chatdata["hardwareipaddress"]);                     
                         chatdatalog["companyid"] = C.Str(chatdata["companyid"]);
                         chatdatalog["currenttime"] = chatdata["currenttime"];
                         GetStringData(chatdatalog, out result);
-                        x = result;
+                        insertResult = result;
                     }
                 }                
             }
@@ -1423,7 +1423,7 @@ namespace Sync_WebRequest
         public string GetStringData(object o, out string result)
         {
             result = "";
-            string abc = "";
+            string returnValue = "";
             DataTable dtTimeLog=null;
             try
             {
@@ -1445,8 +1445,8 @@ namespace Sync_WebRequest
                         using (SqlCeConnection myConnection = new SqlCeConnection(AppManager.ConnectionString))
                         {
                             myConnection.Open();
-                            int j = 0;
-                            int k = 0;
+                            int insertCount = 0;
+                            int rowsInserted = 0;
                             using (SqlCeCommand myCommand = new SqlCeCommand("INSERT INTO tbl_TA_TimeLog (company_fid, employee_fid, employeedevicecode, logtime, logIP, log_hardware_fid, downloadtime, recordtype,uploded)" +
                                                                          "Values(@_companyid,@_employeefid,@_employeedevicecode,@_logtime,@_logip,@_loghardwarefid,@_downloadtime,@_recordtype,@_uploded)",
                             myConnection))
@@ -1575,13 +1575,13 @@ namespace Sync_WebRequest
                                     myCommand.Parameters["@_downloadtime"].Value = C.Str(dr1["downloadtime"]).Replace("'", "");
                                     myCommand.Parameters["@_recordtype"].Value = C.Str(dr1["recordtype"]);
                                     myCommand.Parameters["@_uploded"].Value = C.Int(0);
-                                    int mycheck = myCommand.ExecuteNonQuery();
-                                    j++;
-                                    k += mycheck;
+                                    int rowsAffected = myCommand.ExecuteNonQuery();
+                                    insertCount++;
+                                    rowsInserted += rowsAffected;
                                     // result ends up holding only the affected-row count of the
                                     // last insert. The caller reads "1" as data downloaded, and ""
                                     // when nothing was inserted.
-                                    result = C.Str(mycheck);
+                                    result = C.Str(rowsAffected);
                                     lastemployeedevicecode = C.Str(dr1["EnrollNo"]);
                                     lastlogdate =  C.Date(dr1["PunchTime"]);
                                 }
@@ -1598,10 +1598,10 @@ namespace Sync_WebRequest
                             }
                             dtTimeLog.TableName = "dttimelog";
                             dtTimeLog.WriteXml(path);                            
-                            // j counts executed inserts and k sums their affected rows. Total rows
-                            // is the size of the downloaded table, so "dbupdated 3/10" means 3 of
-                            // 10 downloaded rows were stored.
-                            strlog = "Successfully Download data (" + j + " records)(dbupdated " + k + "/" + dtTimeLog.Rows.Count + " rows) from hardware id " + C.Str(chatdata["hardwareId"]) + "(" + C.Str(chatdata["hardwareipaddress"]) + ") for companyID " + C.Int(chatdata["companyid"]) + " completed at: " + System.DateTime.Now.TimeOfDay.ToString();
+                            // insertCount counts executed inserts and rowsInserted sums their affected
+                            // rows. Total rows is the size of the downloaded table, so "dbupdated
+                            // 3/10" means 3 of 10 downloaded rows were stored.
+                            strlog = "Successfully Download data (" + insertCount + " records)(dbupdated " + rowsInserted + "/" + dtTimeLog.Rows.Count + " rows) from hardware id " + C.Str(chatdata["hardwareId"]) + "(" + C.Str(chatdata["hardwareipaddress"]) + ") for companyID " + C.Int(chatdata["companyid"]) + " completed at: " + System.DateTime.Now.TimeOfDay.ToString();
                             TestWorking(DateTime.Now + strlog + Environment.NewLine);
                             WriteEventlog(strlog);                            
                         }
@@ -1645,14 +1645,14 @@ namespace Sync_WebRequest
                                 {
                                     chatdata["Data"] = C.Str(arrlist[i]);
                                     chatdata["hardwareList"] = C.Str(chatdata["hardwareList"]);
-                                    string[] array = C.Str(chatdata["Data"]).Split('|');
-                                    myCommand.Parameters["@_employeedevicecode"].Value = C.Str(array[0]);
+                                    string[] rangeParts = C.Str(chatdata["Data"]).Split('|');
+                                    myCommand.Parameters["@_employeedevicecode"].Value = C.Str(rangeParts[0]);
                                     // Single quotes are removed from the bounds before they are
                                     // bound to the DateTime parameters.
-                                    myCommand.Parameters["@_logtimestart"].Value = array[1].Replace("'", "");
-                                    myCommand.Parameters["@_logtimeend"].Value = array[2].Replace("'", "");
-                                    int mycheck = myCommand.ExecuteNonQuery();
-                                    result = C.Str(mycheck);
+                                    myCommand.Parameters["@_logtimestart"].Value = rangeParts[1].Replace("'", "");
+                                    myCommand.Parameters["@_logtimeend"].Value = rangeParts[2].Replace("'", "");
+                                    int rowsAffected = myCommand.ExecuteNonQuery();
+                                    result = C.Str(rowsAffected);
                                 }
                             }
                             myConnection.Close();
@@ -1676,20 +1676,20 @@ namespace Sync_WebRequest
                     dtTimeLog.WriteXml(path);
                 }
             }
-            // abc is never assigned after its declaration, so the return value is always empty.
+            // returnValue is never assigned after its declaration, so the return value is always empty.
             // Callers must read the out parameter.
-            return abc;
+            return returnValue;
         }
         /// <summary>
         /// Event log rows go through Sqlce with the "InsertEventLog" type. The insert's status text
-        /// lands in the shared field z, which download also uses for its result.
+        /// lands in the shared field saveResult, which download also uses for its result.
         /// </summary>
         public void WriteEventlog(string strlog)
         {
             HybridDictionary chatdata1 = new HybridDictionary();
             chatdata1["Type"] = "InsertEventLog";
             chatdata1["EventLog"] = strlog;
-            Sqlce.InsertData(chatdata1, out z);
+            Sqlce.InsertData(chatdata1, out saveResult);
         } 
        
         /// <summary>
@@ -1698,11 +1698,11 @@ namespace Sync_WebRequest
         /// </summary>
         public static void StaticWriteEventlog(string strlog)
         {
-            string z = "";
+            string result = "";
             HybridDictionary chatdata1 = new HybridDictionary();
             chatdata1["Type"] = "InsertEventLog";
             chatdata1["EventLog"] = strlog;           
-            Sqlce.InsertData(chatdata1, out z);
+            Sqlce.InsertData(chatdata1, out result);
         }
         /// <summary>
         /// FieldName holds "sourceColumn|alias" pairs separated by commas, and DeviceId is pasted
@@ -1748,7 +1748,7 @@ namespace Sync_WebRequest
                     {
                         int i = 0;
                         bool isError = false;
-                        DataTable dtme = GetTimeLogCurrentData(hardwareID);
+                        DataTable dtMaxLogtimes = GetTimeLogCurrentData(hardwareID);
                         bool isEmployeecode = false;
                         bool isEmployeeDeviceCode = false;
                         // Rows are matched to employees by employeecode when that column exists,
@@ -1756,23 +1756,23 @@ namespace Sync_WebRequest
                         // left as the last caller set it.
                         isEmployeecode = C.Bool(dtData.Columns.Contains("employeecode"));
                         isEmployeeDeviceCode = C.Bool(dtData.Columns.Contains("employeedevicecode"));
-                        DataTable dtML = new DataTable();
-                        dtML = GetData(hardwareID);
+                        DataTable dtCompany = new DataTable();
+                        dtCompany = GetData(hardwareID);
                         // Pre-filter: for every stored maximum of this hardware, source rows with
                         // the same code at or before that time are deleted. This only runs when
                         // the source has an employeedevicecode column.
                         if (isEmployeeDeviceCode)
                         {
-                            for (int y = 0; y < dtme.Rows.Count; y++)
+                            for (int y = 0; y < dtMaxLogtimes.Rows.Count; y++)
                             {
-                                if (C.Int(dtme.Rows[y]["log_hardware_fid"]) == hardwareID)
+                                if (C.Int(dtMaxLogtimes.Rows[y]["log_hardware_fid"]) == hardwareID)
                                 {
-                                    DateTime v1 = C.Date(dtme.DefaultView[y]["Maxlogtime"]);
-                                    string k1 = C.Str(dtme.DefaultView[y]["employeedevicecode"]);
+                                    DateTime maxLogtime = C.Date(dtMaxLogtimes.DefaultView[y]["Maxlogtime"]);
+                                    string deviceCode = C.Str(dtMaxLogtimes.DefaultView[y]["employeedevicecode"]);
                                     // Filtering by employeedevicecode and logtime needs both
                                     // columns in the source table. A code containing a single
                                     // quote makes the filter expression invalid and throws.
-                                    dtData.DefaultView.RowFilter = "employeedevicecode='" + k1 + "' and logtime<='" + v1 + "'";
+                                    dtData.DefaultView.RowFilter = "employeedevicecode='" + deviceCode + "' and logtime<='" + maxLogtime + "'";
                                     {
                                         // The loop runs backwards because each Delete removes the
                                         // row from the filtered view and shifts later indexes.
@@ -1824,7 +1824,7 @@ namespace Sync_WebRequest
                                             // taken from the first row of GetData for this
                                             // hardware. If that table is empty this throws, and
                                             // the import ends with the exception logged.
-                                            company_fid = C.Int(dtML.Rows[0]["company_fid"]);
+                                            company_fid = C.Int(dtCompany.Rows[0]["company_fid"]);
                                             employeedbid = 0;
                                             employeedevicecode = isEmployeeDeviceCode ? C.Str(dr["employeedevicecode"]) : "";
                                         }                                       
@@ -1853,21 +1853,21 @@ namespace Sync_WebRequest
 
                                     // Fallback lower bound for devices with no stored maximum: any
                                     // source time after it qualifies.
-                                    DateTime dtime1 = C.Date("01/01/1980");
-                                    if (dtme.Rows.Count > 0)
+                                    DateTime maxLogtime = C.Date("01/01/1980");
+                                    if (dtMaxLogtimes.Rows.Count > 0)
                                     {
                                         // Re-filters the stored maxima by this row's code and
                                         // hardware. A row is inserted only when strictly newer
                                         // than that maximum.
-                                        dtme.DefaultView.RowFilter = "employeedevicecode='" + employeedevicecode + "' and log_hardware_fid=" + hardwareID;
-                                        if (dtme.DefaultView.Count > 0)
+                                        dtMaxLogtimes.DefaultView.RowFilter = "employeedevicecode='" + employeedevicecode + "' and log_hardware_fid=" + hardwareID;
+                                        if (dtMaxLogtimes.DefaultView.Count > 0)
                                         {
-                                            dtime1 = C.Date(dtme.DefaultView[0]["Maxlogtime"]);
+                                            maxLogtime = C.Date(dtMaxLogtimes.DefaultView[0]["Maxlogtime"]);
                                         }
                                     }
 
                                     {
-                                        if (C.Date(logtime) > dtime1)
+                                        if (C.Date(logtime) > maxLogtime)
                                         {
                                             // i is reset for each inserted row and holds the last
                                             // insert's affected count. The final message therefore
@@ -1960,11 +1960,11 @@ namespace Sync_WebRequest
         /// </summary>
         private DataTable GetData(int Hardwareid)
         {
-            string x = "";
+            string result = "";
             HybridDictionary chatdata = new HybridDictionary();
             chatdata["Type"] = "GetCompanyId";            
             chatdata["Hardwareid"] = Hardwareid;
-            DataTable dt = Sqlce.SelectData(chatdata, out x);
+            DataTable dt = Sqlce.SelectData(chatdata, out result);
             return dt;
         }
         /// <summary>
@@ -2221,11 +2221,11 @@ namespace Sync_WebRequest
         }
         public DataTable GetHardWareDataByID(int Hardwareid)
         {
-            string x = "";
+            string result = "";
             HybridDictionary chatdata = new HybridDictionary();
             chatdata["Type"] = "GetHarwareDataByID";
             chatdata["Hardwareid"] = Hardwareid;
-            DataTable dt = Sqlce.SelectData(chatdata, out x);
+            DataTable dt = Sqlce.SelectData(chatdata, out result);
             return dt;
         }
         /// <summary>
@@ -2240,8 +2240,8 @@ namespace Sync_WebRequest
                 {
                     int i = 0;
                     bool isError = false;
-                    DataTable dtML = new DataTable();
-                    dtML = GetData(hardwareID);
+                    DataTable dtCompany = new DataTable();
+                    dtCompany = GetData(hardwareID);
                     DataTable dtHW = GetHardWareDataByID(hardwareID);
                     bool isEmployeecode = false;
                     bool isEmployeeDeviceCode = false;
@@ -2342,7 +2342,7 @@ namespace Sync_WebRequest
                                     }
                                     else
                                     {
-                                        company_fid = C.Int(dtML.Rows[0]["company_fid"]);
+                                        company_fid = C.Int(dtCompany.Rows[0]["company_fid"]);
                                         employeedbid = 0;
                                         employeedevicecode = isEmployeeDeviceCode ? C.Str(dr["employeedevicecode"]) : "";
                                     }
@@ -2359,7 +2359,7 @@ namespace Sync_WebRequest
                                     }
                                     // In device-code mode the company always comes from the
                                     // hardware's company, even when the employee is matched.
-                                    company_fid = C.Int(dtML.Rows[0]["company_fid"]);
+                                    company_fid = C.Int(dtCompany.Rows[0]["company_fid"]);
                                     employeedevicecode = C.Str(dr["employeedevicecode"]);
                                 }
                                 string logtime = C.Date(dr["logtime"]).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
