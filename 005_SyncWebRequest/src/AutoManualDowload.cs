@@ -218,7 +218,7 @@ namespace Sync_WebRequest
                                         // sort it throws and the whole download ends in the outer
                                         // catch. Surrounding double quotes are trimmed from the
                                         // code first.
-                                        DataRowView[] drv = dtEmployeeData.DefaultView.FindRows(employeedevicecode.ToString().Trim('"'));
+                                        DataRowView[] drv = dtEmployeeData.DefaultView.FindRows(employeedevicecode.Trim('"'));
                                         EmployeeName = "";
                                         EmployeeCode = "";
                                         employeedbid = 0;
@@ -250,7 +250,7 @@ namespace Sync_WebRequest
                                         DateTime dt = new DateTime(ndwYear, ndwMonth, ndwDay, ndwHour, ndwMinute, ndwSecond);
                                         dr["PunchTime"] = dt;
                                         dr["EmployeeName"] = EmployeeName;
-                                        dr["employeedevicecode"] = employeedevicecode.ToString();
+                                        dr["employeedevicecode"] = employeedevicecode;
                                         dr["EmployeeCode"] = EmployeeCode;
                                         dr["employeeid"] = employeedbid;
                                         dr["companyid"] = companyid;
@@ -969,12 +969,11 @@ namespace Sync_WebRequest
                                 
                                 TestWorking(TestPath, DateTime.Now + " Connecting using ETHERNET");
                                 TestWorking(TestPath, DateTime.Now + " Connecting Ip:" + hardwareIpAddress + "Port" + hardwarePort + " hdno=" + hardwareNo);
-                                int test = 0;
                                 // An exception from ConnectTcpip is only traced. bOperationResult
                                 // stays false and the connect-failure branch handles it.
                                 try
                                 {
-                                    bOperationResult = axSB100PC1.ConnectTcpip(hardwareNo, ref hardwareIpAddress, hardwarePort, test);
+                                    bOperationResult = axSB100PC1.ConnectTcpip(hardwareNo, ref hardwareIpAddress, hardwarePort, 0);
                                     // ReadMark is cleared right after connecting. The read calls
                                     // below depend on the control's state after this assignment.
                                     axSB100PC1.ReadMark = false;
@@ -1359,8 +1358,7 @@ namespace Sync_WebRequest
             HybridDictionary chatdata = new HybridDictionary();
             chatdata["Type"] = "LogCurrentData";
             chatdata["Hardwareid"] = Hardwareid;            
-            DataTable dt = Sqlce.SelectData(chatdata, out result);
-            return dt;
+            return Sqlce.SelectData(chatdata, out result);
         }
         public DataTable GetTimeLogCurrentDataIPBased(int Hardwareid)
         {
@@ -1368,8 +1366,7 @@ namespace Sync_WebRequest
             HybridDictionary chatdata = new HybridDictionary();
             chatdata["Type"] = "LogCurrentDataIPBased";
             chatdata["Hardwareid"] = Hardwareid;
-            DataTable dt = Sqlce.SelectData(chatdata, out result);
-            return dt;
+            return Sqlce.SelectData(chatdata, out result);
         }
 
         /// <summary>
@@ -1383,8 +1380,7 @@ namespace Sync_WebRequest
             {
                 if (obj is HybridDictionary)
                 {
-                    HybridDictionary chatdata = new HybridDictionary();
-                    chatdata = (HybridDictionary)obj;
+                    HybridDictionary chatdata = (HybridDictionary)obj;
 
                     StringBuilder sql = new StringBuilder();
                     StringBuilder sql1 = new StringBuilder();
@@ -1574,7 +1570,7 @@ namespace Sync_WebRequest
                                     myCommand.Parameters["@_loghardwarefid"].Value = hardwareid;
                                     myCommand.Parameters["@_downloadtime"].Value = C.Str(dr1["downloadtime"]).Replace("'", "");
                                     myCommand.Parameters["@_recordtype"].Value = C.Str(dr1["recordtype"]);
-                                    myCommand.Parameters["@_uploded"].Value = C.Int(0);
+                                    myCommand.Parameters["@_uploded"].Value = 0;
                                     int rowsAffected = myCommand.ExecuteNonQuery();
                                     insertCount++;
                                     rowsInserted += rowsAffected;
@@ -1646,7 +1642,7 @@ namespace Sync_WebRequest
                                     chatdata["Data"] = C.Str(arrlist[i]);
                                     chatdata["hardwareList"] = C.Str(chatdata["hardwareList"]);
                                     string[] rangeParts = C.Str(chatdata["Data"]).Split('|');
-                                    myCommand.Parameters["@_employeedevicecode"].Value = C.Str(rangeParts[0]);
+                                    myCommand.Parameters["@_employeedevicecode"].Value = rangeParts[0];
                                     // Single quotes are removed from the bounds before they are
                                     // bound to the DateTime parameters.
                                     myCommand.Parameters["@_logtimestart"].Value = rangeParts[1].Replace("'", "");
@@ -1725,9 +1721,8 @@ namespace Sync_WebRequest
             string strsql = GetQuery(FieldName, TableName, DeviceId, "MSA");          
             TestWorking(TestPath, DateTime.Now + "SQL=" + strsql + " " + Environment.NewLine);
             string StrMSADbPath = "Provider =Microsoft.ACE.OLEDB.12.0; Data Source =" + MSAPath + ";Jet OLEDB:Database Password=" + Password + ";";
-            DataTable dtResult = new DataTable();
             TestWorking(TestPath, DateTime.Now + "Path=" + MSAPath + " " + Environment.NewLine);
-            dtResult = GetMSAccessData(strsql, StrMSADbPath);            
+            DataTable dtResult = GetMSAccessData(strsql, StrMSADbPath);
             InsertData(dtResult, dtEmployeeData, "MSA", hardwareID);
         }
 
@@ -1754,10 +1749,9 @@ namespace Sync_WebRequest
                         // Rows are matched to employees by employeecode when that column exists,
                         // otherwise by employeedevicecode. When neither exists, the view filter is
                         // left as the last caller set it.
-                        isEmployeecode = C.Bool(dtData.Columns.Contains("employeecode"));
-                        isEmployeeDeviceCode = C.Bool(dtData.Columns.Contains("employeedevicecode"));
-                        DataTable dtCompany = new DataTable();
-                        dtCompany = GetData(hardwareID);
+                        isEmployeecode = dtData.Columns.Contains("employeecode");
+                        isEmployeeDeviceCode = dtData.Columns.Contains("employeedevicecode");
+                        DataTable dtCompany = GetData(hardwareID);
                         // Pre-filter: for every stored maximum of this hardware, source rows with
                         // the same code at or before that time are deleted. This only runs when
                         // the source has an employeedevicecode column.
@@ -1964,8 +1958,7 @@ namespace Sync_WebRequest
             HybridDictionary chatdata = new HybridDictionary();
             chatdata["Type"] = "GetCompanyId";            
             chatdata["Hardwareid"] = Hardwareid;
-            DataTable dt = Sqlce.SelectData(chatdata, out result);
-            return dt;
+            return Sqlce.SelectData(chatdata, out result);
         }
         /// <summary>
         /// Opens its own connection and returns the first column of the first grouped row, or the
@@ -2038,8 +2031,7 @@ namespace Sync_WebRequest
             string StrMSSqlDbPath = "server=" + Path + ";database=" + DbName + ";uid=" + UserName + "; pwd=" + Password;
             // The traced connection string leaves out the password.
             TestWorking(TestPath, DateTime.Now + "mss_sqlPATH=" + "server=" + Path + ";database=" + DbName + ";uid=" + UserName + " " + Environment.NewLine);
-            DataTable dtResult = new DataTable();
-            dtResult = GetSqlData(strsql, StrMSSqlDbPath);            
+            DataTable dtResult = GetSqlData(strsql, StrMSSqlDbPath);
             InsertData(dtResult, dtEmployeeData, "MSS", hardwareID);
         }
         //*******MSAccess and MSSql Access Common Code
@@ -2100,12 +2092,12 @@ namespace Sync_WebRequest
                     {
                         // Access compares through CDate with a #dd/MMM/yyyy# literal. SQL Server
                         // gets a quoted yyyy/MM/dd string.
-                        strsql = strsql + "CDate(" + logtime + ")>#" + C.Date(dtnow).ToString("dd/MMM/yyyy") + "#" + " order by " + logtime;                       
+                        strsql = strsql + "CDate(" + logtime + ")>#" + dtnow.ToString("dd/MMM/yyyy") + "#" + " order by " + logtime;                       
                     }
                 }
                 else
                 {
-                    strsql = strsql + logtime + ">'" + C.Date(dtnow).ToString("yyyy/MM/dd") + "'" + " order by " + logtime;
+                    strsql = strsql + logtime + ">'" + dtnow.ToString("yyyy/MM/dd") + "'" + " order by " + logtime;
                 }
             }
             return strsql;
@@ -2204,8 +2196,7 @@ namespace Sync_WebRequest
             string MSAPath = Path + "\\" + DbName;
             string strsql = GetQueryForSpecificDays(FieldName, TableName, DeviceId);             
             string StrMSADbPath = "Provider =Microsoft.ACE.OLEDB.12.0; Data Source =" + MSAPath + ";Jet OLEDB:Database Password=" + Password + ";";
-            DataTable dtResult = new DataTable();
-            dtResult = GetMsAccessRecord(strsql, StrMSADbPath);
+            DataTable dtResult = GetMsAccessRecord(strsql, StrMSADbPath);
             InsertDataForMissingRecord(dtResult, dtEmployeeData, hardwareID);
         }
         /// <summary>
@@ -2225,8 +2216,7 @@ namespace Sync_WebRequest
             HybridDictionary chatdata = new HybridDictionary();
             chatdata["Type"] = "GetHarwareDataByID";
             chatdata["Hardwareid"] = Hardwareid;
-            DataTable dt = Sqlce.SelectData(chatdata, out result);
-            return dt;
+            return Sqlce.SelectData(chatdata, out result);
         }
         /// <summary>
         /// Unlike InsertData, this ignores the per-device maximum time and checks each source row
@@ -2240,13 +2230,12 @@ namespace Sync_WebRequest
                 {
                     int i = 0;
                     bool isError = false;
-                    DataTable dtCompany = new DataTable();
-                    dtCompany = GetData(hardwareID);
+                    DataTable dtCompany = GetData(hardwareID);
                     DataTable dtHW = GetHardWareDataByID(hardwareID);
                     bool isEmployeecode = false;
                     bool isEmployeeDeviceCode = false;
-                    isEmployeecode = C.Bool(dtData.Columns.Contains("employeecode"));
-                    isEmployeeDeviceCode = C.Bool(dtData.Columns.Contains("employeedevicecode"));
+                    isEmployeecode = dtData.Columns.Contains("employeecode");
+                    isEmployeeDeviceCode = dtData.Columns.Contains("employeedevicecode");
                     DateTime curEmpDate = System.DateTime.Now;
                     // Clone copies only the schema, and ImportRow then copies the rows that are
                     // missing from the store.
