@@ -1767,18 +1767,16 @@ namespace Sync_WebRequest
                                     // columns in the source table. A code containing a single
                                     // quote makes the filter expression invalid and throws.
                                     dtData.DefaultView.RowFilter = "employeedevicecode='" + deviceCode + "' and logtime<='" + maxLogtime + "'";
+                                    // The loop runs backwards because each Delete removes the
+                                    // row from the filtered view and shifts later indexes.
+                                    for (int t = dtData.DefaultView.Count - 1; t >= 0; t--)
                                     {
-                                        // The loop runs backwards because each Delete removes the
-                                        // row from the filtered view and shifts later indexes.
-                                        for (int t = dtData.DefaultView.Count - 1; t >= 0; t--)
-                                        {
-                                            dtData.DefaultView[t].Row.Delete();
+                                        dtData.DefaultView[t].Row.Delete();
 
-                                        }
-                                        // AcceptChanges removes the deleted rows from Rows, so the
-                                        // insert loop below never reads a row in Deleted state.
-                                        dtData.AcceptChanges();
                                     }
+                                    // AcceptChanges removes the deleted rows from Rows, so the
+                                    // insert loop below never reads a row in Deleted state.
+                                    dtData.AcceptChanges();
                                 }
                             }
                         }
@@ -1860,48 +1858,46 @@ namespace Sync_WebRequest
                                         }
                                     }
 
+                                    if (C.Date(logtime) > maxLogtime)
                                     {
-                                        if (C.Date(logtime) > maxLogtime)
+                                        // i is reset for each inserted row and holds the last
+                                        // insert's affected count. The final message therefore
+                                        // reflects only the last row attempted.
+                                        i = 0;
+                                        string strsql;
+                                        if (employeedbid == 0)
                                         {
-                                            // i is reset for each inserted row and holds the last
-                                            // insert's affected count. The final message therefore
-                                            // reflects only the last row attempted.
-                                            i = 0;
-                                            string strsql;
-                                            if (employeedbid == 0)
-                                            {
-                                                strsql = @"INSERT INTO tbl_TA_TimeLog (log_hardware_fid,company_fid,employeedevicecode,logtime,downloadtime,uploded,recordtype) 
+                                            strsql = @"INSERT INTO tbl_TA_TimeLog (log_hardware_fid,company_fid,employeedevicecode,logtime,downloadtime,uploded,recordtype) 
                                            values (" + hardwareID + "," + company_fid + ",@employeedevicecode,'" + logtime + "','" + downloadtime + "',0,'" + type + "')";
-                                            }
-                                            else
-                                            {
-                                                strsql = @"INSERT INTO tbl_TA_TimeLog (log_hardware_fid,company_fid, employee_fid,employeedevicecode,logtime,downloadtime,uploded,recordtype) 
+                                        }
+                                        else
+                                        {
+                                            strsql = @"INSERT INTO tbl_TA_TimeLog (log_hardware_fid,company_fid, employee_fid,employeedevicecode,logtime,downloadtime,uploded,recordtype) 
                                        values (" + hardwareID + "," + company_fid + "," + employeedbid + ",@employeedevicecode,'" + logtime + "','" + downloadtime + "',0,'" + type + "')";
-                                            }
-                                            try
+                                        }
+                                        try
+                                        {
+                                            SqlCeCommand cmd1 = new SqlCeCommand(strsql, myConnection);
+                                            // Only the device code is parameterized. Hardware
+                                            // id, company, employee id and times are placed
+                                            // directly into the SQL text.
+                                            cmd1.Parameters.AddWithValue("@employeedevicecode", employeedevicecode);
+                                            i = cmd1.ExecuteNonQuery();
+                                            OnEvent(j + 1, dtData.Rows.Count);
+                                        }
+                                        catch (Exception em)
+                                        {
+                                            LogMsg.Message = "Error while downloading data" + em.Message;
+                                            TestWorking(TestPath, DateTime.Now + "InsertData_Exception="+em.Message+" "+Environment.NewLine);
+                                            isError = true;
+                                            if (myConnection.State == ConnectionState.Open)
                                             {
-                                                SqlCeCommand cmd1 = new SqlCeCommand(strsql, myConnection);
-                                                // Only the device code is parameterized. Hardware
-                                                // id, company, employee id and times are placed
-                                                // directly into the SQL text.
-                                                cmd1.Parameters.AddWithValue("@employeedevicecode", employeedevicecode);
-                                                i = cmd1.ExecuteNonQuery();
-                                                OnEvent(j + 1, dtData.Rows.Count);
+                                                myConnection.Close();
                                             }
-                                            catch (Exception em)
-                                            {
-                                                LogMsg.Message = "Error while downloading data" + em.Message;
-                                                TestWorking(TestPath, DateTime.Now + "InsertData_Exception="+em.Message+" "+Environment.NewLine);
-                                                isError = true;
-                                                if (myConnection.State == ConnectionState.Open)
-                                                {
-                                                    myConnection.Close();
-                                                }
-                                                // The first failing insert closes the connection and
-                                                // stops the whole import. Rows already inserted
-                                                // remain stored.
-                                                break;
-                                            }
+                                            // The first failing insert closes the connection and
+                                            // stops the whole import. Rows already inserted
+                                            // remain stored.
+                                            break;
                                         }
                                     }
                                 }                                
@@ -2356,38 +2352,33 @@ namespace Sync_WebRequest
                               
 
                                 i = 0;
+                                string strsql;
+                                if (employeedbid == 0)
                                 {
-                                    {
-                                        i = 0;
-                                        string strsql;
-                                        if (employeedbid == 0)
-                                        {
-                                            // Record type is fixed to "MSA" because this path is
-                                            // only called for Access imports.
-                                            strsql = @"INSERT INTO tbl_TA_TimeLog (log_hardware_fid,company_fid,employeedevicecode,logtime,downloadtime,uploded,recordtype) 
+                                    // Record type is fixed to "MSA" because this path is
+                                    // only called for Access imports.
+                                    strsql = @"INSERT INTO tbl_TA_TimeLog (log_hardware_fid,company_fid,employeedevicecode,logtime,downloadtime,uploded,recordtype) 
                                            values (" + hardwareID + "," + company_fid + ",@employeedevicecode,'" + logtime + "','" + downloadtime + "',0,'" + "MSA" + "')";
-                                        }
-                                        else
-                                        {
-                                            strsql = @"INSERT INTO tbl_TA_TimeLog (log_hardware_fid,company_fid, employee_fid,employeedevicecode,logtime,downloadtime,uploded,recordtype) 
+                                }
+                                else
+                                {
+                                    strsql = @"INSERT INTO tbl_TA_TimeLog (log_hardware_fid,company_fid, employee_fid,employeedevicecode,logtime,downloadtime,uploded,recordtype) 
                                        values (" + hardwareID + "," + company_fid + "," + employeedbid + ",@employeedevicecode,'" + logtime + "','" + downloadtime + "',0,'" + "MSA" + "')";
-                                        }
-                                        try
-                                        {
-                                            SqlCeCommand cmd1 = new SqlCeCommand(strsql, myConnection);
-                                            cmd1.Parameters.AddWithValue("@employeedevicecode", employeedevicecode);
-                                            i = cmd1.ExecuteNonQuery();
-                                            OnEvent(j + 1, dtNewData.Rows.Count);
-                                        }
-                                        catch (Exception em)
-                                        {
-                                            LogMsg.Message = "Error while downloading data" + em.Message;
-                                            isError = true;
-                                            // The first failed insert stops the loop. The
-                                            // connection is closed by the finally block.
-                                            break;
-                                        }
-                                    }
+                                }
+                                try
+                                {
+                                    SqlCeCommand cmd1 = new SqlCeCommand(strsql, myConnection);
+                                    cmd1.Parameters.AddWithValue("@employeedevicecode", employeedevicecode);
+                                    i = cmd1.ExecuteNonQuery();
+                                    OnEvent(j + 1, dtNewData.Rows.Count);
+                                }
+                                catch (Exception em)
+                                {
+                                    LogMsg.Message = "Error while downloading data" + em.Message;
+                                    isError = true;
+                                    // The first failed insert stops the loop. The
+                                    // connection is closed by the finally block.
+                                    break;
                                 }
                             }                            
                         }
