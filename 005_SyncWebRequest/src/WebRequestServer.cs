@@ -394,258 +394,194 @@ namespace Sync_WebRequest
                     ColumnName = "";
                     ColumnValue = "";
 
+                    StringBuilder sbUpdate = new StringBuilder();
+                    StringBuilder sbInsert = new StringBuilder();
+                    StringBuilder sbDelete = new StringBuilder();
+                    ArrayList dtOutData = new ArrayList();
+                    for (int i = 0; i < ResultDataTable_Local.Columns.Count; i++)
                     {
-                        StringBuilder sbUpdate = new StringBuilder();
+                        dtOutData.Add(ResultDataTable_Local.Columns[i]);
+                    }
+                    for (int i = 0; i < dtOutData.Count; i++)
+                    {
+                        scolumnname = C.Str(dtOutData[i]);
+                        if (scolumnname.Contains("pid"))
                         {
-                            StringBuilder sbInsert = new StringBuilder();
+                            break;
+                        }
+                    }
+                    if (C.Str(hashTemp["Type"]) == "TimeLog")
+                    {
+
+                        for (int i = 0; i < dtOutData.Count; i++)
+                        {
+                            tcolumnname = C.Str(dtOutData[i]);
+                            if (tcolumnname.Contains("employee"))
                             {
-                                StringBuilder sbDelete = new StringBuilder();
+                                break;
+                            }
+                        }
+
+                        output = "";
+                        hash["Type"] = "Insert";
+                        hash["TblTimeLog"] = ResultDataTable_Local;
+                        hash["ConnString"] = C.Str(ConnString);
+                        output = Sqlce.TimeLogInsertData(hash, out result);
+
+                    }
+                    else
+                    {
+                        for (int j = 0; j < ResultDataTable_Server.Rows.Count; j++)
+                        {
+                            DataRow[] dr = ResultDataTable_Local.Select(scolumnname + "= " + ResultDataTable_Server.Rows[j][scolumnname]);
+                            try
+                            {
+                                if (dr.Length > 0)
                                 {
-                                    ArrayList dtOutData = new ArrayList();
+                                    DataRow[] dr1 = LocalDataTable.Select(scolumnname + "= " + ResultDataTable_Server.Rows[j][scolumnname]);
+
+                                    bool isCheck = false;
+                                    for (int k = 0; k < LocalDataTable.Columns.Count; k++)
                                     {
-                                        for (int i = 0; i < ResultDataTable_Local.Columns.Count; i++)
-                                        {
-                                            dtOutData.Add(ResultDataTable_Local.Columns[i]);
-                                        }
-                                        for (int i = 0; i < dtOutData.Count; i++)
-                                        {
-                                            scolumnname = C.Str(dtOutData[i]);
-                                            if (scolumnname.Contains("pid"))
+                                        string comnname = LocalDataTable.Columns[k].ColumnName;
+
+                                        if (ResultDataTable_Server.Columns.Contains(comnname))
+                                            if (comnname.ToUpper() != "enabledisable".ToUpper() && comnname.ToUpper() != "uploded".ToUpper())
                                             {
-                                                break;
-                                            }
-                                        }
-                                        {
-                                            {
+                                                if (C.Str(dr1[0][comnname]) != C.Str(ResultDataTable_Server.Rows[j][comnname]))
                                                 {
-                                                    {
-                                                        {
-                                                            {
-                                                                {
-                                                                    {
-                                                                        {
-                                                                            {
-                                                                                {
-                                                                                    {
-                                                                                        {
-                                                                                            {
-                                                                                                {
-                                                                                                    {
-                                                                                                        {
-                                                                                                            {
-                                                                                                                {
-                                                                                                                    {
-                                                                                                                        {
-                                                                                                                            {
-                                                                                                                                {
-                                                                                                                                    {
-                                                                                                                                        {
-                                                                                                                                            {
-                                                                                                                                                {
-                                                                                                                                                    if (C.Str(hashTemp["Type"]) == "TimeLog")
-                                                                                                                                                    {
+                                                    isCheck = true;
+                                                }
+                                            }
+                                    }
+                                    if (isCheck == true)
+                                    {
+                                        output = "";
+                                        string sqlUpdate = "";
+                                        ColumnName = "";
+                                        ColumnValue = "";
+                                        hash["Type"] = "Update";
+                                        string[] gdata;
 
-                                                                                                                                                        for (int i = 0; i < dtOutData.Count; i++)
-                                                                                                                                                        {
-                                                                                                                                                            tcolumnname = C.Str(dtOutData[i]);
-                                                                                                                                                            if (tcolumnname.Contains("employee"))
-                                                                                                                                                            {
-                                                                                                                                                                break;
-                                                                                                                                                            }
-                                                                                                                                                        }
+                                        gdata = ReadUpdateDataFromGrid(dtOutData, ResultDataTable_Server, C.Int(ResultDataTable_Server.Rows[j][scolumnname]));
 
-                                                                                                                                                        output = "";
-                                                                                                                                                        hash["Type"] = "Insert";
-                                                                                                                                                        hash["TblTimeLog"] = ResultDataTable_Local;
-                                                                                                                                                        hash["ConnString"] = C.Str(ConnString);
-                                                                                                                                                        output = Sqlce.TimeLogInsertData(hash, out result);
+                                        hash["GridData"] = gdata;
 
-                                                                                                                                                    }
-                                                                                                                                                    else
-                                                                                                                                                    {
-                                                                                                                                                        for (int j = 0; j < ResultDataTable_Server.Rows.Count; j++)
-                                                                                                                                                        {
-                                                                                                                                                            DataRow[] dr = ResultDataTable_Local.Select(scolumnname + "= " + ResultDataTable_Server.Rows[j][scolumnname]);
-                                                                                                                                                            try
-                                                                                                                                                            {
-                                                                                                                                                                if (dr.Length > 0)
-                                                                                                                                                                {
-                                                                                                                                                                    DataRow[] dr1 = LocalDataTable.Select(scolumnname + "= " + ResultDataTable_Server.Rows[j][scolumnname]);
-
-                                                                                                                                                                    bool isCheck = false;
-                                                                                                                                                                    for (int k = 0; k < LocalDataTable.Columns.Count; k++)
-                                                                                                                                                                    {
-                                                                                                                                                                        string comnname = LocalDataTable.Columns[k].ColumnName;
-
-                                                                                                                                                                        if (ResultDataTable_Server.Columns.Contains(comnname))
-                                                                                                                                                                            if (comnname.ToUpper() != "enabledisable".ToUpper() && comnname.ToUpper() != "uploded".ToUpper())
-                                                                                                                                                                            {
-                                                                                                                                                                                if (C.Str(dr1[0][comnname]) != C.Str(ResultDataTable_Server.Rows[j][comnname]))
-                                                                                                                                                                                {
-                                                                                                                                                                                    isCheck = true;
-                                                                                                                                                                                }
-                                                                                                                                                                            }
-                                                                                                                                                                    }
-                                                                                                                                                                    if (isCheck == true)
-                                                                                                                                                                    {
-                                                                                                                                                                        output = "";
-                                                                                                                                                                        string sqlUpdate = "";
-                                                                                                                                                                        ColumnName = "";
-                                                                                                                                                                        ColumnValue = "";
-                                                                                                                                                                        hash["Type"] = "Update";
-                                                                                                                                                                        string[] gdata;
-
-                                                                                                                                                                        gdata = ReadUpdateDataFromGrid(dtOutData, ResultDataTable_Server, C.Int(ResultDataTable_Server.Rows[j][scolumnname]));
-
-                                                                                                                                                                        hash["GridData"] = gdata;
-
-                                                                                                                                                                        for (int i = 0; i < gdata.Length; i++)
-                                                                                                                                                                        {
-                                                                                                                                                                            ColumnValue = ColumnValue + C.Str(gdata[i].Trim() + ",");
-                                                                                                                                                                        }
-                                                                                                                                                                        if (ColumnValue.Length > 1)
-                                                                                                                                                                        {
-                                                                                                                                                                            ColumnValue = ColumnValue.Substring(0, ColumnValue.Length - 1);
-                                                                                                                                                                        }
-                                                                                                                                                                        if (ColumnValue.Contains("_pid"))
-                                                                                                                                                                        {
-                                                                                                                                                                            string[] sb = ColumnValue.Split(',');
-                                                                                                                                                                            for (int i = 0; i < sb.Length; i++)
-                                                                                                                                                                            {
-                                                                                                                                                                                sqlWhere = sb[i].Trim().ToString();
-                                                                                                                                                                                if (sqlWhere.Contains("_pid"))
-                                                                                                                                                                                {
-                                                                                                                                                                                    break;
-                                                                                                                                                                                }
-                                                                                                                                                                            }
-                                                                                                                                                                        }
-                                                                                                                                                                        string value1 = ColumnValue.Replace(sqlWhere + ",", "").Replace("null", "''");
-                                                                                                                                                                        string value = value1.TrimStart(',');
-                                                                                                                                                                        sqlUpdate = sqlUpdate + "UPDATE " + ResultDataTable_Server.TableName + " SET " + value + " WHERE " + sqlWhere + ";";
-                                                                                                                                                                        sbUpdate.Append(sqlUpdate);
-                                                                                                                                                                    }
-                                                                                                                                                                }
-                                                                                                                                                                else
-                                                                                                                                                                {
-                                                                                                                                                                    output = "";
-                                                                                                                                                                    string sqlInsert = "";
-                                                                                                                                                                    ColumnName = "";
-                                                                                                                                                                    ColumnValue = "";
-                                                                                                                                                                    hash["Type"] = "Insert";
-                                                                                                                                                                    string[] gdata;
-                                                                                                                                                                    string[] cdata;
-                                                                                                                                                                    gdata = ReadDataFromGrid(dtOutData, ResultDataTable_Server, C.Int(ResultDataTable_Server.Rows[j][scolumnname]));
-                                                                                                                                                                    cdata = ReadDataFromTable(dtOutData);
-                                                                                                                                                                    hash["GridData"] = gdata;
-                                                                                                                                                                    hash["HashData"] = cdata;
-                                                                                                                                                                    for (int i = 0; i < gdata.Length; i++)
-                                                                                                                                                                    {
-                                                                                                                                                                        ColumnValue = ColumnValue + C.Str(gdata[i].Trim() + ",");
-                                                                                                                                                                    }
-                                                                                                                                                                    if (ColumnValue.Length > 1)
-                                                                                                                                                                    {
-                                                                                                                                                                        ColumnValue = ColumnValue.Substring(0, ColumnValue.Length - 1);
-                                                                                                                                                                    }
-                                                                                                                                                                    for (int i = 0; i < cdata.Length; i++)
-                                                                                                                                                                    { 
-                                                                                                        ColumnName = ColumnName + C.Str(cdata[i].Trim() + ",");
-                                                                                                                                                                    }
-                                                                                                                                                                    if (ColumnName.Length > 1)
-                                                                                                                                                                    {
-                                                                                                                                                                        ColumnName = ColumnName.Substring(0, ColumnName.Length - 1);
-                                                                                                                                                                    }
-
-                                                                                                                                                                    string Value = ColumnValue.Replace("null", "''");
-                                                                                                                                                                    sqlInsert = sqlInsert + "INSERT INTO " + ResultDataTable_Server.TableName + "(" + ColumnName + ")Values(" + Value + ");";
-                                                                                                                                                                    sbInsert.Append(sqlInsert);
-                                                                                                                                                                }
-                                                                                                                                                            }
-                                                                                                                                                            catch (Exception)
-                                                                                                                                                            {
-                                                                                                                                                            }
-                                                                                                                                                        }
-                                                                                                                                                        hash["Type"] = "Update";
-                                                                                                                                                        hash["UpdataData"] = sbUpdate.ToString();
-                                                                                                                                                        hash["InsertData"] = sbInsert.ToString();
-                                                                                                                                                        output = Sqlce.UpdateData(hash, out result);
-                                                                                                                                                        for (int j = 0; j < ResultDataTable_Local.Rows.Count; j++)
-                                                                                                                                                        {
-                                                                                                                                                            DataRow[] dr = ResultDataTable_Server.Select(scolumnname + "= " + ResultDataTable_Local.Rows[j][scolumnname]);
-                                                                                                                                                            if (dr.Length <= 0)
-                                                                                                                                                            {
-                                                                                                                                                                output = "";
-                                                                                                                                                                string sqlDelete = "";
-                                                                                                                                                                result = "";
-                                                                                                                                                                TableName = "";
-                                                                                                                                                                ColumnName = "";
-                                                                                                                                                                ColumnValue = "";
-                                                                                                                                                                sql = "";
-                                                                                                                                                                hash["Type"] = "Delete";
-                                                                                                                                                                string[] cdata;
-                                                                                                                                                                cdata = ReadDataFromTable(dtOutData);
-                                                                                                                                                                hash["HashData"] = cdata;
-                                                                                                                                                                for (int i = 0; i < cdata.Length; i++)
-                                                                                                                                                                {
-                                                                                                                                                                        ColumnName = ColumnName + C.Str(cdata[i].Trim() + ",");
-                                                                                                                                                                }
-                                                                                                                                                                if (ColumnName.Length > 1)
-                                                                                                                                                                {
-                                                                                                                                                                    ColumnName = ColumnName.Substring(0, ColumnName.Length - 1);
-                                                                                                                                                                }
-
-                                                                                                                                                                if (ColumnName.Contains("_pid"))
-                                                                                                                                                                {
-                                                                                                                                                                    sqlWhere = "";
-                                                                                                                                                                    string[] sb = ColumnName.Split(',');
-                                                                                                                                                                    for (int i = 0; i < sb.Length; i++)
-                                                                                                                                                                    {
-                                                                                                                                                                        sqlWhere = sb[i].Trim().ToString();
-                                                                                                                                                                        if (sqlWhere.Contains("_pid"))
-                                                                                                                                                                        {
-                                                                                                                                                                            break;
-                                                                                                                                                                        }
-                                                                                                                                                                    }
-                                                                                                                                                                }
-
-                                                                                                                                                                sqlDelete = sqlDelete + "Delete from " + ResultDataTable_Server.TableName + " where " + sqlWhere + "=" + ResultDataTable_Local.Rows[j][scolumnname].ToString() + ";";
-                                                                                                                                                                sbDelete.Append(sqlDelete);
-                                                                                                                                                            }
-                                                                                                                                                        }
-                                                                                                                                                        hash["Type"] = "Delete";
-                                                                                                                                                        hash["DeleteData"] = sbDelete.ToString();
-                                                                                                                                                        output = Sqlce.DeleteData(hash, out result);
-                                                                                                                                                    }
-                                                                                                                                                }
-                                                                                                                                            }
-                                                                                                                                        }
-                                                                                                                                    }
-                                                                                                                                }
-                                                                                                                            }
-                                                                                                                        }
-                                                                                                                    }
-                                                                                                                }
-                                                                                                            }
-                                                                                                        }
-                                                                                                    }
-                                                                                                }
-                                                                                            }
-                                                                                        }
-                                                                                    }
-                                                                                }
-                                                                            }
-                                                                        }
-                                                                    }
-                                                                }
-                                                            }
-                                                        }
-                                                    }
+                                        for (int i = 0; i < gdata.Length; i++)
+                                        {
+                                            ColumnValue = ColumnValue + C.Str(gdata[i].Trim() + ",");
+                                        }
+                                        if (ColumnValue.Length > 1)
+                                        {
+                                            ColumnValue = ColumnValue.Substring(0, ColumnValue.Length - 1);
+                                        }
+                                        if (ColumnValue.Contains("_pid"))
+                                        {
+                                            string[] sb = ColumnValue.Split(',');
+                                            for (int i = 0; i < sb.Length; i++)
+                                            {
+                                                sqlWhere = sb[i].Trim().ToString();
+                                                if (sqlWhere.Contains("_pid"))
+                                                {
+                                                    break;
                                                 }
                                             }
                                         }
+                                        string value1 = ColumnValue.Replace(sqlWhere + ",", "").Replace("null", "''");
+                                        string value = value1.TrimStart(',');
+                                        sqlUpdate = sqlUpdate + "UPDATE " + ResultDataTable_Server.TableName + " SET " + value + " WHERE " + sqlWhere + ";";
+                                        sbUpdate.Append(sqlUpdate);
                                     }
                                 }
+                                else
+                                {
+                                    output = "";
+                                    string sqlInsert = "";
+                                    ColumnName = "";
+                                    ColumnValue = "";
+                                    hash["Type"] = "Insert";
+                                    string[] gdata;
+                                    string[] cdata;
+                                    gdata = ReadDataFromGrid(dtOutData, ResultDataTable_Server, C.Int(ResultDataTable_Server.Rows[j][scolumnname]));
+                                    cdata = ReadDataFromTable(dtOutData);
+                                    hash["GridData"] = gdata;
+                                    hash["HashData"] = cdata;
+                                    for (int i = 0; i < gdata.Length; i++)
+                                    {
+                                        ColumnValue = ColumnValue + C.Str(gdata[i].Trim() + ",");
+                                    }
+                                    if (ColumnValue.Length > 1)
+                                    {
+                                        ColumnValue = ColumnValue.Substring(0, ColumnValue.Length - 1);
+                                    }
+                                    for (int i = 0; i < cdata.Length; i++)
+                                    { 
+                                        ColumnName = ColumnName + C.Str(cdata[i].Trim() + ",");
+                                    }
+                                    if (ColumnName.Length > 1)
+                                    {
+                                        ColumnName = ColumnName.Substring(0, ColumnName.Length - 1);
+                                    }
+
+                                    string Value = ColumnValue.Replace("null", "''");
+                                    sqlInsert = sqlInsert + "INSERT INTO " + ResultDataTable_Server.TableName + "(" + ColumnName + ")Values(" + Value + ");";
+                                    sbInsert.Append(sqlInsert);
+                                }
+                            }
+                            catch (Exception)
+                            {
                             }
                         }
+                        hash["Type"] = "Update";
+                        hash["UpdataData"] = sbUpdate.ToString();
+                        hash["InsertData"] = sbInsert.ToString();
+                        output = Sqlce.UpdateData(hash, out result);
+                        for (int j = 0; j < ResultDataTable_Local.Rows.Count; j++)
+                        {
+                            DataRow[] dr = ResultDataTable_Server.Select(scolumnname + "= " + ResultDataTable_Local.Rows[j][scolumnname]);
+                            if (dr.Length <= 0)
+                            {
+                                output = "";
+                                string sqlDelete = "";
+                                result = "";
+                                TableName = "";
+                                ColumnName = "";
+                                ColumnValue = "";
+                                sql = "";
+                                hash["Type"] = "Delete";
+                                string[] cdata;
+                                cdata = ReadDataFromTable(dtOutData);
+                                hash["HashData"] = cdata;
+                                for (int i = 0; i < cdata.Length; i++)
+                                {
+                                        ColumnName = ColumnName + C.Str(cdata[i].Trim() + ",");
+                                }
+                                if (ColumnName.Length > 1)
+                                {
+                                    ColumnName = ColumnName.Substring(0, ColumnName.Length - 1);
+                                }
+
+                                if (ColumnName.Contains("_pid"))
+                                {
+                                    sqlWhere = "";
+                                    string[] sb = ColumnName.Split(',');
+                                    for (int i = 0; i < sb.Length; i++)
+                                    {
+                                        sqlWhere = sb[i].Trim().ToString();
+                                        if (sqlWhere.Contains("_pid"))
+                                        {
+                                            break;
+                                        }
+                                    }
+                                }
+
+                                sqlDelete = sqlDelete + "Delete from " + ResultDataTable_Server.TableName + " where " + sqlWhere + "=" + ResultDataTable_Local.Rows[j][scolumnname].ToString() + ";";
+                                sbDelete.Append(sqlDelete);
+                            }
+                        }
+                        hash["Type"] = "Delete";
+                        hash["DeleteData"] = sbDelete.ToString();
+                        output = Sqlce.DeleteData(hash, out result);
                     }
                 }
             }
