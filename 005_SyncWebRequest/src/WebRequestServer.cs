@@ -30,7 +30,7 @@ namespace Sync_WebRequest
         public string ConnString = "";
         public string XMLformat = "";
         public string rowId = "";
-        public string z = "";
+        public string queryResult = "";
         public string TableName = "";
         public string ColumnName = "";
         public string ColumnValue = "";
@@ -46,7 +46,7 @@ namespace Sync_WebRequest
 
         public static void TestWorking(string TestPath, string Message)
         {
-            string str = DateTime.Now + " " + Message + Environment.NewLine;
+            string line = DateTime.Now + " " + Message + Environment.NewLine;
             try
             {
 
@@ -60,7 +60,7 @@ namespace Sync_WebRequest
                 {
                     System.IO.Directory.CreateDirectory((TestTextInfoDir.Parent).FullName);
                 }
-                File.AppendAllText(TestPath, str);
+                File.AppendAllText(TestPath, line);
             }
             catch (Exception )
             {
@@ -84,35 +84,35 @@ namespace Sync_WebRequest
                     string CompanyCode = "";
                     string DBCode = "";
                     string MachineType = "";
-                    string str = "";
+                    string requestBody = "";
                     XMLformat = "";
                     
                     hash["Type"] = "GetUserInfo";
-                    dt = Sqlce.SelectData(hash, out z);
+                    dt = Sqlce.SelectData(hash, out queryResult);
                     XMLformat = ConvertDataTableToXML(dt);
                     if (splittedvalue.Length <= 3)
                     {
-                        URL = C.Str(splittedvalue[0]);
+                        URL = splittedvalue[0];
                         if (!URL.ToLower().Contains("version=2.0"))
                         {
                             URL = URL + "?version=2.0";
                         }
-                        CompanyCode = C.Str(splittedvalue[1]);
-                        DBCode = C.Str(splittedvalue[2]);
-                        str = "tbl_TA_hardware|" + XMLformat + "," + CompanyCode;
+                        CompanyCode = splittedvalue[1];
+                        DBCode = splittedvalue[2];
+                        requestBody = "tbl_TA_hardware|" + XMLformat + "," + CompanyCode;
 
                     }
                     else
                     {
-                        URL = C.Str(splittedvalue[0]);
+                        URL = splittedvalue[0];
                         if (!URL.ToLower().Contains("version=2.0"))
                         {
                             URL = URL + "?version=2.0";
                         }
-                        CompanyCode = C.Str(splittedvalue[1]);
-                        DBCode = C.Str(splittedvalue[2]);
-                        MachineType = C.Str(splittedvalue[3]);
-                        str = "tbl_TA_hardware|" + XMLformat + "," + CompanyCode + "," + MachineType;
+                        CompanyCode = splittedvalue[1];
+                        DBCode = splittedvalue[2];
+                        MachineType = splittedvalue[3];
+                        requestBody = "tbl_TA_hardware|" + XMLformat + "," + CompanyCode + "," + MachineType;
                     }
 
                     int index = 0;
@@ -120,19 +120,19 @@ namespace Sync_WebRequest
                     req.Method = "Post";
                     req.Credentials = CredentialCache.DefaultCredentials;
 
-                    byte[] bytes = System.Text.Encoding.UTF8.GetBytes(str);
+                    byte[] bytes = System.Text.Encoding.UTF8.GetBytes(requestBody);
                     req.ContentLength = bytes.Length;
 
                     Stream os = req.GetRequestStream();
                     os.Write(bytes, 0, bytes.Length);
                     os.Close();
 
-                    HttpWebResponse s = (HttpWebResponse)req.GetResponse();
+                    HttpWebResponse webResponse = (HttpWebResponse)req.GetResponse();
 
-                    StreamReader r = new StreamReader(s.GetResponseStream());
-                    string newdata = r.ReadToEnd();
-                    r.Close();
-                    s.Close();
+                    StreamReader responseReader = new StreamReader(webResponse.GetResponseStream());
+                    string newdata = responseReader.ReadToEnd();
+                    responseReader.Close();
+                    webResponse.Close();
                     index = newdata.IndexOf("</NewDataSet>");
 
                     if (index > 0)
@@ -144,20 +144,20 @@ namespace Sync_WebRequest
 
                         Sqlce.UpdateData(hash, out result);
 
-                        string ss = newdata.Substring(newdata.IndexOf("<NewDataSet>"), (index + 13) - newdata.IndexOf("<NewDataSet>"));
+                        string serverXml = newdata.Substring(newdata.IndexOf("<NewDataSet>"), (index + 13) - newdata.IndexOf("<NewDataSet>"));
                         _aRE = new AutoResetEvent(false);
                         DataSet NewServerDataSet = new DataSet();
-                        NewServerDataSet.ReadXml(new StringReader(ss), XmlReadMode.ReadSchema);
+                        NewServerDataSet.ReadXml(new StringReader(serverXml), XmlReadMode.ReadSchema);
                         if (!C.IsEmpty(NewServerDataSet))
                         {
 
                             for (int i = 0; i < NewServerDataSet.Tables.Count; i++)
                             {
-                                DataTable ResultDataTable = NewServerDataSet.Tables[NewServerDataSet.Tables[i].TableName.ToString()];
+                                DataTable ResultDataTable = NewServerDataSet.Tables[NewServerDataSet.Tables[i].TableName];
                                 hash["Type"] = "DataSet";
                                 dslocal = Sqlce.SelectDataSet(hash, out result);
 
-                                dtLocal = dslocal.Tables[dslocal.Tables[i].TableName.ToString()];
+                                dtLocal = dslocal.Tables[dslocal.Tables[i].TableName];
                                 if (dtLocal.TableName == "tbl_TA_hardware")
                                 {
                                     hash["TABLE"] = "Hardware";
@@ -204,7 +204,7 @@ namespace Sync_WebRequest
                     if (MachineType == "Debug")
                     {
                         LogMsg.Message = LogMsg.Message + Environment.NewLine;
-                        LogMsg.Message = LogMsg.Message + "Request sent at " + DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt") + " Type: " + str + Environment.NewLine;
+                        LogMsg.Message = LogMsg.Message + "Request sent at " + DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt") + " Type: " + requestBody + Environment.NewLine;
                         LogMsg.Message = LogMsg.Message + "Response received at " + DateTime.Now.ToString("dd/MM/yyyy hh:mm:ss tt") + " Type " + newdata + Environment.NewLine + Environment.NewLine;
                     }
                 }
@@ -221,7 +221,7 @@ namespace Sync_WebRequest
             HybridDictionary hash = new HybridDictionary();
             hash["Type"] = "DeleteOldTimeLog";
             hash["CompanyId"] = companyid;
-            Sqlce.DeleteData(hash, out z);
+            Sqlce.DeleteData(hash, out queryResult);
         }
 
         private void UpdateEmployee_fid()
@@ -230,18 +230,18 @@ namespace Sync_WebRequest
             {
                 HybridDictionary hash = new HybridDictionary();
                 hash["Type"] = "TimeLogWithoutEmployeeFid";
-                DataSet ds = Sqlce.SelectAdminDataSet(hash, out z);
-                DataTable tlempfid = ds.Tables[0];
+                DataSet ds = Sqlce.SelectAdminDataSet(hash, out queryResult);
+                DataTable timeLogsWithoutEmployee = ds.Tables[0];
                 DataTable employee = ds.Tables[1];
-                string oldid = "";
+                string previousDeviceCode = "";
                 string empdevicecode = "";
                 SqlCeConnection MyConn = new SqlCeConnection(AppManager.ConnectionString);
                 MyConn.Open();
-                for (int i = 0; i < tlempfid.Rows.Count; i++)
+                for (int i = 0; i < timeLogsWithoutEmployee.Rows.Count; i++)
                 {
                     
-                    empdevicecode = C.Str(tlempfid.Rows[i]["employeedevicecode"]);
-                    if (empdevicecode != oldid)
+                    empdevicecode = C.Str(timeLogsWithoutEmployee.Rows[i]["employeedevicecode"]);
+                    if (empdevicecode != previousDeviceCode)
                     {
                         employee.DefaultView.RowFilter = "employeedevicecode='" + empdevicecode + "'";
                         if (employee.DefaultView.Count > 0)
@@ -256,14 +256,14 @@ namespace Sync_WebRequest
                                 objcmd.Prepare();
 
 
-                                objcmd.Parameters["@_employee_fid"].Value = C.Int(employee_pid);
-                                objcmd.Parameters["@_company_fid"].Value = C.Int(company_fid);
+                                objcmd.Parameters["@_employee_fid"].Value = employee_pid;
+                                objcmd.Parameters["@_company_fid"].Value = company_fid;
                                 objcmd.Parameters["@_employeedevicecode"].Value = empdevicecode;
                                 objcmd.ExecuteNonQuery();
                             }
                         }
                     }
-                    oldid = empdevicecode;
+                    previousDeviceCode = empdevicecode;
                 }
                 {
                     SqlCeCommand objcmd = new SqlCeCommand("update tbl_ta_timelog set company_fid=null, employee_fid=null where employeedevicecode not in(select employeedevicecode from tbl_employee) and uploded=0", MyConn);
@@ -283,7 +283,7 @@ namespace Sync_WebRequest
             {
                 HybridDictionary hash = new HybridDictionary();
                 hash["Type"] = "AdminDataSet";
-                DataSet ds = Sqlce.SelectAdminDataSet(hash, out z);
+                DataSet ds = Sqlce.SelectAdminDataSet(hash, out queryResult);
                 DataTable company =ds.Tables[0];
                 DataTable appuser = ds.Tables[1];
                 int company_pid = 0;
@@ -303,9 +303,9 @@ namespace Sync_WebRequest
                                 objcmd.Parameters.Add(new SqlCeParameter("@_loginpassword", SqlDbType.NVarChar));
                                 objcmd.Prepare();
 
-                                objcmd.Parameters["@_companyid"].Value =  C.Int( company_pid);
-                                objcmd.Parameters["@_loginusername"].Value =  C.Str("admin");
-                                objcmd.Parameters["@_loginpassword"].Value =  C.Str("123");
+                                objcmd.Parameters["@_companyid"].Value = company_pid;
+                                objcmd.Parameters["@_loginusername"].Value = "admin";
+                                objcmd.Parameters["@_loginpassword"].Value = "123";
                                 objcmd.ExecuteNonQuery();
                             }
                             MyConn.Close();
@@ -397,14 +397,14 @@ namespace Sync_WebRequest
                     StringBuilder sbUpdate = new StringBuilder();
                     StringBuilder sbInsert = new StringBuilder();
                     StringBuilder sbDelete = new StringBuilder();
-                    ArrayList dtOutData = new ArrayList();
+                    ArrayList columns = new ArrayList();
                     for (int i = 0; i < ResultDataTable_Local.Columns.Count; i++)
                     {
-                        dtOutData.Add(ResultDataTable_Local.Columns[i]);
+                        columns.Add(ResultDataTable_Local.Columns[i]);
                     }
-                    for (int i = 0; i < dtOutData.Count; i++)
+                    for (int i = 0; i < columns.Count; i++)
                     {
-                        scolumnname = C.Str(dtOutData[i]);
+                        scolumnname = C.Str(columns[i]);
                         if (scolumnname.Contains("pid"))
                         {
                             break;
@@ -413,9 +413,9 @@ namespace Sync_WebRequest
                     if (C.Str(hashTemp["Type"]) == "TimeLog")
                     {
 
-                        for (int i = 0; i < dtOutData.Count; i++)
+                        for (int i = 0; i < columns.Count; i++)
                         {
-                            tcolumnname = C.Str(dtOutData[i]);
+                            tcolumnname = C.Str(columns[i]);
                             if (tcolumnname.Contains("employee"))
                             {
                                 break;
@@ -440,7 +440,7 @@ namespace Sync_WebRequest
                                 {
                                     DataRow[] dr1 = LocalDataTable.Select(scolumnname + "= " + ResultDataTable_Server.Rows[j][scolumnname]);
 
-                                    bool isCheck = false;
+                                    bool isChanged = false;
                                     for (int k = 0; k < LocalDataTable.Columns.Count; k++)
                                     {
                                         string comnname = LocalDataTable.Columns[k].ColumnName;
@@ -450,26 +450,26 @@ namespace Sync_WebRequest
                                             {
                                                 if (C.Str(dr1[0][comnname]) != C.Str(ResultDataTable_Server.Rows[j][comnname]))
                                                 {
-                                                    isCheck = true;
+                                                    isChanged = true;
                                                 }
                                             }
                                     }
-                                    if (isCheck == true)
+                                    if (isChanged == true)
                                     {
                                         output = "";
                                         string sqlUpdate = "";
                                         ColumnName = "";
                                         ColumnValue = "";
                                         hash["Type"] = "Update";
-                                        string[] gdata;
+                                        string[] gridData;
 
-                                        gdata = ReadUpdateDataFromGrid(dtOutData, ResultDataTable_Server, C.Int(ResultDataTable_Server.Rows[j][scolumnname]));
+                                        gridData = ReadUpdateDataFromGrid(columns, ResultDataTable_Server, C.Int(ResultDataTable_Server.Rows[j][scolumnname]));
 
-                                        hash["GridData"] = gdata;
+                                        hash["GridData"] = gridData;
 
-                                        for (int i = 0; i < gdata.Length; i++)
+                                        for (int i = 0; i < gridData.Length; i++)
                                         {
-                                            ColumnValue = ColumnValue + C.Str(gdata[i].Trim() + ",");
+                                            ColumnValue = ColumnValue + gridData[i].Trim() + ",";
                                         }
                                         if (ColumnValue.Length > 1)
                                         {
@@ -477,19 +477,19 @@ namespace Sync_WebRequest
                                         }
                                         if (ColumnValue.Contains("_pid"))
                                         {
-                                            string[] sb = ColumnValue.Split(',');
-                                            for (int i = 0; i < sb.Length; i++)
+                                            string[] parts = ColumnValue.Split(',');
+                                            for (int i = 0; i < parts.Length; i++)
                                             {
-                                                sqlWhere = sb[i].Trim().ToString();
+                                                sqlWhere = parts[i].Trim();
                                                 if (sqlWhere.Contains("_pid"))
                                                 {
                                                     break;
                                                 }
                                             }
                                         }
-                                        string value1 = ColumnValue.Replace(sqlWhere + ",", "").Replace("null", "''");
-                                        string value = value1.TrimStart(',');
-                                        sqlUpdate = sqlUpdate + "UPDATE " + ResultDataTable_Server.TableName + " SET " + value + " WHERE " + sqlWhere + ";";
+                                        string setValues = ColumnValue.Replace(sqlWhere + ",", "").Replace("null", "''");
+                                        string setClause = setValues.TrimStart(',');
+                                        sqlUpdate = sqlUpdate + "UPDATE " + ResultDataTable_Server.TableName + " SET " + setClause + " WHERE " + sqlWhere + ";";
                                         sbUpdate.Append(sqlUpdate);
                                     }
                                 }
@@ -500,31 +500,31 @@ namespace Sync_WebRequest
                                     ColumnName = "";
                                     ColumnValue = "";
                                     hash["Type"] = "Insert";
-                                    string[] gdata;
-                                    string[] cdata;
-                                    gdata = ReadDataFromGrid(dtOutData, ResultDataTable_Server, C.Int(ResultDataTable_Server.Rows[j][scolumnname]));
-                                    cdata = ReadDataFromTable(dtOutData);
-                                    hash["GridData"] = gdata;
-                                    hash["HashData"] = cdata;
-                                    for (int i = 0; i < gdata.Length; i++)
+                                    string[] gridData;
+                                    string[] columnNames;
+                                    gridData = ReadDataFromGrid(columns, ResultDataTable_Server, C.Int(ResultDataTable_Server.Rows[j][scolumnname]));
+                                    columnNames = ReadDataFromTable(columns);
+                                    hash["GridData"] = gridData;
+                                    hash["HashData"] = columnNames;
+                                    for (int i = 0; i < gridData.Length; i++)
                                     {
-                                        ColumnValue = ColumnValue + C.Str(gdata[i].Trim() + ",");
+                                        ColumnValue = ColumnValue + gridData[i].Trim() + ",";
                                     }
                                     if (ColumnValue.Length > 1)
                                     {
                                         ColumnValue = ColumnValue.Substring(0, ColumnValue.Length - 1);
                                     }
-                                    for (int i = 0; i < cdata.Length; i++)
+                                    for (int i = 0; i < columnNames.Length; i++)
                                     { 
-                                        ColumnName = ColumnName + C.Str(cdata[i].Trim() + ",");
+                                        ColumnName = ColumnName + columnNames[i].Trim() + ",";
                                     }
                                     if (ColumnName.Length > 1)
                                     {
                                         ColumnName = ColumnName.Substring(0, ColumnName.Length - 1);
                                     }
 
-                                    string Value = ColumnValue.Replace("null", "''");
-                                    sqlInsert = sqlInsert + "INSERT INTO " + ResultDataTable_Server.TableName + "(" + ColumnName + ")Values(" + Value + ");";
+                                    string values = ColumnValue.Replace("null", "''");
+                                    sqlInsert = sqlInsert + "INSERT INTO " + ResultDataTable_Server.TableName + "(" + ColumnName + ")Values(" + values + ");";
                                     sbInsert.Append(sqlInsert);
                                 }
                             }
@@ -549,12 +549,12 @@ namespace Sync_WebRequest
                                 ColumnValue = "";
                                 sql = "";
                                 hash["Type"] = "Delete";
-                                string[] cdata;
-                                cdata = ReadDataFromTable(dtOutData);
-                                hash["HashData"] = cdata;
-                                for (int i = 0; i < cdata.Length; i++)
+                                string[] columnNames;
+                                columnNames = ReadDataFromTable(columns);
+                                hash["HashData"] = columnNames;
+                                for (int i = 0; i < columnNames.Length; i++)
                                 {
-                                        ColumnName = ColumnName + C.Str(cdata[i].Trim() + ",");
+                                        ColumnName = ColumnName + columnNames[i].Trim() + ",";
                                 }
                                 if (ColumnName.Length > 1)
                                 {
@@ -564,10 +564,10 @@ namespace Sync_WebRequest
                                 if (ColumnName.Contains("_pid"))
                                 {
                                     sqlWhere = "";
-                                    string[] sb = ColumnName.Split(',');
-                                    for (int i = 0; i < sb.Length; i++)
+                                    string[] parts = ColumnName.Split(',');
+                                    for (int i = 0; i < parts.Length; i++)
                                     {
-                                        sqlWhere = sb[i].Trim().ToString();
+                                        sqlWhere = parts[i].Trim();
                                         if (sqlWhere.Contains("_pid"))
                                         {
                                             break;
@@ -590,80 +590,80 @@ namespace Sync_WebRequest
                 automanual.WriteEventlog("getDifferentRecords Method :" + ex.Message);
             }
         }
-        public string[] ReadDataFromGrid(ArrayList dtOutData, DataTable ResultDataTableServer, int Id)
+        public string[] ReadDataFromGrid(ArrayList columns, DataTable ResultDataTableServer, int Id)
         {
             rowId = "";
-            for (int i = 0; i < dtOutData.Count; i++)
+            for (int i = 0; i < columns.Count; i++)
             {
-                rowId = C.Str(dtOutData[i]);
+                rowId = C.Str(columns[i]);
                 if (rowId.Contains("pid"))
                 {
                     break;
                 }
             }
-            ResultDataTableServer.DefaultView.RowFilter = C.Str(rowId) + "=" + Id;
-            string[] data = new string[dtOutData.Count];
+            ResultDataTableServer.DefaultView.RowFilter = rowId + "=" + Id;
+            string[] data = new string[columns.Count];
             StringBuilder sb = new StringBuilder();
 
-            for (int i = 0; i < dtOutData.Count; i++)
+            for (int i = 0; i < columns.Count; i++)
             {
                 sb.Length = 0;
-                if (dtOutData[i].ToString().Contains("pid") || dtOutData[i].ToString().Contains("fid"))
+                if (columns[i].ToString().Contains("pid") || columns[i].ToString().Contains("fid"))
                 {
-                    sb.Append(C.Int(ResultDataTableServer.DefaultView[0][C.Str(dtOutData[i])]));
+                    sb.Append(C.Int(ResultDataTableServer.DefaultView[0][C.Str(columns[i])]));
                 }
-                else if (C.Str(dtOutData[i]) == "fname" || C.Str(dtOutData[i]) == "mname" || C.Str(dtOutData[i]) == "lname" || C.Str(dtOutData[i]) == "departmentname")
+                else if (C.Str(columns[i]) == "fname" || C.Str(columns[i]) == "mname" || C.Str(columns[i]) == "lname" || C.Str(columns[i]) == "departmentname")
                 {
-                    string name = "'" + C.Str(ResultDataTableServer.DefaultView[0][C.Str(dtOutData[i])]).Replace("'", "''") + "'";
+                    string name = "'" + C.Str(ResultDataTableServer.DefaultView[0][C.Str(columns[i])]).Replace("'", "''") + "'";
                     sb.Append(name);
                 }
                 else
                 {
-                    sb.Append(C.DBStr(ResultDataTableServer.DefaultView[0][C.Str(dtOutData[i])]));
+                    sb.Append(C.DBStr(ResultDataTableServer.DefaultView[0][C.Str(columns[i])]));
                 }
                 data[i] = sb.ToString();
             }
             return data;
         }
-        public string[] ReadDataFromTable(ArrayList dtHash)
+        public string[] ReadDataFromTable(ArrayList columns)
         {
-            string[] data = new string[dtHash.Count];
+            string[] data = new string[columns.Count];
             StringBuilder sb1 = new StringBuilder();
 
-            for (int i = 0; i < dtHash.Count; i++)
+            for (int i = 0; i < columns.Count; i++)
             {
                 sb1.Length = 0;
-                sb1.Append(dtHash[i]);
+                sb1.Append(columns[i]);
                 data[i] = sb1.ToString();
             }
             return data;
         }
-        public string[] ReadUpdateDataFromGrid(ArrayList dtOutData, DataTable ResultDataTableServer, int Id)
+        public string[] ReadUpdateDataFromGrid(ArrayList columns, DataTable ResultDataTableServer, int Id)
         {
             rowId = "";
-            for (int i = 0; i < dtOutData.Count; i++)
+            for (int i = 0; i < columns.Count; i++)
             {
-                rowId = C.Str(dtOutData[i]);
+                rowId = C.Str(columns[i]);
                 if (rowId.Contains("pid"))
                 {
                     break;
                 }
             }
-            ResultDataTableServer.DefaultView.RowFilter = C.Str(rowId) + "=" + Id;
-            string[] data = new string[dtOutData.Count];
+            ResultDataTableServer.DefaultView.RowFilter = rowId + "=" + Id;
+            string[] data = new string[columns.Count];
 
             StringBuilder sb1 = new StringBuilder();
-            for (int i = 0; i < dtOutData.Count; i++)
+            for (int i = 0; i < columns.Count; i++)
             {
                 sb1.Length = 0;
-                if (C.Str(dtOutData[i]) == "fname" || C.Str(dtOutData[i]) == "mname" || C.Str(dtOutData[i]) == "lname" || C.Str(dtOutData[i]) == "departmentname")
+                if (C.Str(columns[i]) == "fname" || C.Str(columns[i]) == "mname" || C.Str(columns[i]) == "lname" || C.Str(columns[i]) == "departmentname")
                 {
-                    string name = "'" + C.Str(ResultDataTableServer.DefaultView[0][C.Str(dtOutData[i])]).Replace("'", " ") + "'"; // replace to spaces
-                    sb1.Append(C.Str(dtOutData[i]) + "=" + name);
+                    string name = "'" + C.Str(ResultDataTableServer.DefaultView[0][C.Str(columns[i])]).Replace("'", " ") + "'"; // replace to spaces
+                    sb1.Append(C.Str(columns[i]) + "=" + name);
                 }
                 else
                 {
-                    sb1.Append(C.Str(dtOutData[i]) + "=" + C.DBStr(ResultDataTableServer.DefaultView[0][C.Str(dtOutData[i])]));
+                    sb1.Append(C.Str(columns[i]) + "=" + C.DBStr(ResultDataTableServer.DefaultView[0][C.Str(columns[i])]));
                 }
                 data[i] = sb1.ToString();
             }
@@ -676,7 +676,7 @@ namespace Sync_WebRequest
             {
 
                 int i = 0;
-                string zresult = "";
+                string localResult = "";
                 try
                 {
                     LogMsg.Message = LogMsg.Message + Environment.NewLine + Environment.NewLine;
@@ -686,43 +686,43 @@ namespace Sync_WebRequest
                     string value = sender.ToString();
                     string[] splittedvalue = value.Split('|');
 
-                    string URL = C.Str(splittedvalue[0]);
-                    string CompanyCode = C.Str(splittedvalue[1]);
+                    string URL = splittedvalue[0];
+                    string CompanyCode = splittedvalue[1];
                     XMLformat = "";
                     hash["Type"] = "TimeLog_server";
                     dt = Sqlce.SelectData(hash, out result);
-                    DataTable dt11 = dt.Clone();
-                    dt11.Clear();
+                    DataTable firstRows = dt.Clone();
+                    firstRows.Clear();
 
                     if (dt.Rows.Count >= 500)
                     {
                         for (int j = 0; j < 500; j++)
                         {
-                            dt11.ImportRow(dt.Rows[j]);
+                            firstRows.ImportRow(dt.Rows[j]);
                         }
                         dt.Rows.Clear();
-                        dt = dt11;
+                        dt = firstRows;
                     }
 
                     if (dt.Rows.Count > 0)
                     {
                         XMLformat = ConvertDataTableToXML(dt);
 
-                        string str = "";
+                        string requestBody = "";
                         if (splittedvalue.Length <= 3)
                         {
-                            str = XMLformat + "," + CompanyCode;
+                            requestBody = XMLformat + "," + CompanyCode;
                         }
                         else
                         {
-                            str = XMLformat + "," + CompanyCode + "," + splittedvalue[3];
+                            requestBody = XMLformat + "," + CompanyCode + "," + splittedvalue[3];
                         }
 
                         HttpWebRequest req = (HttpWebRequest)WebRequest.Create(URL);
                         req.Method = "Post";
                         req.Credentials = CredentialCache.DefaultCredentials;
 
-                        byte[] bytes = System.Text.Encoding.UTF8.GetBytes(str);
+                        byte[] bytes = System.Text.Encoding.UTF8.GetBytes(requestBody);
                         req.ContentLength = bytes.Length;
 
                         Stream os = req.GetRequestStream();
@@ -733,25 +733,25 @@ namespace Sync_WebRequest
                         reader = new StreamReader(response.GetResponseStream());
                         string newdata = reader.ReadToEnd();
                         // Check whole response errors
-                        string pid = newdata.Substring(0, 5).Trim();
-                        TestWorking(TestPath, "Value from Server :" + pid);
-                        if (C.Int(pid) > 0)
+                        string acceptedCount = newdata.Substring(0, 5).Trim();
+                        TestWorking(TestPath, "Value from Server :" + acceptedCount);
+                        if (C.Int(acceptedCount) > 0)
                         {
                             //  Update the local database recordss           
                             hash["Type"] = "Insert";
                             hash["dtLocalTL"] = dt;
-                            zresult = "-1";
+                            localResult = "-1";
                             int attempt = 0;
-                            while (zresult == "-1" && attempt < 3)
+                            while (localResult == "-1" && attempt < 3)
                             {
                                 attempt += 1;
-                                Sqlce.TimeLogInsertData(hash, out zresult);
-                                if (zresult != "-1")
+                                Sqlce.TimeLogInsertData(hash, out localResult);
+                                if (localResult != "-1")
                                     break;
                             }
 
-                            LogMsg.Message = LogMsg.Message + " __ " + pid.ToString() + " Remote & (" + zresult + " Local in attempt " + attempt + ") Timelog record updated.";
-                            automanual.WriteEventlog(" __ " + pid.ToString() + " Remote & (" + zresult + " Local) Timelog record updated.");
+                            LogMsg.Message = LogMsg.Message + " __ " + acceptedCount + " Remote & (" + localResult + " Local in attempt " + attempt + ") Timelog record updated.";
+                            automanual.WriteEventlog(" __ " + acceptedCount + " Remote & (" + localResult + " Local) Timelog record updated.");
                         }
                         else
                         {
@@ -789,7 +789,7 @@ namespace Sync_WebRequest
             ds.Merge(dtBuildSQL, true, MissingSchemaAction.AddWithKey);
             for (int t = 0; t < ds.Tables.Count; t++)
             {
-                ds.Tables[t].TableName = Convert.ToString("Table" + t).Replace("0", "");
+                ds.Tables[t].TableName = ("Table" + t).Replace("0", "");
                 foreach (DataColumn column in ds.Tables[t].Columns)
                 {
                     column.ColumnMapping = MappingType.Attribute;
