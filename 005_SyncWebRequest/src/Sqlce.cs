@@ -18,7 +18,7 @@ namespace Sync_WebRequest
     {
         #region SqlCe variable
 
-        public static String s = "";
+        public static String executeResult = "";
 
         /// <summary>
         /// The conn string
@@ -76,7 +76,6 @@ namespace Sync_WebRequest
            
 
 
-            DataTable dt = new DataTable();
             result = "";
             String mySelectQuery = "";
 
@@ -208,8 +207,7 @@ namespace Sync_WebRequest
                 mySelectQuery = "select * from tbl_TA_TimeLog where log_hardware_fid=" + hardwareid + " and company_fid=" + AppManager.CompanyID;
             }
 
-            dt = ExecuteDataTable(mySelectQuery, out s);
-            return dt;
+            return ExecuteDataTable(mySelectQuery, out executeResult);
         }
 
         /// <summary>
@@ -220,7 +218,6 @@ namespace Sync_WebRequest
         /// <returns></returns>
         public static DataSet SelectDataSet(object o, out String result)
         {
-            DataSet ds = new DataSet();
              result = "";
 
             String MySelectQuery = "";
@@ -230,8 +227,7 @@ namespace Sync_WebRequest
             {
                 MySelectQuery = "select company_pid,companycode,companyname from tbl_company$select hardware_pid, hardwarename, hardwarecode, hardwarenumber, hardwareconnectiontype, hardwareIPaddress, hardwareboundrate, hardwaretype, hardwarefacilityno,hardwarefacilityname, location_fid, company_fid, hardwareport, hardwarevendor,type, dbPath, dbUsername, dbPassword, dbTablename,  dbFieldnames, primaryKey, dbName, fetchdatafordevice from tbl_TA_hardware$select company_fid,branch_pid,branchcode,branchname,branchcity,branchstate from tbl_ta_branch$select * from tbl_department$select * from tbl_TA_location$select * from tbl_employee";
             }
-            ds = ExecuteDataSet(MySelectQuery, out s);
-            return ds;
+            return ExecuteDataSet(MySelectQuery, out executeResult);
         }
         /// <summary>
         /// Selects the admin data set.
@@ -241,7 +237,6 @@ namespace Sync_WebRequest
         /// <returns></returns>
         public static DataSet SelectAdminDataSet(object o, out String result)
         {
-            DataSet ds = new DataSet();
             result = "";
 
                 String MySelectQuery = "";
@@ -256,26 +251,23 @@ namespace Sync_WebRequest
                 {
                     MySelectQuery = "select * from tbl_ta_timelog where coalesce(employee_fid,0)=0 order by employeedevicecode;select * from tbl_employee";
                 }
-                ds = ExecuteAdminDataSet(MySelectQuery, out s);
-           
-            return ds;
+                return ExecuteAdminDataSet(MySelectQuery, out executeResult);
         }
         /// <summary>
         /// Executes the admin data set.
         /// </summary>
         /// <param name="strsql">The strsql.</param>
-        /// <param name="s">The s.</param>
+        /// <param name="result">The result.</param>
         /// <returns></returns>
-        public static DataSet ExecuteAdminDataSet(String strsql, out string s)
+        public static DataSet ExecuteAdminDataSet(String strsql, out string result)
         {
             DataSet ds = new DataSet();
-            s = "";
+            result = "";
             string[] MultipleQuery = new string[0];
-            string SqlQ = strsql;
             SqlCeConnection myAccessConnection;
             SqlCeDataAdapter myAccessAdapter;
             DataTable dt;
-            MultipleQuery = SqlQ.Split(';');
+            MultipleQuery = strsql.Split(';');
             myAccessConnection = new SqlCeConnection(AppManager.ConnectionString);
             myAccessConnection.Open();
             foreach (String mysql in MultipleQuery)
@@ -312,12 +304,12 @@ namespace Sync_WebRequest
         /// Executes the data table.
         /// </summary>
         /// <param name="strsql">The strsql.</param>
-        /// <param name="s">The s.</param>
+        /// <param name="result">The result.</param>
         /// <returns></returns>
-        public static DataTable ExecuteDataTable(String strsql, out string s)
+        public static DataTable ExecuteDataTable(String strsql, out string result)
         {
             DataTable dt = new DataTable();
-            s = "";
+            result = "";
             try
             {
                 SqlCeConnection myAccessConnection = new SqlCeConnection(AppManager.ConnectionString);
@@ -345,28 +337,27 @@ namespace Sync_WebRequest
         /// Executes the data set.
         /// </summary>
         /// <param name="strsql">The strsql.</param>
-        /// <param name="s">The s.</param>
+        /// <param name="result">The result.</param>
         /// <returns></returns>
-        public static DataSet ExecuteDataSet(String strsql, out string s)
+        public static DataSet ExecuteDataSet(String strsql, out string result)
         {
             DataSet ds = new DataSet();
-            s = "";
-            string myQuery = strsql;
+            result = "";
             int no = 0;
             string[] MultipleQuery = new string[0];
-            MultipleQuery = myQuery.Split('$');
+            MultipleQuery = strsql.Split('$');
             foreach (String mysql in MultipleQuery)
             {
-                int howmany = MultipleQuery[no].LastIndexOf(" ");
-                string mysql1 = MultipleQuery[no].ToString();
-                string mystr = mysql1.Substring(howmany, mysql1.Length - howmany);
+                int lastSpace = MultipleQuery[no].LastIndexOf(" ");
+                string query = MultipleQuery[no];
+                string tableName = query.Substring(lastSpace, query.Length - lastSpace);
                 try
                 {
                     SqlCeConnection myAccessConnection = new SqlCeConnection(AppManager.ConnectionString);
-                    SqlCeDataAdapter myAccessAdapter = new SqlCeDataAdapter(mysql1, myAccessConnection);
+                    SqlCeDataAdapter myAccessAdapter = new SqlCeDataAdapter(query, myAccessConnection);
                     try
                     {
-                        DataTable dt1 = new DataTable(mystr.Trim());
+                        DataTable dt1 = new DataTable(tableName.Trim());
 
                          myAccessConnection.Open();
                          myAccessAdapter.Fill(dt1);
@@ -516,10 +507,10 @@ namespace Sync_WebRequest
 
             if (C.Str(ht["Type"]) == "Insert")
             {
-                String[] str = (String[])ht["GridData"];
-                for (int i = 0; i < str.Length; i++)
+                String[] gridData = (String[])ht["GridData"];
+                for (int i = 0; i < gridData.Length; i++)
                 {
-                    ColumnValue = ColumnValue + C.Str(str[i].Trim() + ",");
+                    ColumnValue = ColumnValue + gridData[i].Trim() + ",";
                 }
                 if (ColumnValue.Length > 1)
                 {
@@ -529,7 +520,7 @@ namespace Sync_WebRequest
                 arrHashData = (String[])ht["HashData"];
                 for (int j = 0; j < arrHashData.Length; j++)
                 {
-                    ColumnName = ColumnName + C.Str(arrHashData[j].Trim() + ",");
+                    ColumnName = ColumnName + arrHashData[j].Trim() + ",";
                 }
                 if (ColumnName.Length > 1)
                 {
@@ -714,13 +705,13 @@ namespace Sync_WebRequest
         /// Updates the database.
         /// </summary>
         /// <param name="strsql">The strsql.</param>
-        /// <param name="s">The s.</param>
+        /// <param name="error">The error.</param>
         /// <returns></returns>
-        public static int UpdateDB(string strsql, out string s, String ConnString)
+        public static int UpdateDB(string strsql, out string error, String ConnString)
         {
             SqlConnection myConnection = new SqlConnection();
             SqlCommand myCommand = new SqlCommand();
-            s = "";
+            error = "";
             myConnection.ConnectionString = ConnString;
             myCommand.Connection = myConnection;
             myCommand.CommandText = strsql;
@@ -730,14 +721,14 @@ namespace Sync_WebRequest
             myCommand.Transaction = myTrans;
             try
             {
-                int mya = myCommand.ExecuteNonQuery();
+                int rowsAffected = myCommand.ExecuteNonQuery();
                 myTrans.Commit();
-                return (mya);
+                return (rowsAffected);
 
             }
             catch (Exception e)
             {
-                s = e.Message.ToString();
+                error = e.Message;
                 AutoManualDowload.StaticWriteEventlog("UpdateDB :" + e.Message);
                 myTrans.Rollback();
                 if (myTrans.Connection != null && (myTrans.Connection.State != ConnectionState.Closed || myTrans.Connection.State != ConnectionState.Broken))
@@ -763,16 +754,13 @@ namespace Sync_WebRequest
         /// <returns></returns>
         public static String GetTimelogPid(DataTable dtTimeLog)
         {
-            String strPid = "";
             StringBuilder sbPid = new StringBuilder();
 
             for (int i = 0; i < dtTimeLog.Rows.Count; i++)
             {
                 sbPid.Append("," + dtTimeLog.Rows[i]["Timelog_pid"]);
             }
-            strPid = sbPid.ToString();
-
-            return strPid;
+            return sbPid.ToString();
         }
 
     }
