@@ -24,7 +24,7 @@ namespace Sync_WebRequest
         /// local first means an unsubscribe between the null check and the call cannot cause a null
         /// invocation.
         /// </summary>
-        private void OnEvent(int j,int total)
+        private void OnEvent(int row,int total)
         {
             
           
@@ -34,7 +34,7 @@ namespace Sync_WebRequest
             {
 
                
-                handler(this, new ProgressEventArgs{ProgressCount = j,ProgressTotal=total });
+                handler(this, new ProgressEventArgs{ProgressCount = row,ProgressTotal=total });
             }
         }
 
@@ -79,20 +79,20 @@ namespace Sync_WebRequest
                 File.AppendAllText(TestPath, Message);
             }
         }
-        public void download(object sender, out string result1)
+        public void download(object sender, out string result)
         {
             
             // Downloads are serialized because Hash, dtOutData, dtEmployeeData, CompanyId and
             // strlog are instance fields overwritten by every call.
             lock (lockObject_download)
             {               
-                 // result1 is assigned before the try block, so an out value exists on every exit
+                 // result is assigned before the try block, so an out value exists on every exit
                  // path, including exceptions and early returns.
-                 result1 = "";
+                 result = "";
                 try
                 {
                     TestWorking(TestPath, DateTime.Now + "Download Started" + Environment.NewLine);
-                    // Anything other than a HybridDictionary is ignored and leaves result1 empty.
+                    // Anything other than a HybridDictionary is ignored and leaves result empty.
                     if (sender is HybridDictionary)
                     {
                         Hash = (HybridDictionary)sender;
@@ -117,7 +117,7 @@ namespace Sync_WebRequest
                         TestWorking(TestPath, DateTime.Now + "IP =" + hardwareIpAddress
                            + "Vendor=" + hardwareVendor + Environment.NewLine);                      
                         // A device with company id 0 is not downloaded at all. The method returns
-                        // with result1 empty and no terminal connection made.
+                        // with result empty and no terminal connection made.
                         if (C.Str(company_fid) == "0" || C.Str(company_fid) == "")
                         {
                             TestWorking(DateTime.Now + "Company Id=0, hardwareIpAddress=" + hardwareIpAddress
@@ -1193,7 +1193,7 @@ namespace Sync_WebRequest
                         else
                         {
                             // An unsupported vendor is logged to the event log and returns before
-                            // any saving, leaving result1 empty.
+                            // any saving, leaving result empty.
                             chatdata["StatusType"] = "Connecting";
                             chatdata["Status"] = "error";
                             chatdata["extra"] = "";
@@ -1211,33 +1211,33 @@ namespace Sync_WebRequest
                         // the duplicate check compares only against data stored by earlier runs.
                         DataTable dtcurrentdata = GetTimeLogCurrentDataIPBased(hardwareID);
                         //*****************CreateSql***********************************
-                        HybridDictionary chatdata1 = new HybridDictionary();
-                        chatdata1["Mode"] = "D";
+                        HybridDictionary saveRequest = new HybridDictionary();
+                        saveRequest["Mode"] = "D";
 
-                        chatdata1["Type"] = "SaveLogData";
-                        chatdata1["DataI"] = dtOutData;
-                        chatdata1["hardwareId"] = hardwareID;
-                        chatdata1["hardwareipaddress"] = hardwareIpAddress;
-                        chatdata1["companyid"] = C.Str(company_fid);
-                        chatdata1["currenttime"] = dtcurrentdata;
+                        saveRequest["Type"] = "SaveLogData";
+                        saveRequest["DataI"] = dtOutData;
+                        saveRequest["hardwareId"] = hardwareID;
+                        saveRequest["hardwareipaddress"] = hardwareIpAddress;
+                        saveRequest["companyid"] = C.Str(company_fid);
+                        saveRequest["currenttime"] = dtcurrentdata;
                         // The maximum timelog_pid is taken before CreateUpdate inserts. The id
-                        // returned in result1 is therefore the last id that existed before this
+                        // returned in result is therefore the last id that existed before this
                         // download, and callers can treat rows above it as new.
                         GetMaxTimelogid(out maxTimelogId);
-                        CreateUpdate(chatdata1, out saveResult);
+                        CreateUpdate(saveRequest, out saveResult);
                         TestWorking(TestPath, DateTime.Now + " Out of Update");
                         // saveResult is "1" only when the last executed insert affected one row. With
                         // no inserts it stays "" and the no-new-data message is shown.
                         if (saveResult == "1")
                         {
-                            // result1 has the form "maxid,hardwareName", for example "120,Gate".
+                            // result has the form "maxid,hardwareName", for example "120,Gate".
                             // It stays empty on every early return and on any exception.
-                            result1 = maxTimelogId + "," + hardwareName;                                                        
+                            result = maxTimelogId + "," + hardwareName;                                                        
                             LogMsg.Message = "Data downloaded Successfully.";
                         }
                         else
                         {
-                            result1 = "";                            
+                            result = "";                            
                             LogMsg.Message = "No new Data to download";
                         }
                         TestWorking(TestPath, DateTime.Now + " Out of Update1");
@@ -1424,10 +1424,10 @@ namespace Sync_WebRequest
             try
             {
                 DataTable dtHardwareID = new DataTable();
-                string sql1 = @"Select * from tbl_TA_hardware";
+                string hardwareQuery = @"Select * from tbl_TA_hardware";
                 using (SqlCeConnection cnn = new SqlCeConnection(AppManager.ConnectionString))
                 {
-                    SqlCeDataAdapter myCommand = new SqlCeDataAdapter(sql1, cnn);
+                    SqlCeDataAdapter myCommand = new SqlCeDataAdapter(hardwareQuery, cnn);
                     cnn.Open();
                     myCommand.Fill(dtHardwareID);
                     cnn.Close();
@@ -1682,10 +1682,10 @@ namespace Sync_WebRequest
         /// </summary>
         public void WriteEventlog(string strlog)
         {
-            HybridDictionary chatdata1 = new HybridDictionary();
-            chatdata1["Type"] = "InsertEventLog";
-            chatdata1["EventLog"] = strlog;
-            Sqlce.InsertData(chatdata1, out saveResult);
+            HybridDictionary chatdata = new HybridDictionary();
+            chatdata["Type"] = "InsertEventLog";
+            chatdata["EventLog"] = strlog;
+            Sqlce.InsertData(chatdata, out saveResult);
         } 
        
         /// <summary>
@@ -1695,10 +1695,10 @@ namespace Sync_WebRequest
         public static void StaticWriteEventlog(string strlog)
         {
             string result = "";
-            HybridDictionary chatdata1 = new HybridDictionary();
-            chatdata1["Type"] = "InsertEventLog";
-            chatdata1["EventLog"] = strlog;           
-            Sqlce.InsertData(chatdata1, out result);
+            HybridDictionary chatdata = new HybridDictionary();
+            chatdata["Type"] = "InsertEventLog";
+            chatdata["EventLog"] = strlog;           
+            Sqlce.InsertData(chatdata, out result);
         }
         /// <summary>
         /// FieldName holds "sourceColumn|alias" pairs separated by commas, and DeviceId is pasted
@@ -2033,25 +2033,25 @@ namespace Sync_WebRequest
         //*******MSAccess and MSSql Access Common Code
         private string GetQuery(string FieldName, string TableName, string DeviceId,string type)
         {
-            string[] strarray;
-            strarray = FieldName.Split(',');
+            string[] mappings;
+            mappings = FieldName.Split(',');
             string query = "";
             string strsql = "select ";
             string logtime = "";
-            for (int i = 0; i < strarray.Length; i++)
+            for (int i = 0; i < mappings.Length; i++)
             {
-                string strnew = strarray[i];
-                string[] newarry = strnew.Split('|');
-                if (newarry[1] == "deviceid")
+                string mapping = mappings[i];
+                string[] pair = mapping.Split('|');
+                if (pair[1] == "deviceid")
                 {
-                    query = " where " + newarry[0] + " in ( " + DeviceId + " )";
+                    query = " where " + pair[0] + " in ( " + DeviceId + " )";
                 }
-                if (newarry[1] == "logtime")
+                if (pair[1] == "logtime")
                 {
-                    logtime = newarry[0];
+                    logtime = pair[0];
                 }
-                strsql += newarry[0] + " as " + newarry[1];
-                if (i < strarray.Length - 1)
+                strsql += pair[0] + " as " + pair[1];
+                if (i < mappings.Length - 1)
                 {
                     strsql += " ,";
                 }
@@ -2424,32 +2424,32 @@ namespace Sync_WebRequest
         /// </summary>
         private string GetQueryForSpecificDays(string FieldName, string TableName, string DeviceId)
         {
-            string[] strarray;
-            strarray = FieldName.Split(',');
+            string[] mappings;
+            mappings = FieldName.Split(',');
             string query = "";
             string strsql = "select ";
             string logtime = "";
-            for (int i = 0; i < strarray.Length; i++)
+            for (int i = 0; i < mappings.Length; i++)
             {
-                string strnew = strarray[i];
-                string[] newarry = strnew.Split('|');
-                if (newarry[1] == "deviceid")
+                string mapping = mappings[i];
+                string[] pair = mapping.Split('|');
+                if (pair[1] == "deviceid")
                 {
-                    query = " where " + newarry[0] + " in ( " + DeviceId + " )";
+                    query = " where " + pair[0] + " in ( " + DeviceId + " )";
                 }
-                if (newarry[1] == "logtime")
+                if (pair[1] == "logtime")
                 {
-                    logtime = newarry[0];
+                    logtime = pair[0];
                 }
-                if (newarry[0] == newarry[1])
+                if (pair[0] == pair[1])
                 {
-                    strsql += newarry[1];
+                    strsql += pair[1];
                 }
                 else
                 {
-                    strsql += newarry[0] + " as " + newarry[1];
+                    strsql += pair[0] + " as " + pair[1];
                 }
-                if (i < strarray.Length - 1)
+                if (i < mappings.Length - 1)
                 {
                     strsql += " ,";
                 }
